@@ -785,4 +785,10 @@ namespace CDCE949Project
         }
         #endregion
     }
+
+    /// <summary>Window messages that DevSelectForm.WndProc handles.</summary>
+    public enum Msg
+    {
+        WM_CLOSE = 0x0010
+    }
 }

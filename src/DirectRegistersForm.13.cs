@@ -20,7 +20,7 @@ namespace CDCE949Project
                 // The register is re-read from the memory image on every change rather than taken
                 // from a field. A sibling handler or the main view may have changed other bits of
                 // 0x45 since the last call.
-                DevSelectForm.memory.ReadRegisterFromMemory(0x45u, ref directRegisterValue0);
+                DevSelectForm.memory.ReadRegisterFromMemory(0x45, ref directRegisterValue0);
                 // While a file is being loaded, the register already holds the value from the
                 // file, so the bit is not rebuilt from the combo. The unchanged value is still
                 // written back and pushed to the board.
@@ -34,7 +34,7 @@ namespace CDCE949Project
                 }
                 // The memory image must be updated before the bit viewer refreshes, because the
                 // viewer shows what is stored there.
-                DevSelectForm.memory.WriteRegisterToMemory(0x45u, directRegisterValue0);
+                DevSelectForm.memory.WriteRegisterToMemory(0x45, directRegisterValue0);
 
                 Program.mainForm.bitViewerForm.RefreshAllBits();
 
@@ -43,7 +43,7 @@ namespace CDCE949Project
                     // The board is written only when live update is checked. Otherwise the change
                     // stays in the memory image. The handle comes from the currently selected
                     // device index.
-                    DevSelectForm.memory.WriteRegisterToEVM(0x45u, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                    DevSelectForm.memory.WriteRegisterToEVM(0x45, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                 }
 
                 // RoyalBlue marks this combo as the definition currently in effect. Only that one
@@ -106,19 +106,19 @@ Error Message:
         {
             try
             {
-                DevSelectForm.memory.ReadRegisterFromMemory(0x45u, ref directRegisterValue0);
+                DevSelectForm.memory.ReadRegisterFromMemory(0x45, ref directRegisterValue0);
                 if (!Program.mainForm.fileOpenFlag)
                 {
                     // Mask 0xEF clears bit 4 only. Example: register 0x00 with index 1 gives 0x10.
                     directRegisterValue0 = ((directRegisterValue0 & 0xEFu) | (uint)(pLL4OutputStateDefinition100ComboBox.SelectedIndex << 4));
                 }
-                DevSelectForm.memory.WriteRegisterToMemory(0x45u, directRegisterValue0);
+                DevSelectForm.memory.WriteRegisterToMemory(0x45, directRegisterValue0);
 
                 Program.mainForm.bitViewerForm.RefreshAllBits();
 
                 if (liveUpdateCheckBox.Checked)
                 {
-                    DevSelectForm.memory.WriteRegisterToEVM(0x45u, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                    DevSelectForm.memory.WriteRegisterToEVM(0x45, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                 }
 
                 // Only the active (RoyalBlue) definition updates the main view and output button.
@@ -166,20 +166,20 @@ Error Message:
         {
             try
             {
-                DevSelectForm.memory.ReadRegisterFromMemory(0x45u, ref directRegisterValue0);
+                DevSelectForm.memory.ReadRegisterFromMemory(0x45, ref directRegisterValue0);
                 if (!Program.mainForm.fileOpenFlag)
                 {
                     // Mask 0xDF clears bit 5 only. Example: register 0xFF with index 0 gives 0xDF.
                     directRegisterValue0 = ((directRegisterValue0 & 0xDFu) | (uint)(pLL4OutputStateDefinition101ComboBox.SelectedIndex << 5));
                 }
 
-                DevSelectForm.memory.WriteRegisterToMemory(0x45u, directRegisterValue0);
+                DevSelectForm.memory.WriteRegisterToMemory(0x45, directRegisterValue0);
 
                 Program.mainForm.bitViewerForm.RefreshAllBits();
 
                 if (liveUpdateCheckBox.Checked)
                 {
-                    DevSelectForm.memory.WriteRegisterToEVM(0x45u, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                    DevSelectForm.memory.WriteRegisterToEVM(0x45, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                 }
 
                 // Only the active (RoyalBlue) definition updates the main view and output button.
@@ -226,19 +226,19 @@ Error Message:
         {
             try
             {
-                DevSelectForm.memory.ReadRegisterFromMemory(0x45u, ref directRegisterValue0);
+                DevSelectForm.memory.ReadRegisterFromMemory(0x45, ref directRegisterValue0);
                 if (!Program.mainForm.fileOpenFlag)
                 {
                     // Mask 0xBF clears bit 6 only. Example: register 0x01 with index 1 gives 0x41.
                     directRegisterValue0 = ((directRegisterValue0 & 0xBFu) | (uint)(pLL4OutputStateDefinition110ComboBox.SelectedIndex << 6));
                 }
-                DevSelectForm.memory.WriteRegisterToMemory(0x45u, directRegisterValue0);
+                DevSelectForm.memory.WriteRegisterToMemory(0x45, directRegisterValue0);
 
                 Program.mainForm.bitViewerForm.RefreshAllBits();
 
                 if (liveUpdateCheckBox.Checked)
                 {
-                    DevSelectForm.memory.WriteRegisterToEVM(0x45u, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                    DevSelectForm.memory.WriteRegisterToEVM(0x45, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                 }
 
                 // Only the active (RoyalBlue) definition updates the main view and output button.
@@ -285,7 +285,7 @@ Error Message:
         {
             try
             {
-                DevSelectForm.memory.ReadRegisterFromMemory(0x45u, ref directRegisterValue0);
+                DevSelectForm.memory.ReadRegisterFromMemory(0x45, ref directRegisterValue0);
                 if (!Program.mainForm.fileOpenFlag)
                 {
                     // Mask 0x7F clears bit 7 and keeps bits 0 to 6. Example: register 0x12 with
@@ -293,13 +293,13 @@ Error Message:
                     // beyond the 8-bit register.
                     directRegisterValue0 = ((directRegisterValue0 & 0x7Fu) | (uint)(pLL4OutputStateDefinition111ComboBox.SelectedIndex << 7));
                 }
-                DevSelectForm.memory.WriteRegisterToMemory(0x45u, directRegisterValue0);
+                DevSelectForm.memory.WriteRegisterToMemory(0x45, directRegisterValue0);
 
                 Program.mainForm.bitViewerForm.RefreshAllBits();
 
                 if (liveUpdateCheckBox.Checked)
                 {
-                    DevSelectForm.memory.WriteRegisterToEVM(0x45u, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                    DevSelectForm.memory.WriteRegisterToEVM(0x45, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                 }
 
                 // Only the active (RoyalBlue) definition updates the main view and output button.

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CY7C65211;
 
 
 namespace CDCE949Project

@@ -6,30 +6,6 @@ namespace CDCE949Project
 {
     public partial class DirectRegistersForm : Form
     {
-        public System.Windows.Forms.ComboBox y2Y3_ST1ComboBox;
-        public System.Windows.Forms.ComboBox y2Y3_ST0ComboBox;
-        private System.Windows.Forms.Label y2Y3_ST1Label;
-        private System.Windows.Forms.Label y2Y3_ST0Label;
-        public System.Windows.Forms.ComboBox pLL1OutputStateDefinition110ComboBox;
-        public System.Windows.Forms.ComboBox pLL1OutputStateDefinition111ComboBox;
-        public System.Windows.Forms.ComboBox y4Y5_ST1ComboBox;
-        public System.Windows.Forms.ComboBox y4Y5_ST0ComboBox;
-        private System.Windows.Forms.Label y4Y5_ST1Label;
-        private System.Windows.Forms.Label y4Y5_ST0Label;
-        public System.Windows.Forms.GroupBox pLL2_1GroupBox;
-        public System.Windows.Forms.GroupBox pLL2_0GroupBox;
-        public System.Windows.Forms.ComboBox pLL2FrequencySelection000ComboBox;
-        public System.Windows.Forms.ComboBox pLL2FrequencySelection001ComboBox;
-        public System.Windows.Forms.ComboBox pLL2FrequencySelection011ComboBox;
-        public System.Windows.Forms.ComboBox pLL2FrequencySelection100ComboBox;
-        public System.Windows.Forms.ComboBox pLL2FrequencySelection101ComboBox;
-        public System.Windows.Forms.ComboBox pLL2FrequencySelection110ComboBox;
-        public System.Windows.Forms.ComboBox pLL2FrequencySelection111ComboBox;
-        public System.Windows.Forms.ComboBox pLL2FrequencySelection010ComboBox;
-        public System.Windows.Forms.ComboBox pLL2OutputStateDefinition000ComboBox;
-        public System.Windows.Forms.ComboBox pLL2OutputStateDefinition001ComboBox;
-        public System.Windows.Forms.CheckBox liveUpdateCheckBox;
-        private uint directRegisterValue0;
         /// <summary>
         /// Handles the Y2/Y3 state-select option stored in bit 6 of register 21. It writes the bit
         /// to memory and, with live update on, to the device. If this combo is the highlighted one,

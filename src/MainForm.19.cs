@@ -7,48 +7,10 @@ namespace CDCE949Project
 {
     public partial class MainForm : Form
     {
-        public ComboBox SignalSourceComboBox;
-        public TextBox FinTextBox;
 
-        public GroupBox pLL1GroupBox;
-        public ComboBox pLL1ComboBox;
-        public TextBox n1TextBox;
-        public TextBox m1TextBox;
-        public GroupBox pLL2GroupBox;
-        public TextBox n2TextBox;
-        public TextBox m2TextBox;
-        public ComboBox pLL2ComboBox;
-        public GroupBox pLL3GroupBox;
-        public TextBox n3TextBox;
-        public TextBox m3TextBox;
-        public ComboBox pLL3ComboBox;
-        public GroupBox pLL4GroupBox;
-        public TextBox n4TextBox;
-        public TextBox m4TextBox;
-        public ComboBox pLL4ComboBox;
-        public TextBox fVCO1TextBox;
-        public TextBox fVCO2TextBox;
-        public TextBox fVCO3TextBox;
-        public TextBox fVCO4TextBox;
-        public Panel pLL1Panel;
-        public Panel pLL2Panel;
-        public Panel pLL3Panel;
-        public Panel pLL4Panel;
-        public CheckBox validationCheckBox;
 
-        public BitsViewerForm bitViewerForm;
-        public DirectRegistersForm directRegisterForm;
 
-        public string lastFVCO1;
-        public string lastFVCO2;
-        public string lastFVCO3;
-        public string lastFVCO4;
-        public string lastFin;
-        public string backupFin;
 
-        public bool humanFvcoClick;
-        public bool refreshingDevices;
-        public bool ActiveFvcoListeners;
 
         public void FinTextBox_Leave(object sender, EventArgs e)
         {

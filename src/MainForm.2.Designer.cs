@@ -8,7 +8,6 @@ namespace CDCE949Project
 {
 	partial class MainForm
 	{
-		private System.ComponentModel.IContainer components = null;
 
 		public bool powerDownActive = false;
 		

@@ -8,47 +8,15 @@ namespace CDCE949Project
     public partial class MainForm : Form
 
     {
-        public BitsViewerForm bitViewerForm;
-        public DirectRegistersForm directRegisterForm;
-        public DevSelectForm devSelectForm;
         
-        public ComboBox SignalSourceComboBox;
-        public int deviceBeforeRefresh;
-        public bool controlLineSelectionFlag;
-        public bool dontCalculatePQR_Flag;
-        public bool fileOpenFlag;
-        public bool resetPPMFlag;
-        public bool wizardSelectFlag;
-        public bool refreshingDevices;
-
-        public static int mainFormShow;
 
 
-        public TextBox FinTextBox;
-        public System.Windows.Forms.CheckBox eEPROMLockCheckBox;
-        public System.Windows.Forms.GroupBox pLL1GroupBox;
-        public System.Windows.Forms.GroupBox pLL2GroupBox;
-        public System.Windows.Forms.GroupBox pLL3GroupBox;
-        public System.Windows.Forms.GroupBox pLL4GroupBox;
 
 
-        public System.Windows.Forms.PictureBox conexionPictureBox;
 
-        public ComboBox selectDeviceComboBox;
-        public ComboBox selectSetupDevComboBox;
+
       
-        public ListBox devicesListBox;
 
-        private System.Windows.Forms.ToolTip toolTip;
-        public System.Windows.Forms.ToolStripMenuItem bitViewerToolStripMenuItem;
-        public System.Windows.Forms.ToolStripMenuItem checkSumCalculatorToolStripMenuItem;
-        public System.Windows.Forms.ToolStripMenuItem goDefaultToolStripMenuItem;
-        public System.Windows.Forms.ToolStripMenuItem directRegisterToolStripMenuItem;
-        public System.Windows.Forms.ToolStripMenuItem wizardToolStripMenuItem;
-        public Label PLL1ToolLabel;
-        public Label PLL2ToolLabel;
-        public Label PLL3ToolLabel;
-        public Label PLL4ToolLabel;
 
 
         #region Events

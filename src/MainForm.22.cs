@@ -7,155 +7,49 @@ namespace CDCE949Project
     public partial class MainForm : System.Windows.Forms.Form
     {
         //PLL1
-        public System.Windows.Forms.TextBox FinTextBox;
-        public System.Windows.Forms.CheckBox eEPROMLockCheckBox;
 
-        public System.Windows.Forms.GroupBox pLL1GroupBox;
-        public System.Windows.Forms.ComboBox sSC1ComboBox;
-        public System.Windows.Forms.ComboBox sSC1_1DCComboBox;
 
-        public System.Windows.Forms.TextBox n1TextBox;
-        public System.Windows.Forms.TextBox m1TextBox;
 
         //PLL2
-        public System.Windows.Forms.GroupBox pLL2GroupBox;
         
-        public System.Windows.Forms.TextBox n2TextBox;
-        public System.Windows.Forms.TextBox m2TextBox;
 
-        public System.Windows.Forms.ComboBox fvco12ComboBox;
 
-        public System.Windows.Forms.ComboBox sSC2ComboBox;
-        public System.Windows.Forms.ComboBox sSC2_1DCComboBox;
 
         //PLL3
-        public System.Windows.Forms.GroupBox pLL3GroupBox;
         
-        public System.Windows.Forms.TextBox n3TextBox;
-        public System.Windows.Forms.TextBox m3TextBox;
 
-        public System.Windows.Forms.ComboBox fvco13ComboBox;
 
-        public System.Windows.Forms.ComboBox sSC3ComboBox;
-        public System.Windows.Forms.ComboBox sSC3_1DCComboBox;
 
         //PLL4
-        public System.Windows.Forms.GroupBox pLL4GroupBox;
         
-        public System.Windows.Forms.TextBox n4TextBox;
-        public System.Windows.Forms.TextBox m4TextBox;
 
-        public System.Windows.Forms.ComboBox fvco14ComboBox;
 
-        public System.Windows.Forms.ComboBox sSC4ComboBox;
-        public System.Windows.Forms.ComboBox sSC4_1DCComboBox;
 
         //Text box and comboBox of outputs
-        public System.Windows.Forms.TextBox pDiv2TextBox;
-        public System.Windows.Forms.TextBox pDiv3TextBox;
-        public System.Windows.Forms.TextBox pDiv4TextBox;
-        public System.Windows.Forms.TextBox pDiv5TextBox;
-        public System.Windows.Forms.TextBox pDiv6TextBox;
-        public System.Windows.Forms.TextBox pDiv7TextBox;
-        public System.Windows.Forms.TextBox pDiv8TextBox;
-        public System.Windows.Forms.TextBox pDiv9TextBox;
 
-        public System.Windows.Forms.TextBox pDiv1TextBox;
 
-        public System.Windows.Forms.TextBox fVCO1TextBox;
-        public System.Windows.Forms.TextBox fVCO2TextBox;
-        public System.Windows.Forms.TextBox fVCO3TextBox;
-        public System.Windows.Forms.TextBox fVCO4TextBox;
 
-        public System.Windows.Forms.TextBox y2TextBox;
-        public System.Windows.Forms.TextBox y9TextBox;
-        public System.Windows.Forms.TextBox y8TextBox;
-        public System.Windows.Forms.TextBox y7TextBox;
-        public System.Windows.Forms.TextBox y6TextBox;
-        public System.Windows.Forms.TextBox y5TextBox;
-        public System.Windows.Forms.TextBox y4TextBox;
-        public System.Windows.Forms.TextBox y3TextBox;
-        public System.Windows.Forms.TextBox y1TextBox;
 
-        public System.Windows.Forms.ComboBox fvco11ComboBox;
 
-        public System.Windows.Forms.TextBox pPM2TextBox;
-        public System.Windows.Forms.TextBox pPM1TextBox;
-        public System.Windows.Forms.TextBox pPM9TextBox;
-        public System.Windows.Forms.TextBox pPM8TextBox;
-        public System.Windows.Forms.TextBox pPM7TextBox;
-        public System.Windows.Forms.TextBox pPM6TextBox;
-        public System.Windows.Forms.TextBox pPM5TextBox;
-        public System.Windows.Forms.TextBox pPM4TextBox;
-        public System.Windows.Forms.TextBox pPM3TextBox;
 
         //Text box for ppm Array
-        public System.Windows.Forms.TextBox pPM9ValueTextBox;
-        public System.Windows.Forms.TextBox pPM8ValueTextBox;
-        public System.Windows.Forms.TextBox pPM7ValueTextBox;
-        public System.Windows.Forms.TextBox pPM6ValueTextBox;
-        public System.Windows.Forms.TextBox pPM5ValueTextBox;
-        public System.Windows.Forms.TextBox pPM4ValueTextBox;
-        public System.Windows.Forms.TextBox pPM3ValueTextBox;
-        public System.Windows.Forms.TextBox pPM2ValueTextBox;
-        public System.Windows.Forms.TextBox pPM1ValueTextBox;
 
         //Labels
-        public System.Windows.Forms.Label y9ResultLabel;
-        public System.Windows.Forms.Label y8ResultLabel;
-        public System.Windows.Forms.Label y6ResultLabel;
-        public System.Windows.Forms.Label y7ResultLabel;
-        public System.Windows.Forms.Label y5ResultLabel;
-        public System.Windows.Forms.Label y4ResultLabel;
-        public System.Windows.Forms.Label y3ResultLabel;
-        public System.Windows.Forms.Label y2ResultLabel;
-        public System.Windows.Forms.Label y1ResultLabel;
 
         //MuxButtons
-        public MuxButton pLL1MuxButton;
-        public MuxButton pLL2MuxButton;
-        public MuxButton pLL3MuxButton;
-        public MuxButton pLL4MuxButton;
 
-        public MuxButton divider1MuxButton;
-        public MuxButton divider2MuxButton;
-        public MuxButton divider3MuxButton;
-        public MuxButton divider4MuxButton;
-        public MuxButton divider5MuxButton;
-        public MuxButton divider6MuxButton;
-        public MuxButton divider7MuxButton;
-        public MuxButton divider8MuxButton;
-        public MuxButton divider9MuxButton;
 
         //OutputButtons
-        public OutputButton output1Button;
-        public OutputButton output2Button;
-        public OutputButton output3Button;
-        public OutputButton output4Button;
-        public OutputButton output5Button;
-        public OutputButton output6Button;
-        public OutputButton output7Button;
-        public OutputButton output8Button;
-        public OutputButton output9Button;
         
         //Direct Register Form
-        public DirectRegistersForm directRegisterForm;
 
         //Validation Flags to FVCO
-        int flagValidationPLL1 = 0;
-        int flagValidationPLL2 = 0;
-        int flagValidationPLL3 = 0;
-        int flagValidationPLL4 = 0;
-        int flagValidationPLL5 = 0;
 
         /// <summary>
         /// ppm reference frequencies for Y1..Y9 by index 0..8, in the same units as the outputs.
         /// They are overwritten from the computed outputs only when resetPPMFlag is set outside the
         /// wizard.
         /// </summary>
-        public double[] ppmStrings = { 0, 0, 0, 0, 0, 0, 0, 0, 0 };
-        public bool fileOpenFlag = false;
-        public bool resetPPMFlag = false;
 
         /// <summary>
         /// Recomputes every derived display from the current control values: the four VCO

@@ -2,45 +2,13 @@ using System;
 using System.Windows.Forms;
 using System.Management;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace CDCE949Project
 {
     public partial class MainForm : Form
     {
-        public TextBox FinTextBox;
-        public CheckBox eEPROMLockCheckBox;
-        public Label n1Label;
-        public Label m1Label;
-        public Label n2Label;
-        public Label m2Label;
-        public Label n3Label;
-        public Label m3Label;
-        public Label n4Label;
-        public Label m4Label;
-        public TextBox fVCO1TextBox;
-        public TextBox fVCO2TextBox;
-        public TextBox fVCO3TextBox;
-        public TextBox fVCO4TextBox;
-        public ComboBox selectDeviceComboBox;
-        public CheckBox lifeUpdateCheckBox;
-        public CheckBox powerDownModeCheckBox;
-        public Label statusLabel;
-        public OutputButton output1Button;
-        public BitsViewerForm bitViewerForm;
-        public DirectRegistersForm directRegisterForm;
-        public DevSelectForm devSelectForm;
-        public string lastFVCO1, lastFVCO2, lastFVCO3, lastFVCO4;
-        public string lastN1, lastN2, lastN3, lastN4;
-        public string lastM1, lastM2, lastM3, lastM4;
-        public string lastFin;
-        public bool fileOpenFlag = false;
-        public bool resetPPMFlag = false;
-        public bool wizardSelectFlag = false;
 
-        public int DevSelect_WichForm;
-        public int MainForm_selected;
-        public bool refreshingDevices = false;
-        public DialogResult keepValues;
 
         private void selectDeviceComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -43,19 +43,19 @@ namespace CDCE949Project
                 }
                 if (pLL1ComboBox.SelectedIndex == 0)
                 {
-                    DevSelectForm.memory.ReadRegisterFromMemory(24U, ref this.registerValue0);
-                    DevSelectForm.memory.ReadRegisterFromMemory(25U, ref this.registerValue1);
+                    DevSelectForm.memory.ReadRegisterFromMemory(24, ref this.registerValue0);
+                    DevSelectForm.memory.ReadRegisterFromMemory(25, ref this.registerValue1);
                     // N is 12 bits split across two bytes: all 8 bits of register 24 form N[11:4]
                     // and the high nibble of register 25 forms N[3:0]. Example: 0x12 and 0x3A give
                     // N = 0x123 = 291.
                     n0 = this.registerValue0 << 4 | (this.registerValue1 & 240U) >> 4;
-                    DevSelectForm.memory.ReadRegisterFromMemory(26U, ref this.registerValue0);
+                    DevSelectForm.memory.ReadRegisterFromMemory(26, ref this.registerValue0);
                     // R is 9 bits: the low nibble of register 25 supplies R[8:5] and the top five
                     // bits of register 26 supply R[4:0]. registerValue1 still holds register 25
                     // here, so this read must come before register 27 is loaded into
                     // registerValue1.
                     r0 = (this.registerValue1 & 15U) << 5 | (this.registerValue0 & 248U) >> 3;
-                    DevSelectForm.memory.ReadRegisterFromMemory(27U, ref this.registerValue1);
+                    DevSelectForm.memory.ReadRegisterFromMemory(27, ref this.registerValue1);
                     // Q is 6 bits: the low three bits of register 26 give Q[5:3] and the top three
                     // bits of register 27 give Q[2:0]. registerValue0 must still hold register 26
                     // at this point.
@@ -87,25 +87,25 @@ namespace CDCE949Project
                             n1TextBox.Text = n0.ToString();
                             m1TextBox.Text = m0.ToString();
                             directRegisterForm.pLL1N0TextBox.Text = n1TextBox.Text;
-                            DevSelectForm.memory.ReadRegisterFromMemory(24U, ref this.registerValue0);
+                            DevSelectForm.memory.ReadRegisterFromMemory(24, ref this.registerValue0);
                             // This keeps N[11:4] in register 24. The whole byte is replaced, so
                             // reading it first has no effect on the result.
                             this.registerValue0 = (Convert.ToUInt32(n1TextBox.Text) & 4080U) >> 4;
-                            DevSelectForm.memory.WriteRegisterToMemory(24U, this.registerValue0);
+                            DevSelectForm.memory.WriteRegisterToMemory(24, this.registerValue0);
                             bitViewerForm.RefreshAllBits();
                             if (lifeUpdateCheckBox.Checked)
                             {
-                                DevSelectForm.memory.WriteRegisterToEVM(24U, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                                DevSelectForm.memory.WriteRegisterToEVM(24, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                             }
-                            DevSelectForm.memory.ReadRegisterFromMemory(25U, ref this.registerValue0);
+                            DevSelectForm.memory.ReadRegisterFromMemory(25, ref this.registerValue0);
                             // The low nibble, which holds R[8:5], is kept and only N[3:0] replaces
                             // the high nibble.
                             this.registerValue0 = this.registerValue0 & 15U | (Convert.ToUInt32(n1TextBox.Text) & 15U) << 4;
-                            DevSelectForm.memory.WriteRegisterToMemory(25U, this.registerValue0);
+                            DevSelectForm.memory.WriteRegisterToMemory(25, this.registerValue0);
                             Program.mainForm.bitViewerForm.RefreshAllBits();
                             if (lifeUpdateCheckBox.Checked)
                             {
-                                DevSelectForm.memory.WriteRegisterToEVM(25U, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                                DevSelectForm.memory.WriteRegisterToEVM(25, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                             }
                             // P, Q and R are recomputed from the new N and M. The registers are
                             // then written again because R, Q and P share bytes 25 to 27 with N.
@@ -113,49 +113,49 @@ namespace CDCE949Project
                             directRegisterForm.pLL1R0TextBox.Text = Convert.ToString(r0);
                             directRegisterForm.pLL1P0TextBox.Text = Convert.ToString(p0);
                             directRegisterForm.pLL1Q0TextBox.Text = Convert.ToString(q0);
-                            DevSelectForm.memory.ReadRegisterFromMemory(24U, ref this.registerValue0);
+                            DevSelectForm.memory.ReadRegisterFromMemory(24, ref this.registerValue0);
                             this.registerValue0 = (n0 & 4080U) >> 4;
-                            DevSelectForm.memory.WriteRegisterToMemory(24U, this.registerValue0);
+                            DevSelectForm.memory.WriteRegisterToMemory(24, this.registerValue0);
                             bitViewerForm.RefreshAllBits();
                             if (lifeUpdateCheckBox.Checked)
                             {
-                                DevSelectForm.memory.WriteRegisterToEVM(24U, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                                DevSelectForm.memory.WriteRegisterToEVM(24, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                             }
-                            DevSelectForm.memory.ReadRegisterFromMemory(25U, ref this.registerValue0);
+                            DevSelectForm.memory.ReadRegisterFromMemory(25, ref this.registerValue0);
                             this.registerValue0 = this.registerValue0 & 15U | (n0 & 15U) << 4;
                             // The two masks apply in turn: the first keeps the low nibble and sets
                             // N[3:0], and the second keeps that high nibble and puts R[8:5] in the
                             // low nibble.
                             this.registerValue0 = this.registerValue0 & 240U | (r0 & 480U) >> 5;
-                            DevSelectForm.memory.WriteRegisterToMemory(25U, this.registerValue0);
+                            DevSelectForm.memory.WriteRegisterToMemory(25, this.registerValue0);
                             bitViewerForm.RefreshAllBits();
                             if (lifeUpdateCheckBox.Checked)
                             {
-                                DevSelectForm.memory.WriteRegisterToEVM(25U, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                                DevSelectForm.memory.WriteRegisterToEVM(25, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                             }
-                            DevSelectForm.memory.ReadRegisterFromMemory(26U, ref this.registerValue0);
+                            DevSelectForm.memory.ReadRegisterFromMemory(26, ref this.registerValue0);
                             // Bits 7:3 take R[4:0], and then bits 2:0 take Q[5:3]. The earlier
                             // content of register 26 is fully replaced.
                             this.registerValue0 = this.registerValue0 & 7U | (r0 & 31U) << 3;
                             this.registerValue0 = this.registerValue0 & 248U | (q0 & 56U) >> 3;
-                            DevSelectForm.memory.WriteRegisterToMemory(26U, this.registerValue0);
+                            DevSelectForm.memory.WriteRegisterToMemory(26, this.registerValue0);
                             bitViewerForm.RefreshAllBits();
                             if (lifeUpdateCheckBox.Checked)
                             {
-                                DevSelectForm.memory.WriteRegisterToEVM(26U, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                                DevSelectForm.memory.WriteRegisterToEVM(26, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                             }
-                            DevSelectForm.memory.ReadRegisterFromMemory(27U, ref this.registerValue0);
+                            DevSelectForm.memory.ReadRegisterFromMemory(27, ref this.registerValue0);
                             // Bits 7:5 take Q[2:0], bits 4:2 take P, and bits 1:0 take the fvco11
                             // selection. P is not masked, so a value above 7 would spill into the
                             // Q bits.
                             this.registerValue0 = this.registerValue0 & 31U | (q0 & 7U) << 5;
                             this.registerValue0 = this.registerValue0 & 227U | p0 << 2;
                             this.registerValue0 = this.registerValue0 & 252U | (uint)fvco11ComboBox.SelectedIndex;
-                            DevSelectForm.memory.WriteRegisterToMemory(27U, this.registerValue0);
+                            DevSelectForm.memory.WriteRegisterToMemory(27, this.registerValue0);
                             bitViewerForm.RefreshAllBits();
                             if (lifeUpdateCheckBox.Checked)
                             {
-                                DevSelectForm.memory.WriteRegisterToEVM(27U, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                                DevSelectForm.memory.WriteRegisterToEVM(27, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                             }
                             // The accepted values are remembered as the fallback for later edits
                             // that fail validation.
@@ -193,7 +193,7 @@ namespace CDCE949Project
                         m1TextBox.Text = Convert.ToString((int)m0);
                         n1TextBox.Text = Convert.ToString(n0);
                         fVCO1TextBox.Text = Convert.ToString(Convert.ToDouble(FinTextBox.Text) * n0 / m0);
-                        DevSelectForm.memory.ReadRegisterFromMemory(27U, ref this.registerValue0);
+                        DevSelectForm.memory.ReadRegisterFromMemory(27, ref this.registerValue0);
                         // Bits 1:0 of register 27 hold the fvco11 selection.
                         fvco11ComboBox.SelectedIndex = (int)(this.registerValue0 & 3U);
                     }
@@ -201,12 +201,12 @@ namespace CDCE949Project
                 else if (pLL1ComboBox.SelectedIndex == 1)
                 {
                     // Set 1 uses the same bit layout as set 0, shifted to registers 28 to 31.
-                    DevSelectForm.memory.ReadRegisterFromMemory(28U, ref this.registerValue0);
-                    DevSelectForm.memory.ReadRegisterFromMemory(29U, ref this.registerValue1);
+                    DevSelectForm.memory.ReadRegisterFromMemory(28, ref this.registerValue0);
+                    DevSelectForm.memory.ReadRegisterFromMemory(29, ref this.registerValue1);
                     n0 = this.registerValue0 << 4 | (this.registerValue1 & 240U) >> 4;
-                    DevSelectForm.memory.ReadRegisterFromMemory(30U, ref this.registerValue0);
+                    DevSelectForm.memory.ReadRegisterFromMemory(30, ref this.registerValue0);
                     r0 = (this.registerValue1 & 15U) << 5 | (this.registerValue0 & 248U) >> 3;
-                    DevSelectForm.memory.ReadRegisterFromMemory(31U, ref this.registerValue1);
+                    DevSelectForm.memory.ReadRegisterFromMemory(31, ref this.registerValue1);
                     q0 = (this.registerValue0 & 7U) << 3 | (this.registerValue1 & 224U) >> 5;
                     p0 = (this.registerValue1 & 28U) >> 2;
                     m0 = (uint)Math.Truncate((n0 * Math.Pow(2.0, p0) - r0) / q0);
@@ -228,61 +228,61 @@ namespace CDCE949Project
                                 n1TextBox.Text = n0.ToString();
                                 m1TextBox.Text = m0.ToString();
                                 directRegisterForm.pLL1N1TextBox.Text = n1TextBox.Text;
-                                DevSelectForm.memory.ReadRegisterFromMemory(28U, ref this.registerValue0);
+                                DevSelectForm.memory.ReadRegisterFromMemory(28, ref this.registerValue0);
                                 this.registerValue0 = (Convert.ToUInt32(n1TextBox.Text) & 4080U) >> 4;
-                                DevSelectForm.memory.WriteRegisterToMemory(28U, this.registerValue0);
+                                DevSelectForm.memory.WriteRegisterToMemory(28, this.registerValue0);
                                 bitViewerForm.RefreshAllBits();
                                 if (lifeUpdateCheckBox.Checked)
                                 {
-                                    DevSelectForm.memory.WriteRegisterToEVM(28U, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                                    DevSelectForm.memory.WriteRegisterToEVM(28, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                 }
-                                DevSelectForm.memory.ReadRegisterFromMemory(29U, ref this.registerValue0);
+                                DevSelectForm.memory.ReadRegisterFromMemory(29, ref this.registerValue0);
                                 this.registerValue0 = this.registerValue0 & 15U | (Convert.ToUInt32(n1TextBox.Text) & 15U) << 4;
-                                DevSelectForm.memory.WriteRegisterToMemory(29U, this.registerValue0);
+                                DevSelectForm.memory.WriteRegisterToMemory(29, this.registerValue0);
                                 Program.mainForm.bitViewerForm.RefreshAllBits();
                                 if (lifeUpdateCheckBox.Checked)
                                 {
-                                    DevSelectForm.memory.WriteRegisterToEVM(29U, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                                    DevSelectForm.memory.WriteRegisterToEVM(29, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                 }
                                 CalculatorForm.calculateP_Q_RAndFvco(n0, m0, ref p0, ref q0, ref r0);
                                 directRegisterForm.pLL1R1TextBox.Text = Convert.ToString(r0);
                                 directRegisterForm.pLL1P1TextBox.Text = Convert.ToString(p0);
                                 directRegisterForm.pLL1Q1TextBox.Text = Convert.ToString(q0);
-                                DevSelectForm.memory.ReadRegisterFromMemory(28U, ref this.registerValue0);
+                                DevSelectForm.memory.ReadRegisterFromMemory(28, ref this.registerValue0);
                                 this.registerValue0 = (n0 & 4080U) >> 4;
-                                DevSelectForm.memory.WriteRegisterToMemory(28U, this.registerValue0);
+                                DevSelectForm.memory.WriteRegisterToMemory(28, this.registerValue0);
                                 bitViewerForm.RefreshAllBits();
                                 if (lifeUpdateCheckBox.Checked)
                                 {
-                                    DevSelectForm.memory.WriteRegisterToEVM(28U, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                                    DevSelectForm.memory.WriteRegisterToEVM(28, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                 }
-                                DevSelectForm.memory.ReadRegisterFromMemory(29U, ref this.registerValue0);
+                                DevSelectForm.memory.ReadRegisterFromMemory(29, ref this.registerValue0);
                                 this.registerValue0 = this.registerValue0 & 15U | (n0 & 15U) << 4;
                                 this.registerValue0 = this.registerValue0 & 240U | (r0 & 480U) >> 5;
-                                DevSelectForm.memory.WriteRegisterToMemory(29U, this.registerValue0);
+                                DevSelectForm.memory.WriteRegisterToMemory(29, this.registerValue0);
                                 bitViewerForm.RefreshAllBits();
                                 if (lifeUpdateCheckBox.Checked)
                                 {
-                                    DevSelectForm.memory.WriteRegisterToEVM(29U, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                                    DevSelectForm.memory.WriteRegisterToEVM(29, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                 }
-                                DevSelectForm.memory.ReadRegisterFromMemory(30U, ref this.registerValue0);
+                                DevSelectForm.memory.ReadRegisterFromMemory(30, ref this.registerValue0);
                                 this.registerValue0 = this.registerValue0 & 7U | (r0 & 31U) << 3;
                                 this.registerValue0 = this.registerValue0 & 248U | (q0 & 56U) >> 3;
-                                DevSelectForm.memory.WriteRegisterToMemory(30U, this.registerValue0);
+                                DevSelectForm.memory.WriteRegisterToMemory(30, this.registerValue0);
                                 bitViewerForm.RefreshAllBits();
                                 if (lifeUpdateCheckBox.Checked)
                                 {
-                                    DevSelectForm.memory.WriteRegisterToEVM(30U, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                                    DevSelectForm.memory.WriteRegisterToEVM(30, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                 }
-                                DevSelectForm.memory.ReadRegisterFromMemory(31U, ref this.registerValue0);
+                                DevSelectForm.memory.ReadRegisterFromMemory(31, ref this.registerValue0);
                                 this.registerValue0 = this.registerValue0 & 31U | (q0 & 7U) << 5;
                                 this.registerValue0 = this.registerValue0 & 227U | p0 << 2;
                                 this.registerValue0 = this.registerValue0 & 252U | (uint)fvco11ComboBox.SelectedIndex;
-                                DevSelectForm.memory.WriteRegisterToMemory(31U, this.registerValue0);
+                                DevSelectForm.memory.WriteRegisterToMemory(31, this.registerValue0);
                                 bitViewerForm.RefreshAllBits();
                                 if (lifeUpdateCheckBox.Checked)
                                 {
-                                    DevSelectForm.memory.WriteRegisterToEVM(31U, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                                    DevSelectForm.memory.WriteRegisterToEVM(31, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                 }
                                 this.lastFVCO1 = fVCO1TextBox.Text;
                                 this.lastM1 = m1TextBox.Text;
@@ -317,7 +317,7 @@ namespace CDCE949Project
                         m1TextBox.Text = Convert.ToString((int)m0);
                         n1TextBox.Text = Convert.ToString(n0);
                         fVCO1TextBox.Text = Convert.ToString(Convert.ToDouble(FinTextBox.Text) * n0 / m0);
-                        DevSelectForm.memory.ReadRegisterFromMemory(31U, ref this.registerValue0);
+                        DevSelectForm.memory.ReadRegisterFromMemory(31, ref this.registerValue0);
                         fvco11ComboBox.SelectedIndex = (int)(this.registerValue0 & 3U);
                     }
                 }
@@ -597,16 +597,16 @@ namespace CDCE949Project
             else
                 lastPdiv4 = pDiv4TextBox.Text;
             directRegisterForm.pDiv4TextBox.Text = pDiv4TextBox.Text;
-            DevSelectForm.memory.ReadRegisterFromMemory(38U, ref this.registerValue0);
+            DevSelectForm.memory.ReadRegisterFromMemory(38, ref this.registerValue0);
             // Bit 7 of register 38 is kept and the divider fills bits 6:0. A rejected value has
             // already been replaced by lastPdiv4, so the write uses a valid value.
             this.registerValue0 = this.registerValue0 & 128U | Convert.ToUInt32(pDiv4TextBox.Text);
-            DevSelectForm.memory.WriteRegisterToMemory(38U, this.registerValue0);
+            DevSelectForm.memory.WriteRegisterToMemory(38, this.registerValue0);
             bitViewerForm.RefreshAllBits();
             // Memory is always updated first, and the board is written only with live update on.
             if (lifeUpdateCheckBox.Checked)
             {
-                DevSelectForm.memory.WriteRegisterToEVM(38U, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                DevSelectForm.memory.WriteRegisterToEVM(38, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
             }
             RefreshOutputs();
         }
@@ -628,13 +628,13 @@ namespace CDCE949Project
                     else
                         lastPdiv4 = pDiv4TextBox.Text;
                     directRegisterForm.pDiv4TextBox.Text = pDiv4TextBox.Text;
-                    DevSelectForm.memory.ReadRegisterFromMemory(38U, ref this.registerValue0);
+                    DevSelectForm.memory.ReadRegisterFromMemory(38, ref this.registerValue0);
                     this.registerValue0 = this.registerValue0 & 128U | Convert.ToUInt32(pDiv4TextBox.Text);
-                    DevSelectForm.memory.WriteRegisterToMemory(38U, this.registerValue0);
+                    DevSelectForm.memory.WriteRegisterToMemory(38, this.registerValue0);
                     bitViewerForm.RefreshAllBits();
                     if (lifeUpdateCheckBox.Checked)
                     {
-                        DevSelectForm.memory.WriteRegisterToEVM(38U, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                        DevSelectForm.memory.WriteRegisterToEVM(38, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                     }
                     RefreshOutputs();
                 }
@@ -661,14 +661,14 @@ namespace CDCE949Project
             else
                 lastPdiv5 = pDiv5TextBox.Text;
             directRegisterForm.pDiv5TextBox.Text = pDiv5TextBox.Text;
-            DevSelectForm.memory.ReadRegisterFromMemory(39U, ref this.registerValue0);
+            DevSelectForm.memory.ReadRegisterFromMemory(39, ref this.registerValue0);
             // Bit 7 of register 39 is kept and Pdiv5 occupies bits 6:0.
             this.registerValue0 = this.registerValue0 & 128U | Convert.ToUInt32(pDiv5TextBox.Text);
-            DevSelectForm.memory.WriteRegisterToMemory(39U, this.registerValue0);
+            DevSelectForm.memory.WriteRegisterToMemory(39, this.registerValue0);
             bitViewerForm.RefreshAllBits();
             if (lifeUpdateCheckBox.Checked)
             {
-                DevSelectForm.memory.WriteRegisterToEVM(39U, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                DevSelectForm.memory.WriteRegisterToEVM(39, this.registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
             }
             RefreshOutputs();
         }

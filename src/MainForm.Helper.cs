@@ -1590,4 +1590,10 @@ namespace CDCE949Project
         }
 
     }
+
+    /// <summary>Status that the adapter library returns for a call that succeeded.</summary>
+    public enum FTState
+    {
+        OK = 0
+    }
 }

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Management;
 using System.Windows.Forms;
 using ZedGraph;
-using conexion;
 
 namespace CDCE949Project
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ZedGraph;
 using System.Media;
-using FTD2XX_NET;
 using System.Threading;
 using System.Xml.Serialization;
 using Microsoft.Win32;

@@ -10,6 +10,7 @@ namespace CDCE949Project
         public static uint OPEN = 1;
         public static uint GND = 2;
         public static uint ENABLED = 3;
+        public static uint ON = ENABLED;
 
         public uint status = ENABLED;//per default, 3 is ENABLED.
 

@@ -11,7 +11,7 @@ namespace CDCE949Project
 			double[] frequencies = new double[0];
 			int[] positions = new int[0];
 			int[] value = new int[0];
-			this.unique(yx, ref value, ref positions);
+			unique(yx, ref value, ref positions);
 			List<double> list = new List<double>();
 			List<int> list2 = new List<int>();
 			List<int> list3 = new List<int>();

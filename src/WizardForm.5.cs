@@ -10,26 +10,10 @@ namespace CDCE949Project
         #region C Sharp Methods
 
 
-        private static double[] fOut;
-        public static double fin;	//Input frequency
 
-        public static double[] fvco;
 
-        public static double[,] pdiv;
 
-        private static int[,] yxPerPLL;
-        private static int[,] fvcoPerPLL;
-        public static int[,] muxYx;
-        public static double[,] muxPLL;
-        private static double[, ,] divPComb;
-        private static int[] divPCombskipIndex;
-        private static int[] outputIndexToPLLBypass;
 
-        private static int[] divPCombRowSel;
-        private static int[] divPCombDiffNo;
-        private static int[] noOutputsPerComb;
-        public static int[] yx;
-        private static int validSetup;
 
         /// <summary>
         /// Finds VCO frequencies that are exact multiples of fin and below pdivMax times fin, and
