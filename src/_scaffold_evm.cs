@@ -27,7 +27,3 @@ namespace CDCE949Project
         public void changeEepromLock(bool locked) { throw new NotImplementedException(); }
     }
 }
-namespace CDCE949Project.Classes
-{
-    public class SplashScreen : Form { }
-}
