@@ -523,7 +523,7 @@ namespace CDCE949Project
                                     DevSelectForm.memory.ReadRegisterFromMemory(75, ref directRegisterValue0);
                                     this.directRegisterValue0 =
                                         (uint)
-                                        (this.directRegisterValue0 & 0x4F |
+                                        (this.directRegisterValue0 & 0x1F |
                                          ((Convert.ToUInt32(this.pLL4Q0TextBox.Text)) & 0x7) << 5);
                                     DevSelectForm.memory.WriteRegisterToMemory(75, this.directRegisterValue0);
                                     Program.mainForm.bitViewerForm.RefreshAllBits();

@@ -488,5 +488,28 @@ namespace CDCE949Project
             }
             catch { }
         }
+
+        /// <summary>
+        /// Writes the VCO range index of PLL4 set 0 into bits 1..0 of register 75, as
+        /// fVCO4_1ComboBox_SelectedIndexChanged does for set 1.
+        /// </summary>
+        private void fVCO4_0ComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            try
+            {
+                if (Program.wizardForm != null)
+                    if (pLL4_0GroupBox.ForeColor == System.Drawing.Color.RoyalBlue) Program.mainForm.fvco14ComboBox.SelectedIndex = fVCO4_0ComboBox.SelectedIndex;
+
+                DevSelectForm.memory.ReadRegisterFromMemory(75, ref directRegisterValue0);
+                directRegisterValue0 = (directRegisterValue0 & 0xFC) | (uint)fVCO4_0ComboBox.SelectedIndex;
+                DevSelectForm.memory.WriteRegisterToMemory(75, directRegisterValue0);
+                Program.mainForm.bitViewerForm.RefreshAllBits();
+                if (liveUpdateCheckBox.Checked) { DevSelectForm.memory.WriteRegisterToEVM(75, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]); }
+            }
+            catch (Exception Err)
+            {
+                MessageBox.Show("Method: fVCO4_0ComboBox_SelectedIndexChanged()\r\n\r\nVariables:\r\n fVCO4_0ComboBox.SelectedIndex = " + fVCO4_0ComboBox.SelectedIndex + "\r\n\r\nError Message:\r\n" + Err.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
     }
 }

@@ -713,6 +713,7 @@ namespace CDCE949Project
             this.FinTextBox.Name = "FinTextBox";
             this.FinTextBox.Size = new System.Drawing.Size(70, 20);
             this.FinTextBox.TabIndex = 9;
+            this.FinTextBox.Text = "27.0";
             this.FinTextBox.TextChanged += new System.EventHandler(this.FinTextBox_TextChanged);
             // 
             // ControlLinesLabel
@@ -4405,6 +4406,7 @@ namespace CDCE949Project
             this.fVCO4_0ComboBox.Name = "fVCO4_0ComboBox";
             this.fVCO4_0ComboBox.Size = new System.Drawing.Size(230, 21);
             this.fVCO4_0ComboBox.TabIndex = 9;
+            this.fVCO4_0ComboBox.SelectedIndexChanged += new System.EventHandler(this.fVCO4_0ComboBox_SelectedIndexChanged);
             // 
             // pLL4Calculator0Button
             // 
