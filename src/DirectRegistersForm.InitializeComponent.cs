@@ -1569,6 +1569,7 @@ namespace CDCE949Project
             this.pLL1N0TextBox.Name = "pLL1N0TextBox";
             this.pLL1N0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL1N0TextBox.TabIndex = 1;
+            this.pLL1N0TextBox.Text = "4";
             this.pLL1N0TextBox.TextChanged += new System.EventHandler(this.pLL1N0TextBox_TextChanged);
             // 
             // pLL1P0Label
@@ -1585,6 +1586,7 @@ namespace CDCE949Project
             this.pLL1P0TextBox.Name = "pLL1P0TextBox";
             this.pLL1P0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL1P0TextBox.TabIndex = 3;
+            this.pLL1P0TextBox.Text = "2";
             this.pLL1P0TextBox.TextChanged += new System.EventHandler(this.pLL1P0TextBox_TextChanged);
             // 
             // pLL1Q0Label
@@ -1601,6 +1603,7 @@ namespace CDCE949Project
             this.pLL1Q0TextBox.Name = "pLL1Q0TextBox";
             this.pLL1Q0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL1Q0TextBox.TabIndex = 5;
+            this.pLL1Q0TextBox.Text = "16";
             this.pLL1Q0TextBox.TextChanged += new System.EventHandler(this.pLL1Q0TextBox_TextChanged);
             // 
             // pLL1R0Label
@@ -1617,6 +1620,7 @@ namespace CDCE949Project
             this.pLL1R0TextBox.Name = "pLL1R0TextBox";
             this.pLL1R0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL1R0TextBox.TabIndex = 7;
+            this.pLL1R0TextBox.Text = "0";
             this.pLL1R0TextBox.TextChanged += new System.EventHandler(this.pLL1R0TextBox_TextChanged);
             // 
             // fVCO1_0Label
@@ -1686,6 +1690,7 @@ namespace CDCE949Project
             this.pLL1N1TextBox.Name = "pLL1N1TextBox";
             this.pLL1N1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL1N1TextBox.TabIndex = 1;
+            this.pLL1N1TextBox.Text = "4";
             this.pLL1N1TextBox.TextChanged += new System.EventHandler(this.pLL1N1TextBox_TextChanged);
             // 
             // pLL1P1Label
@@ -1702,6 +1707,7 @@ namespace CDCE949Project
             this.pLL1P1TextBox.Name = "pLL1P1TextBox";
             this.pLL1P1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL1P1TextBox.TabIndex = 3;
+            this.pLL1P1TextBox.Text = "2";
             this.pLL1P1TextBox.TextChanged += new System.EventHandler(this.pLL1P1TextBox_TextChanged);
             // 
             // pLL1Q1Label
@@ -1718,6 +1724,7 @@ namespace CDCE949Project
             this.pLL1Q1TextBox.Name = "pLL1Q1TextBox";
             this.pLL1Q1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL1Q1TextBox.TabIndex = 5;
+            this.pLL1Q1TextBox.Text = "16";
             this.pLL1Q1TextBox.TextChanged += new System.EventHandler(this.pLL1Q1TextBox_TextChanged);
             // 
             // r1Label
@@ -1734,6 +1741,7 @@ namespace CDCE949Project
             this.pLL1R1TextBox.Name = "pLL1R1TextBox";
             this.pLL1R1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL1R1TextBox.TabIndex = 7;
+            this.pLL1R1TextBox.Text = "0";
             this.pLL1R1TextBox.TextChanged += new System.EventHandler(this.pLL1R1TextBox_TextChanged);
             // 
             // fVCO1_1Label
@@ -2491,6 +2499,7 @@ namespace CDCE949Project
             this.pLL2N0TextBox.Name = "pLL2N0TextBox";
             this.pLL2N0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL2N0TextBox.TabIndex = 1;
+            this.pLL2N0TextBox.Text = "4";
             this.pLL2N0TextBox.TextChanged += new System.EventHandler(this.pLL2N0TextBox_TextChanged);
             // 
             // pLL2P0Label
@@ -2507,6 +2516,7 @@ namespace CDCE949Project
             this.pLL2P0TextBox.Name = "pLL2P0TextBox";
             this.pLL2P0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL2P0TextBox.TabIndex = 3;
+            this.pLL2P0TextBox.Text = "2";
             this.pLL2P0TextBox.TextChanged += new System.EventHandler(this.pLL2P0TextBox_TextChanged);
             // 
             // pLL2Q0Label
@@ -2523,6 +2533,7 @@ namespace CDCE949Project
             this.pLL2Q0TextBox.Name = "pLL2Q0TextBox";
             this.pLL2Q0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL2Q0TextBox.TabIndex = 5;
+            this.pLL2Q0TextBox.Text = "16";
             this.pLL2Q0TextBox.TextChanged += new System.EventHandler(this.pLL2Q0TextBox_TextChanged);
             // 
             // pLL2R0Label
@@ -2539,6 +2550,7 @@ namespace CDCE949Project
             this.pLL2R0TextBox.Name = "pLL2R0TextBox";
             this.pLL2R0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL2R0TextBox.TabIndex = 7;
+            this.pLL2R0TextBox.Text = "0";
             this.pLL2R0TextBox.TextChanged += new System.EventHandler(this.pLL2R0TextBox_TextChanged);
             // 
             // fVCO2_0Label
@@ -2608,6 +2620,7 @@ namespace CDCE949Project
             this.pLL2N1TextBox.Name = "pLL2N1TextBox";
             this.pLL2N1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL2N1TextBox.TabIndex = 1;
+            this.pLL2N1TextBox.Text = "4";
             this.pLL2N1TextBox.TextChanged += new System.EventHandler(this.pLL2N1TextBox_TextChanged);
             // 
             // pLL2P1Label
@@ -2624,6 +2637,7 @@ namespace CDCE949Project
             this.pLL2P1TextBox.Name = "pLL2P1TextBox";
             this.pLL2P1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL2P1TextBox.TabIndex = 3;
+            this.pLL2P1TextBox.Text = "2";
             this.pLL2P1TextBox.TextChanged += new System.EventHandler(this.pLL2P1TextBox_TextChanged);
             // 
             // pLL2Q1Label
@@ -2640,6 +2654,7 @@ namespace CDCE949Project
             this.pLL2Q1TextBox.Name = "pLL2Q1TextBox";
             this.pLL2Q1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL2Q1TextBox.TabIndex = 5;
+            this.pLL2Q1TextBox.Text = "16";
             this.pLL2Q1TextBox.TextChanged += new System.EventHandler(this.pLL2Q1TextBox_TextChanged);
             // 
             // pLL2R1Label
@@ -2656,6 +2671,7 @@ namespace CDCE949Project
             this.pLL2R1TextBox.Name = "pLL2R1TextBox";
             this.pLL2R1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL2R1TextBox.TabIndex = 7;
+            this.pLL2R1TextBox.Text = "0";
             this.pLL2R1TextBox.TextChanged += new System.EventHandler(this.pLL2R1TextBox_TextChanged);
             // 
             // fVCO2_1Label
@@ -3413,6 +3429,7 @@ namespace CDCE949Project
             this.pLL3N0TextBox.Name = "pLL3N0TextBox";
             this.pLL3N0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL3N0TextBox.TabIndex = 1;
+            this.pLL3N0TextBox.Text = "4";
             this.pLL3N0TextBox.TextChanged += new System.EventHandler(this.pLL3N0TextBox_TextChanged);
             // 
             // pLL3P0Label
@@ -3429,6 +3446,7 @@ namespace CDCE949Project
             this.pLL3P0TextBox.Name = "pLL3P0TextBox";
             this.pLL3P0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL3P0TextBox.TabIndex = 3;
+            this.pLL3P0TextBox.Text = "2";
             this.pLL3P0TextBox.TextChanged += new System.EventHandler(this.pLL3P0TextBox_TextChanged);
             // 
             // pLL3Q0Label
@@ -3445,6 +3463,7 @@ namespace CDCE949Project
             this.pLL3Q0TextBox.Name = "pLL3Q0TextBox";
             this.pLL3Q0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL3Q0TextBox.TabIndex = 5;
+            this.pLL3Q0TextBox.Text = "16";
             this.pLL3Q0TextBox.TextChanged += new System.EventHandler(this.pLL3Q0TextBox_TextChanged);
             // 
             // pLL3R0Label
@@ -3461,6 +3480,7 @@ namespace CDCE949Project
             this.pLL3R0TextBox.Name = "pLL3R0TextBox";
             this.pLL3R0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL3R0TextBox.TabIndex = 7;
+            this.pLL3R0TextBox.Text = "0";
             this.pLL3R0TextBox.TextChanged += new System.EventHandler(this.pLL3R0TextBox_TextChanged);
             // 
             // fVCO3_0Label
@@ -3530,6 +3550,7 @@ namespace CDCE949Project
             this.pLL3N1TextBox.Name = "pLL3N1TextBox";
             this.pLL3N1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL3N1TextBox.TabIndex = 1;
+            this.pLL3N1TextBox.Text = "4";
             this.pLL3N1TextBox.TextChanged += new System.EventHandler(this.pLL3N1TextBox_TextChanged);
             // 
             // pLL3P1Label
@@ -3546,6 +3567,7 @@ namespace CDCE949Project
             this.pLL3P1TextBox.Name = "pLL3P1TextBox";
             this.pLL3P1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL3P1TextBox.TabIndex = 3;
+            this.pLL3P1TextBox.Text = "2";
             this.pLL3P1TextBox.TextChanged += new System.EventHandler(this.pLL3P1TextBox_TextChanged);
             // 
             // pLL3Q1Label
@@ -3562,6 +3584,7 @@ namespace CDCE949Project
             this.pLL3Q1TextBox.Name = "pLL3Q1TextBox";
             this.pLL3Q1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL3Q1TextBox.TabIndex = 5;
+            this.pLL3Q1TextBox.Text = "16";
             this.pLL3Q1TextBox.TextChanged += new System.EventHandler(this.pLL3Q1TextBox_TextChanged);
             // 
             // pLL3R1Label
@@ -3578,6 +3601,7 @@ namespace CDCE949Project
             this.pLL3R1TextBox.Name = "pLL3R1TextBox";
             this.pLL3R1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL3R1TextBox.TabIndex = 7;
+            this.pLL3R1TextBox.Text = "0";
             this.pLL3R1TextBox.TextChanged += new System.EventHandler(this.pLL3R1TextBox_TextChanged);
             // 
             // fVCO3_1Label
@@ -4335,6 +4359,7 @@ namespace CDCE949Project
             this.pLL4N0TextBox.Name = "pLL4N0TextBox";
             this.pLL4N0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL4N0TextBox.TabIndex = 1;
+            this.pLL4N0TextBox.Text = "4";
             this.pLL4N0TextBox.TextChanged += new System.EventHandler(this.pLL4N0TextBox_TextChanged);
             // 
             // pLL4P0Label
@@ -4351,6 +4376,7 @@ namespace CDCE949Project
             this.pLL4P0TextBox.Name = "pLL4P0TextBox";
             this.pLL4P0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL4P0TextBox.TabIndex = 3;
+            this.pLL4P0TextBox.Text = "2";
             this.pLL4P0TextBox.TextChanged += new System.EventHandler(this.pLL4P0TextBox_TextChanged);
             // 
             // pLL4Q0Label
@@ -4367,6 +4393,7 @@ namespace CDCE949Project
             this.pLL4Q0TextBox.Name = "pLL4Q0TextBox";
             this.pLL4Q0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL4Q0TextBox.TabIndex = 5;
+            this.pLL4Q0TextBox.Text = "16";
             this.pLL4Q0TextBox.TextChanged += new System.EventHandler(this.pLL4Q0TextBox_TextChanged);
             // 
             // pLL4R0Label
@@ -4383,6 +4410,7 @@ namespace CDCE949Project
             this.pLL4R0TextBox.Name = "pLL4R0TextBox";
             this.pLL4R0TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL4R0TextBox.TabIndex = 7;
+            this.pLL4R0TextBox.Text = "0";
             this.pLL4R0TextBox.TextChanged += new System.EventHandler(this.pLL4R0TextBox_TextChanged);
             // 
             // fVCO4_0Label
@@ -4452,6 +4480,7 @@ namespace CDCE949Project
             this.pLL4N1TextBox.Name = "pLL4N1TextBox";
             this.pLL4N1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL4N1TextBox.TabIndex = 1;
+            this.pLL4N1TextBox.Text = "4";
             this.pLL4N1TextBox.TextChanged += new System.EventHandler(this.pLL4N1TextBox_TextChanged);
             // 
             // pLL4P1Label
@@ -4468,6 +4497,7 @@ namespace CDCE949Project
             this.pLL4P1TextBox.Name = "pLL4P1TextBox";
             this.pLL4P1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL4P1TextBox.TabIndex = 3;
+            this.pLL4P1TextBox.Text = "2";
             this.pLL4P1TextBox.TextChanged += new System.EventHandler(this.pLL4P1TextBox_TextChanged);
             // 
             // pLL4Q1Label
@@ -4484,6 +4514,7 @@ namespace CDCE949Project
             this.pLL4Q1TextBox.Name = "pLL4Q1TextBox";
             this.pLL4Q1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL4Q1TextBox.TabIndex = 5;
+            this.pLL4Q1TextBox.Text = "16";
             this.pLL4Q1TextBox.TextChanged += new System.EventHandler(this.pLL4Q1TextBox_TextChanged);
             // 
             // pLL4R1Label
@@ -4500,6 +4531,7 @@ namespace CDCE949Project
             this.pLL4R1TextBox.Name = "pLL4R1TextBox";
             this.pLL4R1TextBox.Size = new System.Drawing.Size(50, 20);
             this.pLL4R1TextBox.TabIndex = 7;
+            this.pLL4R1TextBox.Text = "0";
             // 
             // fVCO4_1Label
             // 

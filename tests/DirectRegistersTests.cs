@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using CDCE949Project;
+using Xunit;
+
+namespace CDCE949Project.Tests
+{
+    /// <summary>
+    /// The direct register view and its PLL calculator, on the program as Program.Main starts it.
+    /// In the stand-in's collection, because the program's windows are shared by those tests too.
+    /// </summary>
+    [Collection("I2C stand-in")]
+    public class DirectRegistersTests
+    {
+        static uint[] register = DevSelectForm.memory.register;
+        static int messageBoxes;
+
+        // Runs a job; meanwhile closes (and counts) the message boxes it shows and hands a visible
+        // calculator dialog to the given step once.
+        static void Running(Action job, Action<CalculatorForm> calculatorStep = null)
+        {
+            messageBoxes = 0;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        messageBoxes++;
+                        form.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                    if (form is CalculatorForm && form.Visible && calculatorStep != null)
+                    {
+                        Action<CalculatorForm> step = calculatorStep;
+                        calculatorStep = null;
+                        step((CalculatorForm)form);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try { job(); }
+            finally { timer.Dispose(); }
+        }
+
+        // Starts as Program.Main does (the start dialog picks the adapter's CDCE949 as the device
+        // tests do, else the local CDCE949; the wizard is made if they started it without one),
+        // then opens Tools > Direct Register View.
+        static DirectRegistersForm View()
+        {
+            if (Program.mainForm == null)
+                Running(() =>
+                {
+                    Program.mainForm = new MainForm();
+                    Program.mainForm.devSelectForm = new DevSelectForm();
+                    MemoryComunications.RefreshDevices();
+                    Program.wizardForm = new WizardForm();
+                    Program.mainForm.devSelectForm.Show();
+                    ComboBox devices = Program.mainForm.devSelectForm.DevSelectComboBox;
+                    devices.SelectedIndex = devices.Items.Count > 4 ? 4 : 3;
+                    Program.mainForm.devSelectForm.DevSelectButton.PerformClick();
+                });
+            if (Program.wizardForm == null)
+                Running(() => Program.wizardForm = new WizardForm());
+            DirectRegistersForm view = Program.mainForm.directRegisterForm;
+            if (!view.Visible)
+                Running(() => Program.mainForm.directRegisterToolStripMenuItem.PerformClick());
+            view.liveUpdateCheckBox.Checked = false;
+            return view;
+        }
+
+        // Types a value into a box and presses Enter, as a user does.
+        static void Enter(TextBox box, string value)
+        {
+            MethodInfo onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+            Running(() =>
+            {
+                box.Focus();
+                box.Text = value;
+                onKeyPress.Invoke(box, new object[] { new KeyPressEventArgs('\r') });
+            });
+        }
+
+        static void Set(DirectRegistersForm view, string n, string p, string q, string r)
+        {
+            view.pLL4N1TextBox.Text = view.lastN4_1 = n;
+            view.pLL4P1TextBox.Text = view.lastP4_1 = p;
+            view.pLL4Q1TextBox.Text = view.lastQ4_1 = q;
+            view.pLL4R1TextBox.Text = view.lastR4_1 = r;
+            view.FinTextBox.Text = "27";
+        }
+
+        [Fact]
+        public void NewNInABoxRefitsPQRAndPacksTheSetsRegisters()
+        {
+            DirectRegistersForm view = View();
+            Set(view, "4", "2", "16", "0");
+            Enter(view.pLL4N1TextBox, "8");
+            // M stays (4 * 2^2 - 0) / 16 = 1, so fVCO = 27 * 8 = 216 MHz: P = 1, Q = 16, R = 0.
+            Assert.Equal(new[] { "1", "16", "0" }, new[] { view.pLL4P1TextBox.Text, view.pLL4Q1TextBox.Text, view.pLL4R1TextBox.Text });
+            // 76: N 11..4; 77: N 3..0, R 8..5; 78: R 4..0, Q 5..3; 79: Q 2..0, P, range 3 (175 MHz up).
+            Assert.Equal(new uint[] { 0x00, 0x80, 0x02, 0x07 }, new[] { register[76], register[77], register[78], register[79] });
+        }
+
+        [Fact]
+        public void NOutOfRangeIsRefusedAndTheRegistersStay()
+        {
+            DirectRegistersForm view = View();
+            Set(view, "4", "2", "16", "0");
+            Enter(view.pLL4N1TextBox, "8");
+            Enter(view.pLL4N1TextBox, "5000");
+            Assert.True(messageBoxes > 0);
+            Assert.Equal("8", view.pLL4N1TextBox.Text);
+            Assert.Equal(new uint[] { 0x00, 0x80 }, new[] { register[76], register[77] });
+        }
+
+        [Fact]
+        public void CalculatorWritesItsDividersBackIntoThePllsSet()
+        {
+            DirectRegistersForm view = View();
+            view.FinTextBox.Text = "27";
+            view.pLL4N0TextBox.Text = "4";
+            view.pLL4P0TextBox.Text = "2";
+            view.pLL4Q0TextBox.Text = "16";
+            view.pLL4R0TextBox.Text = "0";
+            view.mainTabControl.SelectedTab = view.pLL4TabPage;
+            Running(() => ((Button)view.Controls.Find("pLL4Calculator0Button", true)[0]).PerformClick(), calculator =>
+            {
+                calculator.fvcoTextBox.Text = "200";
+                ((Button)calculator.Controls.Find("calculateButton", true)[0]).PerformClick();
+                ((Button)calculator.Controls.Find("btnWriteCalcRegistersEVM", true)[0]).PerformClick();
+            });
+            // N = 200, M = 27: P = 2, Q = 29, R = 17 (800 = 27 * 29 + 17), fVCO 200 MHz: range 3.
+            Assert.Equal(new[] { "200", "2", "29", "17" }, new[] { view.pLL4N0TextBox.Text, view.pLL4P0TextBox.Text, view.pLL4Q0TextBox.Text, view.pLL4R0TextBox.Text });
+            Assert.Equal(new uint[] { 0x0C, 0x80, 0x8B, 0xAB }, new[] { register[72], register[73], register[74], register[75] });
+            Assert.Equal("200", view.lastN4_0);
+        }
+
+        [Fact]
+        public void VcoRangeIndexChangesAt125150And175MHz()
+        {
+            CalculatorForm calculator = new CalculatorForm();
+            calculator.Show();
+            Button calculate = (Button)calculator.Controls.Find("calculateButton", true)[0];
+            calculator.FinTextBox.Text = "25";
+            var ranges = new List<int>();
+            foreach (string fvco in new[] { "124.9", "125", "149.9", "150", "174.9", "175" })
+            {
+                calculator.fvcoTextBox.Text = fvco;
+                calculate.PerformClick();
+                Assert.Equal(fvco, calculator.fvcoNewTextBox.Text);
+                ranges.Add(calculator.fVCOComboBox.SelectedIndex);
+            }
+            calculator.Dispose();
+            Assert.Equal(new[] { 0, 1, 1, 2, 2, 3 }, ranges);
+        }
+    }
+}
