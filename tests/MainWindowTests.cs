@@ -115,6 +115,14 @@ namespace CDCE949Project.Tests
                 User.Click(main.divider2MuxButton);
                 Assert.Equal(MuxButton.UP, main.divider2MuxButton.status);
                 Assert.Equal(1, direct.m2ComboBox.SelectedIndex);
+                // Divider 3's mux has a middle position: three clicks pass all three, each shown on M3.
+                uint[] seen = Enumerable.Range(0, 3).Select(i =>
+                {
+                    User.Click(main.divider3MuxButton);
+                    Assert.Equal((int)main.divider3MuxButton.status, direct.m3ComboBox.SelectedIndex);
+                    return main.divider3MuxButton.status;
+                }).ToArray();
+                Assert.Equal(new[] { MuxButton.DOWN, MuxButton.UP, MuxButton.MIDDLE }, seen.OrderBy(s => s));
 
                 User.Click(main.output2Button);
                 Assert.Equal(OutputButton.PD, main.output2Button.status);
