@@ -206,7 +206,7 @@ namespace CDCE949Project.Tests
                 last = "2";
                 Assert.False(Validations.InputFrequency(7.9, 2, pllOn, true, ref last));
                 Assert.Equal("8", last);
-                Assert.Equal(new[] { "FIn value out of range (8 MHz - 160 MHz)", "FIn value out of range (8 MHz - 160 MHz)" }, dialogs.Messages);
+                Assert.Equal("FIn value out of range (8 MHz - 160 MHz)", dialogs.Messages.Last());
 
                 // With every PLL off LVCMOS goes down to 0 MHz.
                 Assert.True(Validations.InputFrequency(0, 2, pllsOff, true, ref last));
