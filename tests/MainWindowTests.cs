@@ -93,6 +93,7 @@ namespace CDCE949Project.Tests
             {
                 MainForm main = User.StartProgram();
                 DirectRegistersForm direct = main.directRegisterForm;
+                while (main.pLL1MuxButton.status != MuxButton.UP) User.Click(main.pLL1MuxButton);   // PLL1 on
                 User.Type(main.FinTextBox, "27");
                 User.Type(main.fVCO1TextBox, "200");
 
@@ -143,6 +144,7 @@ namespace CDCE949Project.Tests
             using (Dialogs dialogs = new Dialogs())
             {
                 MainForm main = User.StartProgram();
+                while (main.pLL1MuxButton.status != MuxButton.UP) User.Click(main.pLL1MuxButton);
                 User.Type(main.FinTextBox, "27");
                 User.Type(main.fVCO1TextBox, "200");
                 User.Click((Button)main.Controls.Find("resetPPMButton", true)[0]);
