@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using CDCE949Project;
 using Xunit;
 
@@ -145,6 +148,131 @@ namespace CDCE949Project.Tests
             Assert.NotEqual(0u, memory.WriteRegisterToEVM(24, 0x5A, ref memory.ftHandle[1]));
             memory.slaveAddress[1] = 0xDE;
             Write(1, Read(1) & 0xFC);
+        }
+    }
+
+    /// <summary>
+    /// The same device jobs through the windows as a user starts them, on the stand-in's default
+    /// CDCE949: the start dialog's device list and OK, then the main window's buttons and Ctrl+U.
+    /// </summary>
+    public class DeviceWindowTests
+    {
+        static MemoryComunications memory = DevSelectForm.memory;
+        static List<string> captions = new List<string>();
+
+        // Runs a job and answers the message boxes it shows, in turn, recording their captions.
+        static void Answering(Action job, params DialogResult[] answers)
+        {
+            Queue<DialogResult> queue = new Queue<DialogResult>(answers);
+            captions.Clear();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        captions.Add(form.Text);
+                        form.DialogResult = queue.Count > 0 ? queue.Dequeue() : DialogResult.Cancel;
+                        return;
+                    }
+            };
+            timer.Start();
+            try { job(); }
+            finally { timer.Dispose(); }
+        }
+
+        // Starts as Program.Main does, then picks the found chip in the start dialog and presses OK.
+        static MainForm Window()
+        {
+            if (Program.mainForm == null)
+                Answering(() =>
+                {
+                    Program.mainForm = new MainForm();
+                    Program.mainForm.devSelectForm = new DevSelectForm();
+                    MemoryComunications.RefreshDevices();
+                    Program.mainForm.devSelectForm.Show();
+                    Program.mainForm.devSelectForm.DevSelectComboBox.SelectedIndex = 4;
+                    Program.mainForm.devSelectForm.DevSelectButton.PerformClick();
+                });
+            Program.mainForm.lifeUpdateCheckBox.Checked = false;
+            return Program.mainForm;
+        }
+
+        static void Click(string button, params DialogResult[] answers)
+        {
+            Answering(() => ((Button)Window().Controls.Find(button, true)[0]).PerformClick(), answers);
+        }
+
+        static uint Chip(int registerNo)
+        {
+            uint value = 0;
+            memory.ReadRegisterFromEVM(registerNo, ref value, ref memory.ftHandle[memory.deviceIndex]);
+            return value;
+        }
+
+        [Fact]
+        public void RefreshDevicesListsTheChipOnTheAdapter()
+        {
+            Click("refreshButton");
+            Assert.Equal(new object[] { "(Local) CDCE913", "(Local) CDCE925", "(Local) CDCE937", "(Local) CDCE949",
+                                        "CDCE949/CDCEL949 (1)", "CDCE937/CDCEL937 (1)" },
+                         Window().selectDeviceComboBox.Items.Cast<object>().ToArray());
+            Assert.Equal(0xD8u, memory.slaveAddress[1]);
+        }
+
+        [Fact]
+        public void ReadFromDeviceShowsTheChipsRegisters()
+        {
+            Window();
+            memory.WriteRegisterToEVM(0, 0x92, ref memory.ftHandle[memory.deviceIndex]);
+            memory.register[0] = 0;
+            Click("readButton");
+            Assert.Equal(0x92u, memory.register[0]);
+            Assert.Equal("2", Window().vendorTextBox.Text);
+            Assert.Equal("1", Window().revisionTextBox.Text);
+        }
+
+        [Fact]
+        public void WriteToDeviceSendsTheWindowsValues()
+        {
+            Window().vendorTextBox.Text = "5";
+            Click("writeButton");
+            Assert.Equal(5u, Chip(0) & 0x0F);
+        }
+
+        [Fact]
+        public void WriteToEepromStoresTheRegisters()
+        {
+            string file = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("CDCE_I2C_STUB_EEPROM", file);
+            Window().vendorTextBox.Text = "6";
+            Click("eEPROmWriteButton", DialogResult.OK);
+            Assert.Equal(6, File.ReadAllBytes(file)[0] & 0x0F);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void EepromLockAsksThenHoldsUntilCtrlU()
+        {
+            string file = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("CDCE_I2C_STUB_EEPROM", file);
+            Window().eEPROMLockCheckBox.Checked = true;
+            Click("eEPROmWriteButton", DialogResult.OK, DialogResult.OK);
+            Assert.Contains("Confirm", captions);
+            Assert.Equal(0x20, File.ReadAllBytes(file)[1] & 0x20);
+            Assert.False(Window().eEPROMLockCheckBox.Enabled);
+
+            // Locked: a later write to EEPROM does not reach it.
+            Window().vendorTextBox.Text = "7";
+            Click("eEPROmWriteButton", DialogResult.OK);
+            Assert.NotEqual(7, File.ReadAllBytes(file)[0] & 0x0F);
+
+            // Ctrl+U unlocks the chip's EEPROM.
+            Answering(() => typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(Window(), new object[] { new KeyEventArgs(Keys.Control | Keys.U) }), DialogResult.Yes);
+            Assert.Equal(0, File.ReadAllBytes(file)[1] & 0x20);
+            Assert.True(Window().eEPROMLockCheckBox.Enabled);
+            File.Delete(file);
         }
     }
 }
