@@ -12,6 +12,7 @@ namespace CDCE949Project.Tests
     /// Device jobs through MemoryComunications on the I2C adapter stand-in (stubs/ftci2c) with its
     /// default setting: one adapter with a CDCE949, which answers at 0xD8.
     /// </summary>
+    [Collection("I2C stand-in")]
     public class DeviceTests
     {
         static MemoryComunications memory = DevSelectForm.memory;
@@ -148,6 +149,7 @@ namespace CDCE949Project.Tests
             Assert.NotEqual(0u, memory.WriteRegisterToEVM(24, 0x5A, ref memory.ftHandle[1]));
             memory.slaveAddress[1] = 0xDE;
             Write(1, Read(1) & 0xFC);
+            memory.slaveAddress[1] = 0xD8;
         }
     }
 
@@ -155,6 +157,7 @@ namespace CDCE949Project.Tests
     /// The same device jobs through the windows as a user starts them, on the stand-in's default
     /// CDCE949: the start dialog's device list and OK, then the main window's buttons and Ctrl+U.
     /// </summary>
+    [Collection("I2C stand-in")]
     public class DeviceWindowTests
     {
         static MemoryComunications memory = DevSelectForm.memory;
