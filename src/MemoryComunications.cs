@@ -434,12 +434,10 @@ namespace CDCE949Project
                     ftStatus = 1;
                 }
 
-                // The buffer is copied into memory whatever ftStatus is. A failed read can
-                // therefore overwrite the cached register with 0 or a stale byte.
                 registerValue = (uint)ReadDataBuffer[0];
                 // This keeps the in-memory register copy equal to the last value read from the
-                // chip.
-                register[registerNo] = registerValue;
+                // chip; a failed read leaves it as it was.
+                if (ftStatus == 0) register[registerNo] = registerValue;
                 return ftStatus;
             }
             else return 2;// Not connected

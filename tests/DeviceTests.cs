@@ -200,7 +200,10 @@ namespace CDCE949Project.Tests
             Connect();
             uint value = 0;
             memory.slaveAddress[1] = 0xC8;
+            memory.register[1] = 0x21;
             Assert.NotEqual(0u, memory.ReadRegisterFromEVM(1, ref value, ref memory.ftHandle[1]));
+            // A refused read leaves memory as it was (else a later write of register 1 moves the chip).
+            Assert.Equal(0x21u, memory.register[1]);
             Assert.Equal("No acknowledge from the I2C slave address", memory.GetError(memory.WriteRegisterToEVM(24, 0x5A, ref memory.ftHandle[1])));
             // The refused write still lands in memory.
             Assert.Equal(0x5Au, memory.register[24]);
