@@ -142,6 +142,7 @@ namespace CDCE949Project
             this.Controls.Add(this.checkLed);
             this.Controls.Add(this.checkLabel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.MinimumSize = new System.Drawing.Size(216, 84);
             this.Name = "ProgrammingEVMDevice";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;

@@ -67,6 +67,13 @@ namespace CDCE949Project.Tests
                 Click(form, "findBoardsButton_Click");
                 int row = list.Items.IndexOf("CDCE949 [" + port + "]");
                 ProgrammingEVMDevice board = form.devices[row];
+                // boards of other runs on this machine are left out
+                for (int i = 0; i < list.Items.Count; i++)
+                    if (i != row)
+                    {
+                        list.SelectedIndex = i;
+                        list.SetItemChecked(i, false);
+                    }
                 Assert.Equal(0x81, board.registerValues[0]);
                 Assert.Equal(80, board.registerValues.Length);
 
