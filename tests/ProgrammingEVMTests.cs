@@ -41,18 +41,19 @@ namespace CDCE949Project.Tests
         {
             mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", "set_signal", "libMonoPosixHelper.so", "getpid");
             string port = Board("start CDCE949");
-            // an error box (failed counter) is noted and closed so that the test fails, not hangs
+            // the failed counter's error box is noted and closed so that the test fails, not hangs
             List<string> errors = new List<string>();
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Text == "Serial Communication Error").ToArray())
                 {
                     errors.Add(box.Text);
                     box.Close();
                 }
             };
             timer.Start();
+            ProgrammingEVMForm programmingEVM = Program.programmingEVM;
             try
             {
                 ProgrammingEVMForm form = new ProgrammingEVMForm();
@@ -99,6 +100,7 @@ namespace CDCE949Project.Tests
             finally
             {
                 timer.Stop();
+                Program.programmingEVM = programmingEVM;
                 Board("stop " + port);
             }
         }
