@@ -84,9 +84,9 @@ namespace CDCE949Project.Tests
                     byte[] file = Enumerable.Range(0, 80).Select(i => (byte)(i + 0x10 * pass)).ToArray();
                     ProgrammingEVMDevice.adjustRegistersReadOnly(4, ref file);
                     form.registersFromFile = file;
-                    Click(form, pass == 0 ? "program_Click" : "byteToolStripMenuItem_Click");
                     if (pass == 1)
-                        Click(form, "program_Click");
+                        Click(form, "byteToolStripMenuItem_Click");
+                    Click(form, "program_Click");
                     Click(form, "check_Click");
 
                     Assert.Empty(errors);
