@@ -457,9 +457,9 @@ namespace CDCE949Project
             UInt32 statusBit = 0;
 
             // Only the Ctrl+U combination is handled; Ctrl+Shift+U or Ctrl+Alt+U give other
-            // Modifiers and are ignored. KeyValue for a letter key is the upper-case code whatever
-            // the shift state, so comparing with 'U' also matches a lower-case press.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'U')
+            // Modifiers and are ignored. KeyCode is the key without its modifiers (under Mono,
+            // KeyValue carries the Ctrl bit too), and it matches a lower-case press as well.
+            if (e.Modifiers == Keys.Control && e.KeyCode == Keys.U)
             {
                 if (System.Windows.Forms.MessageBox.Show("Hotkey Ctrl+U pressed, do you want to unlock the EEPROM?", "Message", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {

@@ -315,7 +315,7 @@ namespace CDCE949Project
         {
             // Ctrl+U is detected on key release. KeyPreview, set at load, lets the form see it
             // whatever control has focus.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'U')
+            if (e.Modifiers == Keys.Control && e.KeyCode == Keys.U)
             {
                 if (MessageBox.Show("Hotkey Ctrl+U pressed, this will cause to unlock all the locked devices. Proceed?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
