@@ -945,4 +945,165 @@ public partial class WizardForm
         for (int i = 0; i < yx.Length; i++)
             yx_0[i] = yx[i];
     }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    #region Windows Form Designer generated code
+
+    private void InitializeComponent()
+    {
+        this.finLabel = new System.Windows.Forms.Label();
+        this.finTextBox = new System.Windows.Forms.TextBox();
+        this.noOutputsLabel = new System.Windows.Forms.Label();
+        this.noOutputsNumericUpDown = new System.Windows.Forms.NumericUpDown();
+        this.sSCCheckBox = new System.Windows.Forms.CheckBox();
+        this.setupNameLabel = new System.Windows.Forms.Label();
+        this.setupNameTextBox = new System.Windows.Forms.TextBox();
+        this.generateButton = new System.Windows.Forms.Button();
+        this.skipButton = new System.Windows.Forms.Button();
+        this.calculatingLabel = new System.Windows.Forms.Label();
+        this.programmingButton = new System.Windows.Forms.Button();
+        ((System.ComponentModel.ISupportInitialize)(this.noOutputsNumericUpDown)).BeginInit();
+        this.SuspendLayout();
+        // 
+        // finLabel
+        // 
+        this.finLabel.AutoSize = true;
+        this.finLabel.Location = new System.Drawing.Point(12, 15);
+        this.finLabel.Name = "finLabel";
+        this.finLabel.Size = new System.Drawing.Size(58, 13);
+        this.finLabel.TabIndex = 0;
+        this.finLabel.Text = "Fin [MHz]:";
+        // 
+        // finTextBox
+        // 
+        this.finTextBox.Location = new System.Drawing.Point(90, 12);
+        this.finTextBox.Name = "finTextBox";
+        this.finTextBox.Size = new System.Drawing.Size(60, 20);
+        this.finTextBox.TabIndex = 1;
+        this.finTextBox.Text = "27.0";
+        this.finTextBox.TextChanged += new System.EventHandler(this.finTextBox_TextChanged);
+        // 
+        // noOutputsLabel
+        // 
+        this.noOutputsLabel.AutoSize = true;
+        this.noOutputsLabel.Location = new System.Drawing.Point(165, 15);
+        this.noOutputsLabel.Name = "noOutputsLabel";
+        this.noOutputsLabel.Size = new System.Drawing.Size(98, 13);
+        this.noOutputsLabel.TabIndex = 2;
+        this.noOutputsLabel.Text = "Number of Outputs:";
+        // 
+        // noOutputsNumericUpDown
+        // 
+        this.noOutputsNumericUpDown.Location = new System.Drawing.Point(270, 12);
+        this.noOutputsNumericUpDown.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
+        this.noOutputsNumericUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+        this.noOutputsNumericUpDown.Name = "noOutputsNumericUpDown";
+        this.noOutputsNumericUpDown.Size = new System.Drawing.Size(45, 20);
+        this.noOutputsNumericUpDown.TabIndex = 3;
+        this.noOutputsNumericUpDown.Value = new decimal(new int[] { 1, 0, 0, 0 });
+        this.noOutputsNumericUpDown.ValueChanged += new System.EventHandler(this.noOutputsNumericUpDown_ValueChanged);
+        // 
+        // sSCCheckBox
+        // 
+        this.sSCCheckBox.AutoSize = true;
+        this.sSCCheckBox.Location = new System.Drawing.Point(330, 14);
+        this.sSCCheckBox.Name = "sSCCheckBox";
+        this.sSCCheckBox.Size = new System.Drawing.Size(47, 17);
+        this.sSCCheckBox.TabIndex = 4;
+        this.sSCCheckBox.Text = "SSC";
+        this.sSCCheckBox.UseVisualStyleBackColor = true;
+        this.sSCCheckBox.CheckedChanged += new System.EventHandler(this.sSCCheckBox_CheckedChanged);
+        // 
+        // setupNameLabel
+        // 
+        this.setupNameLabel.AutoSize = true;
+        this.setupNameLabel.Location = new System.Drawing.Point(12, 45);
+        this.setupNameLabel.Name = "setupNameLabel";
+        this.setupNameLabel.Size = new System.Drawing.Size(69, 13);
+        this.setupNameLabel.TabIndex = 5;
+        this.setupNameLabel.Text = "Setup Name:";
+        // 
+        // setupNameTextBox
+        // 
+        this.setupNameTextBox.Location = new System.Drawing.Point(90, 42);
+        this.setupNameTextBox.Name = "setupNameTextBox";
+        this.setupNameTextBox.Size = new System.Drawing.Size(225, 20);
+        this.setupNameTextBox.TabIndex = 6;
+        this.setupNameTextBox.Text = "Setup";
+        // 
+        // generateButton
+        // 
+        this.generateButton.Location = new System.Drawing.Point(390, 10);
+        this.generateButton.Name = "generateButton";
+        this.generateButton.Size = new System.Drawing.Size(75, 23);
+        this.generateButton.TabIndex = 7;
+        this.generateButton.Text = "Generate";
+        this.generateButton.UseVisualStyleBackColor = true;
+        this.generateButton.Click += new System.EventHandler(this.generateButton_Click);
+        // 
+        // skipButton
+        // 
+        this.skipButton.Location = new System.Drawing.Point(472, 10);
+        this.skipButton.Name = "skipButton";
+        this.skipButton.Size = new System.Drawing.Size(75, 23);
+        this.skipButton.TabIndex = 8;
+        this.skipButton.Text = "Skip";
+        this.skipButton.UseVisualStyleBackColor = true;
+        this.skipButton.Click += new System.EventHandler(this.skipButton_Click);
+        // 
+        // calculatingLabel
+        // 
+        this.calculatingLabel.AutoSize = true;
+        this.calculatingLabel.Location = new System.Drawing.Point(390, 45);
+        this.calculatingLabel.Name = "calculatingLabel";
+        this.calculatingLabel.Size = new System.Drawing.Size(66, 13);
+        this.calculatingLabel.TabIndex = 9;
+        this.calculatingLabel.Text = "Calculating...";
+        this.calculatingLabel.Visible = false;
+        // 
+        // programmingButton
+        // 
+        this.programmingButton.Location = new System.Drawing.Point(472, 40);
+        this.programmingButton.Name = "programmingButton";
+        this.programmingButton.Size = new System.Drawing.Size(75, 23);
+        this.programmingButton.TabIndex = 10;
+        this.programmingButton.Text = "Programming";
+        this.programmingButton.UseVisualStyleBackColor = true;
+        this.programmingButton.Visible = false;
+        // 
+        // WizardForm
+        // 
+        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        this.ClientSize = new System.Drawing.Size(560, 165);
+        this.Controls.Add(this.finLabel);
+        this.Controls.Add(this.finTextBox);
+        this.Controls.Add(this.noOutputsLabel);
+        this.Controls.Add(this.noOutputsNumericUpDown);
+        this.Controls.Add(this.sSCCheckBox);
+        this.Controls.Add(this.setupNameLabel);
+        this.Controls.Add(this.setupNameTextBox);
+        this.Controls.Add(this.generateButton);
+        this.Controls.Add(this.skipButton);
+        this.Controls.Add(this.calculatingLabel);
+        this.Controls.Add(this.programmingButton);
+        this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+        this.MaximizeBox = false;
+        this.Name = "WizardForm";
+        this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+        this.Text = "Wizard";
+        ((System.ComponentModel.ISupportInitialize)(this.noOutputsNumericUpDown)).EndInit();
+        this.ResumeLayout(false);
+        this.PerformLayout();
+    }
+
+    #endregion
 }
