@@ -672,7 +672,7 @@ namespace CDCE949Project
                     for (int i = 0; i < trowErr3.GetLength(0); i++)
                     {
                         //
-                        for (int j = 0; j < trowErr3.GetLength(1); j++) someRow[i] = trowErr3[i, j];
+                        for (int j = 0; j < trowErr3.GetLength(1); j++) someRow[j] = trowErr3[i, j];
                     }
                 }
 

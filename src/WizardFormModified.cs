@@ -432,7 +432,7 @@ namespace CDCE949Project
             if (foutRest.Length > 0)
             {
                 // idxRestOut gives the original indices of the rest outputs. It is used to narrow
-                // the SSC arrays to the same order as foutRest.
+                // the SSC arrays, and foutRestAll below is taken in the same order.
                 removeValuesFromArray(fOutOrigOrder, foutRest, ref foutKept, ref idxRestOut, ref dummyValues);
                 sscPer = new int[idxRestOut.Length];
                 sscOff = new int[idxRestOut.Length];
@@ -446,7 +446,7 @@ namespace CDCE949Project
                     sscOffFull[i] = sscOffFullOrig[idxRestOut[i]];
                 }
                 double[] foutRestAll = new double[foutRest.Length];
-                for (int i = 0; i < foutRest.Length; i++) foutRestAll[i] = foutRest[i];
+                for (int i = 0; i < foutRest.Length; i++) foutRestAll[i] = fOutOrigOrder[idxRestOut[i]];
 
                 sscPerSel = new int[sscPer.Length];
                 sscOffSel = new int[sscOff.Length];
