@@ -1081,8 +1081,6 @@ public partial class WizardForm
         // 
         // WizardForm
         // 
-        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(560, 165);
         this.Controls.Add(this.finLabel);
         this.Controls.Add(this.finTextBox);
