@@ -1002,7 +1002,7 @@ public partial class WizardForm
         // 
         // noOutputsNumericUpDown
         // 
-        this.noOutputsNumericUpDown.Location = new System.Drawing.Point(270, 12);
+        this.noOutputsNumericUpDown.Location = new System.Drawing.Point(290, 12);
         this.noOutputsNumericUpDown.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
         this.noOutputsNumericUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
         this.noOutputsNumericUpDown.Name = "noOutputsNumericUpDown";
@@ -1014,7 +1014,7 @@ public partial class WizardForm
         // sSCCheckBox
         // 
         this.sSCCheckBox.AutoSize = true;
-        this.sSCCheckBox.Location = new System.Drawing.Point(330, 14);
+        this.sSCCheckBox.Location = new System.Drawing.Point(345, 14);
         this.sSCCheckBox.Name = "sSCCheckBox";
         this.sSCCheckBox.Size = new System.Drawing.Size(47, 17);
         this.sSCCheckBox.TabIndex = 4;
@@ -1035,13 +1035,13 @@ public partial class WizardForm
         // 
         this.setupNameTextBox.Location = new System.Drawing.Point(90, 42);
         this.setupNameTextBox.Name = "setupNameTextBox";
-        this.setupNameTextBox.Size = new System.Drawing.Size(225, 20);
+        this.setupNameTextBox.Size = new System.Drawing.Size(245, 20);
         this.setupNameTextBox.TabIndex = 6;
         this.setupNameTextBox.Text = "Setup";
         // 
         // generateButton
         // 
-        this.generateButton.Location = new System.Drawing.Point(390, 10);
+        this.generateButton.Location = new System.Drawing.Point(400, 10);
         this.generateButton.Name = "generateButton";
         this.generateButton.Size = new System.Drawing.Size(75, 23);
         this.generateButton.TabIndex = 7;
@@ -1051,7 +1051,7 @@ public partial class WizardForm
         // 
         // skipButton
         // 
-        this.skipButton.Location = new System.Drawing.Point(472, 10);
+        this.skipButton.Location = new System.Drawing.Point(480, 10);
         this.skipButton.Name = "skipButton";
         this.skipButton.Size = new System.Drawing.Size(75, 23);
         this.skipButton.TabIndex = 8;
@@ -1062,7 +1062,7 @@ public partial class WizardForm
         // calculatingLabel
         // 
         this.calculatingLabel.AutoSize = true;
-        this.calculatingLabel.Location = new System.Drawing.Point(390, 45);
+        this.calculatingLabel.Location = new System.Drawing.Point(400, 45);
         this.calculatingLabel.Name = "calculatingLabel";
         this.calculatingLabel.Size = new System.Drawing.Size(66, 13);
         this.calculatingLabel.TabIndex = 9;
@@ -1071,7 +1071,7 @@ public partial class WizardForm
         // 
         // programmingButton
         // 
-        this.programmingButton.Location = new System.Drawing.Point(472, 40);
+        this.programmingButton.Location = new System.Drawing.Point(480, 40);
         this.programmingButton.Name = "programmingButton";
         this.programmingButton.Size = new System.Drawing.Size(75, 23);
         this.programmingButton.TabIndex = 10;
