@@ -889,9 +889,8 @@ namespace CDCE949Project
                  //
                  for (int j = 0; j < yxPerPLL.GetLength(1); j++) yxPerPLL[i, j] = gruposAll[i, j];
              }
-             // end1 is the first row of gp with no group. It stays 0 when no row starts with -1,
-             // and fvcoPerPLL then has zero rows.
-             int end1 = 0;
+             // end1 is the first row of gp with no group, or all rows when every row holds one.
+             int end1 = gp.GetLength(0);
              for (int i = 0; i < gp.GetLength(0); i++)
              {
                  //

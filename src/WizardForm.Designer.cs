@@ -1041,7 +1041,7 @@ public partial class WizardForm
         // 
         // generateButton
         // 
-        this.generateButton.Location = new System.Drawing.Point(400, 10);
+        this.generateButton.Location = new System.Drawing.Point(395, 10);
         this.generateButton.Name = "generateButton";
         this.generateButton.Size = new System.Drawing.Size(75, 23);
         this.generateButton.TabIndex = 7;
@@ -1051,7 +1051,7 @@ public partial class WizardForm
         // 
         // skipButton
         // 
-        this.skipButton.Location = new System.Drawing.Point(480, 10);
+        this.skipButton.Location = new System.Drawing.Point(473, 10);
         this.skipButton.Name = "skipButton";
         this.skipButton.Size = new System.Drawing.Size(75, 23);
         this.skipButton.TabIndex = 8;
@@ -1062,7 +1062,7 @@ public partial class WizardForm
         // calculatingLabel
         // 
         this.calculatingLabel.AutoSize = true;
-        this.calculatingLabel.Location = new System.Drawing.Point(400, 45);
+        this.calculatingLabel.Location = new System.Drawing.Point(395, 45);
         this.calculatingLabel.Name = "calculatingLabel";
         this.calculatingLabel.Size = new System.Drawing.Size(66, 13);
         this.calculatingLabel.TabIndex = 9;
@@ -1071,7 +1071,7 @@ public partial class WizardForm
         // 
         // programmingButton
         // 
-        this.programmingButton.Location = new System.Drawing.Point(480, 40);
+        this.programmingButton.Location = new System.Drawing.Point(473, 40);
         this.programmingButton.Name = "programmingButton";
         this.programmingButton.Size = new System.Drawing.Size(75, 23);
         this.programmingButton.TabIndex = 10;

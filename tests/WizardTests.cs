@@ -1,0 +1,216 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CDCE949Project;
+using Xunit;
+
+namespace CDCE949Project.Tests
+{
+    [Collection("Main window")]
+    public class WizardTests
+    {
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// The frequency each wanted output gets from the slot yx gives it: the VCO of the slot's
+        /// PLL row (slots 0-2 row 0, 3-4 row 1, ...) over the slot's own divider.
+        /// </summary>
+        static double[] Generated(double[] fOut, int[] yx, Func<int, double> pdiv, Func<int, int, double> muxPLL)
+        {
+            double[] generated = new double[fOut.Length];
+            for (int o = 0; o < fOut.Length; o++)
+            {
+                int slot = Array.IndexOf(yx, o);
+                Assert.True(slot >= 0, "output " + fOut[o] + " has no place");
+                generated[o] = muxPLL(Math.Max(0, (slot + 1) / 2 - 1), 1) / pdiv(slot);
+            }
+            return generated;
+        }
+
+        // Needs the whole program (MainForm with DirectRegistersForm) as Program.Main builds it.
+        [Fact]
+        public void GenerateFindsASolutionForThreeOutputs()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            double[] wanted = { 100, 50, 33.333 };
+            string messages = "";
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 100 };
+            user.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (text != null) { messages += text.GetValue(form); form.Close(); }
+                    else if (form is WizardForm && form.Visible)
+                    {
+                        user.Stop();
+                        Field<TextBox>(form, "finTextBox").Text = "27";
+                        Field<NumericUpDown>(form, "noOutputsNumericUpDown").Value = wanted.Length;
+                        for (int i = 0; i < wanted.Length; i++) Field<TextBox[]>(form, "outputTextBox")[i].Text = wanted[i].ToString();
+                        Field<Button>(form, "generateButton").PerformClick();
+                    }
+                }
+            };
+            user.Start();
+            Program.mainForm = new MainForm();
+            Program.mainForm.devSelectForm = new DevSelectForm();
+            Program.wizardForm = new WizardForm();
+            user.Dispose();
+            WizardForm.setupSelectionForm.Hide();
+
+            Assert.Equal("", messages);
+            Assert.Equal(0, Program.wizardForm.total_noGenerated.GetLength(1));
+            Assert.Equal(new object[] { 2 }, WizardForm.deviceList[0]);   // one CDCE925: 100 and 50 on PLL1, 33.333 on PLL2
+            Assert.Single(WizardForm.setupSelectionForm.setupSelectionComboBox.Items);
+            Assert.Equal("CDCE925", WizardForm.setupSelectionForm.devicesListBox.Items[0].ToString());
+            int[] yx = Enumerable.Range(0, 9).Select(i => WizardForm.total_yx[0, 0, i]).ToArray();
+            double[] generated = Generated(wanted, yx, s => WizardForm.total_pdiv[0, 0, s], (r, c) => WizardForm.total_muxPLL[0, 0, r, c]);
+            for (int o = 0; o < wanted.Length; o++) Assert.InRange((generated[o] - wanted[o]) / wanted[o] * 1e6, -1, 1);
+        }
+
+        [Fact]
+        public void WizardMainPlacesEveryOutputWithItsSsc()
+        {
+            double[] fOut = { 100, 50, 33.333, 25 };
+            int[] sscPer = { 0, 0, 2, 0 };
+            int[] sscOff = { 0, 0, 1, 0 };
+            double[,] pdiv = new double[0, 0];
+            int[] yx = new int[0];
+            int[,] muxYx = new int[0, 0];
+            double[,] muxPLL = new double[0, 0];
+            double[] notUsed = new double[0], notGeneratable = new double[0], used = new double[0];
+            WizardForm.WizardMain(fOut, 27, sscPer, sscOff, ref pdiv, ref yx, ref muxYx, ref muxPLL, ref notUsed, ref notGeneratable, ref used);
+
+            double[] generated = Generated(fOut, yx, s => pdiv[0, s], (r, c) => muxPLL[r, c]);
+            for (int o = 0; o < fOut.Length; o++)
+            {
+                Assert.InRange((generated[o] - fOut[o]) / fOut[o] * 1e6, -1, 1);
+                int row = Math.Max(0, (Array.IndexOf(yx, o) + 1) / 2 - 1);
+                Assert.Equal(new double[] { sscPer[o], sscOff[o] }, new[] { muxPLL[row, 2], muxPLL[row, 3] });
+            }
+            Assert.Equal(9 - fOut.Length, yx.Count(v => v == -1));
+        }
+
+        [Fact]
+        public void ReverseCalculationMovesANewFrequencyOntoAnOutput()
+        {
+            MethodInfo reverse = typeof(WizardForm).Assembly.GetType("CDCE949Project.ReverseCalculationSetup").GetMethod("ReverseCalculationMain");
+            double[,] muxPLL0 = { { 0, 200, 0, 0 }, { 1, 0, 0, 0 }, { 1, 0, 0, 0 }, { 1, 0, 0, 0 } };
+            Func<int, double, object[]> change = (yxC, foutC) =>
+            {
+                // Y1 gives 100 MHz: PLL1 at 200 MHz over a divider of 2.
+                object[] args = { new double[] { 100 }, 27.0, new int[1], new int[1], new double[] { 2, 0, 0, 0, 0, 0, 0, 0, 0 },
+                                  new[] { 1, 0, 0, 0, 0, 0, 0, 0, 0 }, new int[9], muxPLL0.Clone(), yxC, foutC, new int[1], new int[1],
+                                  null, null, null, null, null };
+                reverse.Invoke(null, args);
+                return args;
+            };
+
+            object[] same = change(2, 50);      // Y2 = 50 MHz fits PLL1's 200 MHz
+            Assert.Equal(new[] { 1, 2, 0, 0, 0, 0, 0, 0, 0 }, (int[])same[13]);
+            Assert.Equal(4.0, ((double[])same[12])[1]);
+            Assert.Equal(new double[] { 100, 50 }, (double[])same[16]);
+
+            object[] other = change(4, 33.333); // Y4 = 33.333 MHz needs PLL2
+            double[] pdiv = (double[])other[12];
+            double[,] muxPLL = (double[,])other[15];
+            Assert.Equal(2, ((int[])other[13])[3]);
+            Assert.Equal(200.0, muxPLL[0, 1]);
+            Assert.InRange((muxPLL[1, 1] / pdiv[3] - 33.333) / 33.333 * 1e6, -1, 1);
+        }
+
+        [Fact]
+        public void MatrixSearchesGoColumnByColumnAsInMatlab()
+        {
+            int[,] a = { { 5, -1, 5 }, { -1, 5, -1 } };
+            Assert.Equal(new[] { 0, 3, 4 }, WizardForm.findIndexWhere(a, 5));
+            int[] rows = null, cols = null;
+            WizardForm.findIndexWhereNot(a, -1, ref rows, ref cols);
+            Assert.Equal(new[] { 0, 1, 0 }, rows);
+            Assert.Equal(new[] { 0, 1, 2 }, cols);
+            int[] column = null, row = null;
+            WizardForm.translateUniqueIndexFirst(WizardForm.findIndexWhere(a, 5), 2, ref column, ref row);
+            Assert.Equal(new[] { 1, 2, 1 }, column);   // 1-based row, as sscAtYx reads it
+            Assert.Equal(new[] { 1, 2, 3 }, row);
+
+            double[,] err = { { 0, 3 }, { 2, 0 }, { 0, 0 } };
+            Assert.Equal(new[] { 0, 2, -1 }, WizardForm.findIndexWhere(err, 0, 0.0));
+            Assert.Equal(new[] { 1, 2, -1 }, WizardForm.findIndexWhere(err, 1, 0.0));
+
+            int max = 0, idx = 0;
+            WizardForm.GetMax(new int[,] { { 1, 4, 4 } }, ref max, ref idx);
+            Assert.Equal(new[] { 4, 1 }, new[] { max, idx });
+            Assert.Equal(2, WizardForm.NNZ(new int[,] { { 0, 3, -1 } }, 0));
+            Assert.Equal(new double[] { 3, 5 }, WizardForm.sum(new double[,] { { 1, 2 }, { 2, 3 } }));
+            Assert.Equal(new double[] { 1, 2 }, WizardForm.NonVoidElements(new double[,] { { 1, double.NaN }, { double.NaN, 2 } }));
+        }
+
+        [Fact]
+        public void UniqueAndSortKeepTheIndexesTheSearchReads()
+        {
+            int[] vals = null, idx = null;
+            WizardForm.unique(new[] { 3, 1, 3, 2 }, ref vals, ref idx);
+            Assert.Equal(new[] { 1, 2, 3 }, vals);
+            Assert.Equal(new[] { 1, 3, 2 }, idx);
+            double[] dVals = null;
+            WizardForm.unique(new double[] { 3, 1, 3 }, "first", ref dVals, ref idx);
+            Assert.Equal(new[] { 1, 0 }, idx);
+            int[,] rows = null;
+            WizardForm.unique(new[,] { { 1, 0 }, { 0, -1 }, { 1, 0 } }, "rows", ref rows, ref idx);
+            Assert.Equal(new[,] { { 0, -1 }, { 1, 0 } }, rows);
+            Assert.Equal(new[] { 1, 2 }, idx);
+
+            double[] d = { 1, 3, 2 };
+            Assert.Equal(new[] { 1, 2, 0 }, WizardForm.bubbleSortIndex(d, "descend"));
+            Assert.Equal(new double[] { 3, 2, 1 }, d);
+            int[] n = { 1, 3, 2 };
+            Assert.Equal(new[] { 0, 2, 1 }, WizardForm.bubbleSortIndex(n, "ascend"));
+            Assert.Equal(new[] { 1, 3, 2 }, n);
+            Assert.Equal(new[] { 0m, 1.5m, 2m }, WizardForm.RemoveDuplicatesAndSort(new[,] { { 2m, 1.5m }, { 0m, 2m } }, true, false));
+        }
+
+        [Fact]
+        public void NewlyPlacedOutputsAreMappedBackToTheWantedOnes()
+        {
+            int[] before = { 0, -1, -1, -1, -1, -1, -1, -1, -1 };
+            int[] after = { 0, -1, -1, -1, 0, -1, -1, -1, -1 };    // slot 4: the first of this PLL's outputs
+            Assert.Equal(new[] { 0, 0, 0, 0, 1, 0, 0, 0, 0 }, WizardForm.matlabXor(after, before));
+            double[] wanted = { 100, 33.333, 33.333 };
+            WizardForm.recoverOriginalArrayValues(ref after, before, new[] { 33.333 }, wanted, new[] { 1, 0 }, new[] { 0, 0, 1 }, new[] { 0, 0, 0 });
+            Assert.Equal(2, after[4]);   // the 33.333 MHz whose SSC matches this PLL
+        }
+
+        [Fact]
+        public void OutputsShareAPllOnlyOnTheirBestVco()
+        {
+            // VCOs 200, 199.998, 150: 100 and 50 are exact on 200; 33.333 is best on 199.998.
+            double[] fvco = { 200, 199.998, 150 };
+            double[,] errorPPM = { { 0, 10, 1e5 }, { 0, 10, 0 }, { -10, 0.2, 4 } };
+            int[,] pllConfig = null, fvcoPerPLL = null;
+            double[,,] ppm = null;
+            WizardForm.OutputsPerPLLz(fvco, errorPPM, ref pllConfig, ref fvcoPerPLL, ref ppm);
+            Assert.Equal(new[,] { { 0, 1, -1 }, { 2, -1, -1 }, { 1, -1, -1 } }, pllConfig);
+            Assert.Equal(new[] { 0, 1, 2 }, Enumerable.Range(0, 3).Select(k => fvcoPerPLL[k, 0]));
+
+            int[,] muxYx = null;
+            double[,] muxPll = null;
+            double[,,] table = null;
+            int[] rowSel = null, diffNo = null, noOutputs = null;
+            int[,] twoVcos = { { 0, 2 } };   // 100 and 50 on 200 (dividers 2, 4) or 100 (1, 2)
+            WizardForm.MuxGeneration(27, new[,] { { 0, 1 } }, twoVcos, new double[] { 200, 199.998, 100 }, new double[] { 100, 50 },
+                                     ref muxYx, ref muxPll, ref table, ref rowSel, ref diffNo, ref noOutputs);
+            Assert.Equal(new[] { 0 }, rowSel);
+            Assert.Equal(new double[] { 2, 4 }, new[] { table[0, 0, 0], table[0, 1, 0] });
+            WizardForm.MuxGeneration(27, new[,] { { 0, 1 } }, twoVcos, new double[] { 200, 199.998, 100 }, new double[] { 100, 100 },
+                                     ref muxYx, ref muxPll, ref table, ref rowSel, ref diffNo, ref noOutputs);
+            Assert.Equal(new[] { 1 }, diffNo);
+            Assert.Equal(new[] { 2 }, noOutputs);
+        }
+    }
+}
