@@ -14,7 +14,7 @@ namespace CDCE949Project.Tests
     {
         static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         /// <summary>
@@ -40,6 +40,7 @@ namespace CDCE949Project.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             double[] wanted = { 100, 50, 33.333 };
             string messages = "";
+            bool generated = false;
             System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 100 };
             user.Tick += delegate
             {
@@ -47,9 +48,9 @@ namespace CDCE949Project.Tests
                 {
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     if (text != null) { messages += text.GetValue(form); form.Close(); }
-                    else if (form is WizardForm && form.Visible)
+                    else if (form is WizardForm && form.Visible && !generated)
                     {
-                        user.Stop();
+                        generated = true;
                         Field<TextBox>(form, "finTextBox").Text = "27";
                         Field<NumericUpDown>(form, "noOutputsNumericUpDown").Value = wanted.Length;
                         for (int i = 0; i < wanted.Length; i++) Field<TextBox[]>(form, "outputTextBox")[i].Text = wanted[i].ToString();
@@ -61,8 +62,6 @@ namespace CDCE949Project.Tests
             Program.mainForm = new MainForm();
             Program.mainForm.devSelectForm = new DevSelectForm();
             Program.wizardForm = new WizardForm();
-            user.Dispose();
-            WizardForm.setupSelectionForm.Hide();
 
             Assert.Equal("", messages);
             Assert.Equal(0, Program.wizardForm.total_noGenerated.GetLength(1));
@@ -70,8 +69,15 @@ namespace CDCE949Project.Tests
             Assert.Single(WizardForm.setupSelectionForm.setupSelectionComboBox.Items);
             Assert.Equal("CDCE925", WizardForm.setupSelectionForm.devicesListBox.Items[0].ToString());
             int[] yx = Enumerable.Range(0, 9).Select(i => WizardForm.total_yx[0, 0, i]).ToArray();
-            double[] generated = Generated(wanted, yx, s => WizardForm.total_pdiv[0, 0, s], (r, c) => WizardForm.total_muxPLL[0, 0, r, c]);
-            for (int o = 0; o < wanted.Length; o++) Assert.InRange((generated[o] - wanted[o]) / wanted[o] * 1e6, -1, 1);
+            double[] placed = Generated(wanted, yx, s => WizardForm.total_pdiv[0, 0, s], (r, c) => WizardForm.total_muxPLL[0, 0, r, c]);
+            for (int o = 0; o < wanted.Length; o++) Assert.InRange((placed[o] - wanted[o]) / wanted[o] * 1e6, -1, 1);
+
+            // View Setup puts the solution into the main window, whose outputs show the wanted frequencies.
+            Field<Button>(WizardForm.setupSelectionForm, "viewSetupButton").PerformClick();
+            user.Dispose();
+            double[] shown = Enumerable.Range(1, 9).Select(i => Field<TextBox>(Program.mainForm, "y" + i + "TextBox").Text)
+                .Select(t => double.TryParse(t, NumberStyles.Float, CultureInfo.InvariantCulture, out double v) ? v : 0).ToArray();
+            foreach (double w in wanted) Assert.Contains(shown, v => Math.Abs(v - w) / w < 1e-6);
         }
 
         [Fact]
