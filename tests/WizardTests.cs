@@ -59,8 +59,10 @@ namespace CDCE949Project.Tests
                 }
             };
             user.Start();
+            Program.programmingEVM = new ProgrammingEVMForm();
             Program.mainForm = new MainForm();
             Program.mainForm.devSelectForm = new DevSelectForm();
+            MemoryComunications.RefreshDevices();
             Program.wizardForm = new WizardForm();
 
             Assert.Equal("", messages);
