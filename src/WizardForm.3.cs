@@ -369,8 +369,8 @@ namespace CDCE949Project
             int[] muxPLL1_0=new int[yx.Length];  
             int[] muxPLL1=new int[yx.Length];  
 
-            // indV marks the positions left unchanged; the next loop uses it as a 0/1 multiplier.
-            indV=matlabXor(yx,yx0);//find the index where the xor is equal to zero
+            // indV marks the positions that changed; the next loop uses it as a 0/1 multiplier.
+            indV=matlabXor(yx,yx0);//1 where the xor is not zero
             for(int i=0;i<indV.Length;i++)
             {
                 // The value is kept where indV is 1 and becomes -1 where indV is 0, because
