@@ -25,7 +25,7 @@ namespace CDCE949Project
         private ComboBox[] outputDcComboBox = new ComboBox[MAXOUTPUTS];
         private ComboBox[] outputSscComboBox = new ComboBox[MAXOUTPUTS];
         private GroupBox[] outputGroupBox = new GroupBox[MAXOUTPUTS];
-        public static SetupSelectionForm setupSelectionForm;
+        public static SetupSelectionForm setupSelectionForm = new SetupSelectionForm();
         public static double[,,] total_pdiv;
         public static int[,,] total_yx;
         public static int[,,] total_muxYx;
