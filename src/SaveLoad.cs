@@ -796,8 +796,8 @@ namespace CDCE949Project
                         }
                         separateValuesInText = getTextLine.Split('-');
 
-                        // This bound is one register tighter than the .csv import, so the line
-                        // holding the last register of the device is not loaded here.
+                        // Line n holds register n - 2, so the last line loaded holds the last
+                        // register of the device (the .csv import's bound is one line looser).
                         if ((linesCount > 1) && (linesCount <= MemoryComunications.NUMBER_OF_REGISTERS[DevSelectForm.memory.typeOfDevice] + 1))
                         {
                             valueRegister = 0;
@@ -1044,7 +1044,8 @@ namespace CDCE949Project
                                     DevSelectForm.memory.WriteRegisterToMemory(registerIndex, (uint)(auxReg & 0xFE));
                                 else if ((registerIndex >= 7) && (registerIndex < 16))
                                     DevSelectForm.memory.WriteRegisterToMemory(registerIndex, 0);
-                                DevSelectForm.memory.WriteRegisterToMemory(registerIndex, auxReg);
+                                else
+                                    DevSelectForm.memory.WriteRegisterToMemory(registerIndex, auxReg);
                             }
                             else
                             {

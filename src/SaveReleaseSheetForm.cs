@@ -132,9 +132,9 @@ namespace CDCE949Project
 
         private void cancelButton_Click(object sender, EventArgs e)
         {
-            // Cancel disposes the form, while closing from the title bar only hides it (see
-            // WndProc).
-            this.Dispose();
+            // Cancel only hides the form, as closing from the title bar does (see WndProc): the
+            // one form is shown again for the next save.
+            this.Hide();
         }
 
         /// <summary>
@@ -239,28 +239,28 @@ namespace CDCE949Project
             {
                 case 27://CDCE906
                     // On the 27-register part the EEPROM lock is bit 7 of register 0x19. On the
-                    // other parts it is bit 4 of register 1.
+                    // other parts it is bit 5 of register 1.
                     eEPROMLockCheckBox.Checked = ((registers[0x19] & 0x80)==0x80);
                     masterDeviceComboBox.Items.Add("CDCE906PW");
                     masterDeviceComboBox.Items.Add("CDCE706PW");
                     break;
                 case 32://CDCE913
-                    eEPROMLockCheckBox.Checked = ((registers[0x1] & 0x10)== 0x10);
+                    eEPROMLockCheckBox.Checked = ((registers[0x1] & 0x20)== 0x20);
                     masterDeviceComboBox.Items.Add("CDCE913PW");
                     masterDeviceComboBox.Items.Add("CDCEL913PW");
                     break;
                 case 48://CDCE925
-                    eEPROMLockCheckBox.Checked = ((registers[0x1] & 0x10) == 0x10);
+                    eEPROMLockCheckBox.Checked = ((registers[0x1] & 0x20) == 0x20);
                     masterDeviceComboBox.Items.Add("CDCE925PW");
                     masterDeviceComboBox.Items.Add("CDCEL925PW");
                     break;
                 case 64://CDCE937
-                    eEPROMLockCheckBox.Checked = ((registers[0x1] & 0x10) == 0x10);
+                    eEPROMLockCheckBox.Checked = ((registers[0x1] & 0x20) == 0x20);
                     masterDeviceComboBox.Items.Add("CDCE937PW");
                     masterDeviceComboBox.Items.Add("CDCEL937PW");
                     break;
                 case 80://CDCE949
-                    eEPROMLockCheckBox.Checked = ((registers[0x1] & 0x10) == 0x10);
+                    eEPROMLockCheckBox.Checked = ((registers[0x1] & 0x20) == 0x20);
                     masterDeviceComboBox.Items.Add("CDCE949PW");
                     masterDeviceComboBox.Items.Add("CDCEL949PW");
                     break;
