@@ -179,6 +179,10 @@ namespace CDCE949Project
             dataListBox.Items.Add("CHKSUM , " + Program.mainForm.checkSumCalculatorForm.polynomialComboBox.SelectedItem + ", " + Program.mainForm.checkSumCalculatorForm.msbLsbComboBox.SelectedItem + ", Seed");
             dataListBox.Items.Add("CHECKSUM DATA:");
 
+            // The checksum is taken of the registers as they are now, not as they were when the
+            // calculator last ran.
+            Program.mainForm.checkSumCalculatorForm.CalculateCrc();
+
             // tempString is reused here for the checksum text.
             tempString=Program.mainForm.checkSumCalculatorForm.checkSumTextBox.Text;
 

@@ -121,12 +121,19 @@ namespace CDCE949Project.Tests
         [Fact]
         public void ReleaseSheetLoadsBackWhatWasSavedAndCancelKeepsTheFormForTheNextSave()
         {
+            CheckSumCalculatorForm calculator = Program.mainForm.checkSumCalculatorForm;
+            calculator.chkSumSelectionComboBox.SelectedIndex = 0;
+            calculator.polynomialComboBox.SelectedIndex = 0;
+            calculator.msbLsbComboBox.SelectedIndex = 0;
+            calculator.seedNumericUpDown.Value = 0;
             AnswerNextDialog(f => ((SaveReleaseSheetForm)f).cancelButton.PerformClick());
             Save("SaveReleaseSheet")(Path.Combine(Dir, "cancelled.txt"));
 
             AnswerNextDialog(f => ((SaveReleaseSheetForm)f).saveButton.PerformClick());
-            RoundTrip(".txt", Save("SaveReleaseSheet"), Load("OpenReleaseSheet"));
+            string file = RoundTrip(".txt", Save("SaveReleaseSheet"), Load("OpenReleaseSheet"));
             Assert.Equal(Loaded(Setup()), Memory(80));
+            // The sheet carries the checksum of the registers saved, with the calculator's settings.
+            Assert.Contains("CHECKSUM_DATA:0x" + Crc8(Setup(), 80, 0x07, 0).ToString("X") + " , 07, 0, 0", File.ReadAllLines(file));
         }
 
         [Fact]
