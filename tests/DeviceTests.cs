@@ -18,6 +18,7 @@ namespace CDCE949Project.Tests
     {
         static MemoryComunications memory = DevSelectForm.memory;
         static List<string> captions = new List<string>();
+        static bool started;
 
         // Runs a job and answers the message boxes it shows, in turn, recording their captions;
         // the start-up wizard, modal from its constructor, is skipped.
@@ -29,7 +30,7 @@ namespace CDCE949Project.Tests
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms)
-                    if (form is WizardForm && form.Visible)
+                    if (form is WizardForm && form.Modal)
                     {
                         ((Button)form.Controls.Find("skipButton", true)[0]).PerformClick();
                         return;
@@ -50,9 +51,10 @@ namespace CDCE949Project.Tests
         // wizard, then presses OK in the start dialog on the found chip it offers.
         static MainForm Window()
         {
-            if (Program.mainForm == null)
+            if (!started)
                 Answering(() =>
                 {
+                    started = true;
                     Program.mainForm = new MainForm();
                     Program.mainForm.devSelectForm = new DevSelectForm();
                     MemoryComunications.RefreshDevices();

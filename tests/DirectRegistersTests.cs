@@ -16,6 +16,7 @@ namespace CDCE949Project.Tests
     {
         static uint[] register = DevSelectForm.memory.register;
         static int messageBoxes;
+        static bool started;
 
         // Runs a job; meanwhile closes (and counts) the message boxes it shows and hands a visible
         // calculator dialog to the given step once.
@@ -27,6 +28,11 @@ namespace CDCE949Project.Tests
             {
                 foreach (Form form in Application.OpenForms)
                 {
+                    if (form is WizardForm && form.Modal)
+                    {
+                        ((Button)form.Controls.Find("skipButton", true)[0]).PerformClick();
+                        return;
+                    }
                     if (form.GetType().Name == "MessageBoxForm")
                     {
                         messageBoxes++;
@@ -52,9 +58,10 @@ namespace CDCE949Project.Tests
         // then opens Tools > Direct Register View.
         static DirectRegistersForm View()
         {
-            if (Program.mainForm == null)
+            if (!started)
                 Running(() =>
                 {
+                    started = true;
                     Program.mainForm = new MainForm();
                     Program.mainForm.devSelectForm = new DevSelectForm();
                     MemoryComunications.RefreshDevices();

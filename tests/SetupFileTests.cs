@@ -7,8 +7,8 @@ using Xunit;
 
 namespace CDCE949Project.Tests
 {
-    /// <summary>Builds the program's forms once, as Program.Main does (no adapter: only the local
-    /// devices), closes the start-up wizard and selects the local CDCE949. The code opens the
+    /// <summary>Builds the program's forms once, as Program.Main does, closes the start-up wizard
+    /// and selects a CDCE949. The code opens the
     /// default setups with backslashes in the path: run the tests with MONO_IOMAP=all.</summary>
     public class ProgramFixture
     {
@@ -22,7 +22,10 @@ namespace CDCE949Project.Tests
             Timer wizard = SetupFileTests.AnswerNextDialog(f => f.Hide());
             Program.wizardForm = new WizardForm();
             wizard.Dispose();
-            Program.mainForm.selectDeviceComboBox.SelectedIndex = MemoryComunications.CDCE949;
+            // The adapter stand-in's CDCE949 where it is found: a load with a local device selected
+            // beside a found board asks whether to switch to it.
+            ComboBox devices = Program.mainForm.selectDeviceComboBox;
+            devices.SelectedIndex = devices.Items.Count > 4 ? 4 : MemoryComunications.CDCE949;
         }
     }
 
