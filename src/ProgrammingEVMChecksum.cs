@@ -264,6 +264,9 @@ namespace CDCE949Project
                 Program.programmingEVM.checksumTextBox.Text = CalculateChecksum(Program.programmingEVM.registersFromFile);
             }
 
+            // DialogResult ends ShowDialog: under Mono, only hiding a modal form leaves the windows
+            // behind it disabled.
+            this.DialogResult = DialogResult.OK;
             this.Hide();
             this.Visible = false;
         }

@@ -127,6 +127,9 @@ namespace CDCE949Project
             catch 
             {
             }
+            // DialogResult ends ShowDialog: under Mono, only hiding a modal form leaves the windows
+            // behind it disabled.
+            this.DialogResult = DialogResult.OK;
             this.Hide();
         }
 
@@ -134,6 +137,7 @@ namespace CDCE949Project
         {
             // Cancel only hides the form, as closing from the title bar does (see WndProc): the
             // one form is shown again for the next save.
+            this.DialogResult = DialogResult.Cancel;
             this.Hide();
         }
 
