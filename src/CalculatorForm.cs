@@ -39,10 +39,7 @@ namespace CDCE949Project
                 qTextBox.Text = Convert.ToString(q);
                 rTextBox.Text = Convert.ToString(r);
                 fvcoNewTextBox.Text = Convert.ToString(Math.Round(fvco, 2));
-                if (fvco < 125) fVCOComboBox.SelectedIndex = 0;
-                else if (fvco < 150) fVCOComboBox.SelectedIndex = 1;
-                else if (fvco < 175) fVCOComboBox.SelectedIndex = 2;
-                else fVCOComboBox.SelectedIndex = 3;
+                MainForm.FVCO_index_Validation(fvcoNewTextBox, fVCOComboBox);
             }
             catch (FormatException)
             {

@@ -9,7 +9,7 @@ namespace CDCE949Project
         /// Sets the VCO range combo from the fVCO in the box: index 0 below 125 MHz, 1 from 125 to
         /// 150, 2 from 150 to 175 and 3 from 175 up.
         /// </summary>
-        public void FVCO_index_Validation(TextBox fvco, ComboBox range)
+        public static void FVCO_index_Validation(TextBox fvco, ComboBox range)
         {
             double fVCO = Convert.ToDouble(fvco.Text);
             if (fVCO < 125)

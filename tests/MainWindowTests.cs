@@ -175,7 +175,7 @@ namespace CDCE949Project.Tests
                     Tuple.Create("150", 2), Tuple.Create("174.9", 2), Tuple.Create("175", 3), Tuple.Create("230", 3) })
                 {
                     main.fVCO1TextBox.Text = band.Item1;
-                    main.FVCO_index_Validation(main.fVCO1TextBox, main.fvco11ComboBox);
+                    MainForm.FVCO_index_Validation(main.fVCO1TextBox, main.fvco11ComboBox);
                     Assert.Equal(band.Item2, main.fvco11ComboBox.SelectedIndex);
                 }
             }
