@@ -613,6 +613,7 @@ namespace CDCE949Project
             refreshListOfDevicesToolStripMenuItem.Name = "refreshListOfDevicesToolStripMenuItem";
             refreshListOfDevicesToolStripMenuItem.Size = new System.Drawing.Size(191, 22);
             refreshListOfDevicesToolStripMenuItem.Text = "Refresh List of Devices";
+            refreshListOfDevicesToolStripMenuItem.Click += new System.EventHandler(refreshButton_Click);
             // 
             // goDefaultToolStripMenuItem
             // 
@@ -645,6 +646,7 @@ namespace CDCE949Project
             writeToEEPROMToolStripMenuItem.Name = "writeToEEPROMToolStripMenuItem";
             writeToEEPROMToolStripMenuItem.Size = new System.Drawing.Size(191, 22);
             writeToEEPROMToolStripMenuItem.Text = "Write to EEPROM";
+            writeToEEPROMToolStripMenuItem.Click += new System.EventHandler(eEPROmWriteButton_Click);
             // 
             // wizardToolStripMenuItem
             // 

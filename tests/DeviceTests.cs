@@ -151,6 +151,10 @@ namespace CDCE949Project.Tests
             Window().vendorTextBox.Text = "6";
             Click("eEPROmWriteButton", DialogResult.OK);
             Assert.Equal(6, File.ReadAllBytes(file)[0] & 0x0F);
+            // Tools > Write to EEPROM does the same.
+            Window().vendorTextBox.Text = "3";
+            Answering(() => Window().writeToEEPROMToolStripMenuItem.PerformClick(), DialogResult.OK);
+            Assert.Equal(3, File.ReadAllBytes(file)[0] & 0x0F);
             File.Delete(file);
         }
 
