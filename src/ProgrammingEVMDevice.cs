@@ -18,7 +18,8 @@ namespace CDCE949Project
     ///   R aa nn              read nn registers from aa (block)                vv vv ...
     ///   W aa vv [vv ...]     write one register, or a block from aa           OK
     ///   L 0 / L 1            clear / set the EEPROM lock                      OK
-    /// Only P works while the socket is off; a locked chip refuses W.
+    /// Only P works while the socket is off. The lock guards the EEPROM: a chip that powered up
+    /// locked, or was locked by L 1, refuses W; a lock bit written by W holds from the next P1.
     /// </summary>
     public class ProgrammingEVMDevice : Form
     {

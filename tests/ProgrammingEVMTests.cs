@@ -80,8 +80,9 @@ namespace CDCE949Project.Tests
 
                 for (int pass = 0; pass < 2; pass++)
                 {
-                    // pass 0 in blocks, pass 1 byte by byte; register 0 is the chip's ID, 7-15 reserved
-                    byte[] file = Enumerable.Range(0, 80).Select(i => (byte)(i + 0x10 * pass)).ToArray();
+                    // pass 0 in blocks, pass 1 byte by byte with the EEPROM lock set (register 1 bit 5);
+                    // register 0 is the chip's ID, 7-15 reserved
+                    byte[] file = Enumerable.Range(0, 80).Select(i => (byte)(i + 0x10 * pass | (i == 1 ? 0x20 * pass : 0))).ToArray();
                     ProgrammingEVMDevice.adjustRegistersReadOnly(4, ref file);
                     form.registersFromFile = file;
                     if (pass == 1)
@@ -94,6 +95,7 @@ namespace CDCE949Project.Tests
                     Assert.Equal(0x81, board.registerValues[0]);
                     Assert.Equal(file.Skip(16), board.registerValues.Skip(16));
                     Assert.Equal(form.programmingEVMChecksum.CalculateChecksum(file), board.checksumTextBox.Text);
+                    Assert.Equal(pass == 1, board.deviceLocked);
                 }
                 form.restartWindow();
             }

@@ -11,8 +11,10 @@ protocol written at the top of src/ProgrammingEVMDevice.cs with a register file 
 
 The registers start as src/MemoryComunications.cs's register initializer cut to 32/48/64/80
 registers (CDCE913/925/937/949) or 27 (CDCE706/906). "locked" sets the EEPROM lock bit (register
-1 bit 5; register 25 bit 7 on the CDCE706/906); while it is set writes are refused. Register 0
-(the chip's ID) is read-only. The registers last until the board is stopped.
+1 bit 5; register 25 bit 7 on the CDCE706/906). The lock guards the EEPROM: writes are refused
+while the chip holds the lock it powered up with (P1) or was given by L 1; a lock bit written by W
+takes effect at the next power-up. Register 0 (the chip's ID) is read-only. The registers last
+until the board is stopped.
 
 Mono 6.8 refuses to open a pseudo-terminal as a serial port on Linux 5.13 and later (setting
 DTR/RTS fails with ENOTTY), so while boards run, ~/.mono/config (if it did not exist) maps that
@@ -46,7 +48,7 @@ def serve(chip, locked, link):
     if locked:
         regs[lock[0]] |= lock[1]
     os.symlink(os.ttyname(slave), link)
-    powered, data = False, b''
+    powered, guard, data = False, False, b''
     while True:
         data += os.read(master, 4096)
         while b'\n' in data:
@@ -55,7 +57,7 @@ def serve(chip, locked, link):
             answer = 'ER'
             try:
                 if f == ['P1'] or f == ['P0']:
-                    powered, answer = f[0] == 'P1', 'OK'
+                    powered, answer, guard = f[0] == 'P1', 'OK', regs[lock[0]] & lock[1]
                 elif not powered or not f:
                     pass
                 elif f == ['I']:
@@ -64,7 +66,7 @@ def serve(chip, locked, link):
                     a, n = int(f[1], 16), int(f[2], 16) if len(f) == 3 else 1
                     if a + n <= len(regs):
                         answer = ' '.join('%02X' % v for v in regs[a:a + n])
-                elif f[0] == 'W' and len(f) > 2 and not regs[lock[0]] & lock[1]:
+                elif f[0] == 'W' and len(f) > 2 and not guard:
                     a, values = int(f[1], 16), [int(v, 16) & 0xff for v in f[2:]]
                     if a + len(values) <= len(regs):
                         for i, v in enumerate(values):
@@ -73,7 +75,7 @@ def serve(chip, locked, link):
                         answer = 'OK'
                 elif f[0] == 'L' and len(f) == 2 and f[1] in ('0', '1'):
                     regs[lock[0]] = regs[lock[0]] & ~lock[1] | (lock[1] if f[1] == '1' else 0)
-                    answer = 'OK'
+                    answer, guard = 'OK', f[1] == '1'
             except ValueError:
                 pass
             os.write(master, (answer + '\n').encode())
