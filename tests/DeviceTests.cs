@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CDCE949Project;
 using Xunit;
@@ -10,81 +11,39 @@ namespace CDCE949Project.Tests
 {
     /// <summary>
     /// Device jobs on the I2C adapter stand-in (stubs/ftci2c) with its default setting, one adapter
-    /// with a CDCE949 at 0xD8: through the windows as a user starts them, and through
-    /// MemoryComunications for Ctrl+U (its key handler cannot run under Mono) and the failure paths.
+    /// with a CDCE949 at 0xD8: through the windows as a user starts them and their handlers, and
+    /// through MemoryComunications for the failure paths.
     /// The stand-in stores its EEPROM image in the file CDCE_I2C_STUB_EEPROM names.
     /// </summary>
     public class DeviceTests
     {
         static MemoryComunications memory = DevSelectForm.memory;
         static List<string> captions = new List<string>();
-        static bool started;
+        static MainForm window;
 
-        // Runs a job and answers the message boxes it shows, in turn, recording their captions;
-        // the start-up wizard, modal from its constructor, is skipped.
-        static void Answering(Action job, params DialogResult[] answers)
-        {
-            Queue<DialogResult> queue = new Queue<DialogResult>(answers);
-            captions.Clear();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms)
-                    if (form is WizardForm && form.Modal)
-                    {
-                        ((Button)form.Controls.Find("skipButton", true)[0]).PerformClick();
-                        return;
-                    }
-                    else if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        captions.Add(form.Text);
-                        form.DialogResult = queue.Count > 0 ? queue.Dequeue() : DialogResult.Cancel;
-                        return;
-                    }
-            };
-            timer.Start();
-            try { job(); }
-            finally { timer.Dispose(); }
-        }
-
-        // Starts as Program.Main does (the main window hides itself when first shown), skips the
-        // wizard, then presses OK in the start dialog on the found chip it offers.
+        // The program as it starts on the found chip, once for these tests.
         static MainForm Window()
         {
-            if (!started)
-                Answering(() =>
-                {
-                    started = true;
-                    Program.mainForm = new MainForm();
-                    Program.mainForm.devSelectForm = new DevSelectForm();
-                    MemoryComunications.RefreshDevices();
-                    Program.wizardForm = new WizardForm();
-                    Program.mainForm.Show();
-                    Application.DoEvents();
-                    Assert.Equal("CDCE949/CDCEL949 (1)", Program.mainForm.devSelectForm.DevSelectComboBox.Text);
-                    Program.mainForm.devSelectForm.DevSelectButton.PerformClick();
-                });
-            Program.mainForm.lifeUpdateCheckBox.Checked = false;
-            return Program.mainForm;
+            if (window == null)
+                window = Dialogs.StartProgram("CDCE949/CDCEL949 (1)");
+            window.lifeUpdateCheckBox.Checked = false;
+            return window;
+        }
+
+        // Runs a job and answers the message boxes it shows in turn, recording their captions.
+        static void Answering(Action job, params DialogResult[] answers)
+        {
+            using (Dialogs dialogs = new Dialogs(answers))
+            {
+                job();
+                captions = dialogs.Captions;
+            }
         }
 
         static void Click(string button, params DialogResult[] answers)
         {
-            Answering(() => ((Button)Window().Controls.Find(button, true)[0]).PerformClick(), answers);
-        }
-
-        // Opens adapter 1 the way RefreshDevices does and selects its chip at 0xD8.
-        static void Connect()
-        {
-            byte[] name = new byte[100];
-            uint location = 0;
-            Assert.Equal(0u, memory.GetNumDevices(ref memory.numOfDevices));
-            Assert.Equal(0u, memory.GetDeviceNameLocID(0, name, 100, ref location));
-            memory.deviceIndex = 1;
-            Assert.Equal(0u, memory.Open(System.Text.Encoding.ASCII.GetString(name).TrimEnd('\0'), location, ref memory.ftHandle[1]));
-            memory.connection = true;
-            memory.SPICONActiveInDevice = false;
-            memory.slaveAddress[1] = 0xD8;
+            MainForm main = Window();
+            Answering(() => ((Button)main.Controls.Find(button, true)[0]).PerformClick(), answers);
         }
 
         static uint Chip(int registerNo)
@@ -99,13 +58,12 @@ namespace CDCE949Project.Tests
             Assert.Equal(0u, memory.WriteRegisterToEVM(registerNo, value, ref memory.ftHandle[memory.deviceIndex]));
         }
 
-        // Ctrl+U's steps (MainForm.mainForm_Up): EELOCK cleared, register 0 set to 0x2D, EEWRITE.
+        // Ctrl+U on the main window, answered Yes: MainForm.mainForm_Up.
         static void CtrlU()
         {
-            Write(1, Chip(1) & 0xDF);
-            Write(0, 0x2D);
-            Write(6, (Chip(6) & 0xFE) + 1);
-            Write(6, Chip(6) & 0xFE);
+            MethodInfo keyUp = typeof(MainForm).GetMethod("mainForm_Up", BindingFlags.NonPublic | BindingFlags.Instance);
+            MainForm main = Window();
+            Answering(() => keyUp.Invoke(main, new object[] { main, new KeyEventArgs(Keys.Control | Keys.U) }), DialogResult.Yes);
         }
 
         static string EepromFile()
@@ -177,9 +135,6 @@ namespace CDCE949Project.Tests
             }
             finally
             {
-                Window().eEPROMLockCheckBox.Checked = false;
-                Window().eEPROMLockCheckBox.Enabled = true;
-                Window().directRegisterForm.eEPROMLockCheckBox.Enabled = true;
                 CtrlU();
                 File.Delete(file);
             }
@@ -189,7 +144,8 @@ namespace CDCE949Project.Tests
         public void CtrlUUnlocksTheEeprom()
         {
             string file = EepromFile();
-            Connect();
+            Window();
+            // EELOCK set, then written to the EEPROM
             Write(1, (Chip(1) & 0xDF) + 0x20);
             Write(6, (Chip(6) & 0xFE) + 1);
             Write(6, Chip(6) & 0xFE);
@@ -203,7 +159,7 @@ namespace CDCE949Project.Tests
         [Fact]
         public void NoChipAtAnAddressRefusesReadsAndWrites()
         {
-            Connect();
+            Window();
             uint value = 0;
             memory.slaveAddress[1] = 0xC8;
             memory.register[1] = 0x21;

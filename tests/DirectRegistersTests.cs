@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CDCE949Project;
@@ -16,66 +17,29 @@ namespace CDCE949Project.Tests
     {
         static uint[] register = DevSelectForm.memory.register;
         static int messageBoxes;
-        static bool started;
+        static MainForm window;
 
-        // Runs a job; meanwhile closes (and counts) the message boxes it shows and hands a visible
-        // calculator dialog to the given step once.
+        // Runs a job, answering the message boxes it shows (counted) and handing a
+        // calculator dialog to the given step.
         static void Running(Action job, Action<CalculatorForm> calculatorStep = null)
         {
-            messageBoxes = 0;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            using (Dialogs dialogs = new Dialogs())
             {
-                foreach (Form form in Application.OpenForms)
-                {
-                    if (form is WizardForm && form.Modal)
-                    {
-                        ((Button)form.Controls.Find("skipButton", true)[0]).PerformClick();
-                        return;
-                    }
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        messageBoxes++;
-                        form.DialogResult = DialogResult.OK;
-                        return;
-                    }
-                    if (form is CalculatorForm && form.Visible && calculatorStep != null)
-                    {
-                        Action<CalculatorForm> step = calculatorStep;
-                        calculatorStep = null;
-                        step((CalculatorForm)form);
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            try { job(); }
-            finally { timer.Dispose(); }
+                dialogs.Look = form => calculatorStep?.Invoke((CalculatorForm)form);
+                job();
+                messageBoxes = dialogs.Messages.Count;
+            }
         }
 
-        // Starts as Program.Main does (the start dialog picks the adapter's CDCE949 as the device
-        // tests do, else the local CDCE949; the wizard is made if they started it without one),
-        // then opens Tools > Direct Register View.
+        // The program as it starts on the found chip (once for these tests), with Tools > Direct
+        // Register View open.
         static DirectRegistersForm View()
         {
-            if (!started)
-                Running(() =>
-                {
-                    started = true;
-                    Program.mainForm = new MainForm();
-                    Program.mainForm.devSelectForm = new DevSelectForm();
-                    MemoryComunications.RefreshDevices();
-                    Program.wizardForm = new WizardForm();
-                    Program.mainForm.devSelectForm.Show();
-                    ComboBox devices = Program.mainForm.devSelectForm.DevSelectComboBox;
-                    devices.SelectedIndex = devices.Items.Count > 4 ? 4 : 3;
-                    Program.mainForm.devSelectForm.DevSelectButton.PerformClick();
-                });
-            if (Program.wizardForm == null)
-                Running(() => Program.wizardForm = new WizardForm());
-            DirectRegistersForm view = Program.mainForm.directRegisterForm;
+            if (window == null)
+                window = Dialogs.StartProgram("CDCE949/CDCEL949 (1)");
+            DirectRegistersForm view = window.directRegisterForm;
             if (!view.Visible)
-                Running(() => Program.mainForm.directRegisterToolStripMenuItem.PerformClick());
+                Running(() => window.directRegisterToolStripMenuItem.PerformClick());
             view.liveUpdateCheckBox.Checked = false;
             return view;
         }

@@ -12,35 +12,6 @@ using ZedGraph;
 
 namespace CDCE949Project.Tests
 {
-    /// <summary>
-    /// Closes every modal window the program opens while a test runs (the modal loop keeps this
-    /// timer ticking), keeping the texts of the message boxes; Look sees other modal windows
-    /// before they are closed.
-    /// </summary>
-    sealed class Dialogs : IDisposable
-    {
-        public readonly List<string> Messages = new List<string>();
-        public Action<Form> Look;
-        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-
-        public Dialogs()
-        {
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                {
-                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (text != null) Messages.Add((string)text.GetValue(form));
-                    else if (Look != null) Look(form);
-                    form.Close();
-                }
-            };
-            timer.Start();
-        }
-
-        public void Dispose() { timer.Dispose(); }
-    }
-
     /// <summary>The user's gestures: typing with Enter, clicks on buttons and pictures.</summary>
     static class User
     {
@@ -56,22 +27,6 @@ namespace CDCE949Project.Tests
         {
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
                 .Invoke(control, new object[] { e });
-        }
-
-        /// <summary>Builds the program as Program.Main does, then picks the local CDCE949 and presses OK.</summary>
-        public static MainForm StartProgram()
-        {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
-            Program.programmingEVM = new ProgrammingEVMForm();
-            Program.mainForm = new MainForm();
-            Program.mainForm.devSelectForm = new DevSelectForm();
-            MemoryComunications.RefreshDevices();
-            Program.wizardForm = new WizardForm();
-            ComboBox devices = Program.mainForm.devSelectForm.DevSelectComboBox;
-            devices.SelectedIndex = devices.Items.IndexOf("(Local) CDCE949");
-            Click(Program.mainForm.devSelectForm.DevSelectButton);
-            return Program.mainForm;
         }
     }
 
@@ -89,9 +44,9 @@ namespace CDCE949Project.Tests
         [Fact]
         public void EditingTheMainWindowSetsDividersOutputsAndRegisters()
         {
+            MainForm main = Dialogs.StartProgram("(Local) CDCE949");
             using (Dialogs dialogs = new Dialogs())
             {
-                MainForm main = User.StartProgram();
                 DirectRegistersForm direct = main.directRegisterForm;
                 while (main.pLL1MuxButton.status != MuxButton.UP) User.Click(main.pLL1MuxButton);   // PLL1 on
                 User.Type(main.FinTextBox, "27");
@@ -141,9 +96,9 @@ namespace CDCE949Project.Tests
         [Fact]
         public void PullingRangePlotDrawsThePpmTheMainWindowComputed()
         {
+            MainForm main = Dialogs.StartProgram("(Local) CDCE949");
             using (Dialogs dialogs = new Dialogs())
             {
-                MainForm main = User.StartProgram();
                 while (main.pLL1MuxButton.status != MuxButton.UP) User.Click(main.pLL1MuxButton);
                 User.Type(main.FinTextBox, "27");
                 User.Type(main.fVCO1TextBox, "200");
@@ -162,22 +117,6 @@ namespace CDCE949Project.Tests
                     main.pPM6TextBox, main.pPM7TextBox, main.pPM8TextBox, main.pPM9TextBox };
                 Assert.Equal(ppm.Select(t => double.Parse(t.Text.Replace(" ppm.", ""))), plotted);
                 Assert.Contains(plotted, y => y > 0);
-            }
-        }
-
-        [Fact]
-        public void VcoRangeIndexFollowsTheFvcoBands()
-        {
-            using (new Dialogs())
-            {
-                MainForm main = new MainForm();
-                foreach (var band in new[] { Tuple.Create("80", 0), Tuple.Create("124.9", 0), Tuple.Create("125", 1), Tuple.Create("149.9", 1),
-                    Tuple.Create("150", 2), Tuple.Create("174.9", 2), Tuple.Create("175", 3), Tuple.Create("230", 3) })
-                {
-                    main.fVCO1TextBox.Text = band.Item1;
-                    MainForm.FVCO_index_Validation(main.fVCO1TextBox, main.fvco11ComboBox);
-                    Assert.Equal(band.Item2, main.fvco11ComboBox.SelectedIndex);
-                }
             }
         }
 

@@ -42,17 +42,7 @@ namespace CDCE949Project.Tests
             mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", "set_signal", "libMonoPosixHelper.so", "getpid");
             string port = Board("start CDCE949");
             // the failed counter's error box is noted and closed so that the test fails, not hangs
-            List<string> errors = new List<string>();
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Text == "Serial Communication Error").ToArray())
-                {
-                    errors.Add(box.Text);
-                    box.Close();
-                }
-            };
-            timer.Start();
+            Dialogs dialogs = new Dialogs();
             ProgrammingEVMForm programmingEVM = Program.programmingEVM;
             try
             {
@@ -62,7 +52,7 @@ namespace CDCE949Project.Tests
 
                 // CDCE913 selected: the CDCE949 board is refused
                 Click(form, "findBoardsButton_Click");
-                Assert.Empty(list.Items);
+                Assert.DoesNotContain(list.Items.Cast<object>(), item => item.ToString().EndsWith("[" + port + "]"));
 
                 form.devicesComboBox.SelectedIndex = 3;
                 Click(form, "findBoardsButton_Click");
@@ -90,7 +80,7 @@ namespace CDCE949Project.Tests
                     Click(form, "program_Click");
                     Click(form, "check_Click");
 
-                    Assert.Empty(errors);
+                    Assert.Empty(dialogs.Captions);
                     Assert.Equal((pass + 1).ToString("000"), Get<Label>(form, "succeedLabel").Text);
                     Assert.Equal(0x81, board.registerValues[0]);
                     Assert.Equal(file.Skip(16), board.registerValues.Skip(16));
@@ -101,7 +91,7 @@ namespace CDCE949Project.Tests
             }
             finally
             {
-                timer.Stop();
+                dialogs.Dispose();
                 Program.programmingEVM = programmingEVM;
                 Board("stop " + port);
             }

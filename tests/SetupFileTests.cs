@@ -7,25 +7,15 @@ using Xunit;
 
 namespace CDCE949Project.Tests
 {
-    /// <summary>Builds the program's forms once, as Program.Main does, closes the start-up wizard
-    /// and selects a CDCE949. The code opens the
-    /// default setups with backslashes in the path: run the tests with MONO_IOMAP=all.</summary>
+    /// <summary>The program as it starts on the adapter stand-in's CDCE949, once for these tests: a
+    /// load with a local device selected beside a found board asks whether to switch to it. The
+    /// code opens the default setups with backslashes in the path: run the tests with
+    /// MONO_IOMAP=all.</summary>
     public class ProgramFixture
     {
         public ProgramFixture()
         {
-            Program.ProjectPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
-            Program.programmingEVM = new ProgrammingEVMForm();
-            Program.mainForm = new MainForm();
-            Program.mainForm.devSelectForm = new DevSelectForm();
-            MemoryComunications.RefreshDevices();
-            Timer wizard = SetupFileTests.AnswerNextDialog(f => f.Hide());
-            Program.wizardForm = new WizardForm();
-            wizard.Dispose();
-            // The adapter stand-in's CDCE949 where it is found: a load with a local device selected
-            // beside a found board asks whether to switch to it.
-            ComboBox devices = Program.mainForm.selectDeviceComboBox;
-            devices.SelectedIndex = devices.Items.Count > 4 ? 4 : MemoryComunications.CDCE949;
+            Dialogs.StartProgram("CDCE949/CDCEL949 (1)");
         }
     }
 
@@ -87,23 +77,6 @@ namespace CDCE949Project.Tests
             return file;
         }
 
-        /// <summary>Runs answer on the next modal window (a release sheet or a message box) from
-        /// a timer of this thread, which keeps ticking inside the modal loop.</summary>
-        internal static Timer AnswerNextDialog(Action<Form> answer)
-        {
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                if (dialog == null) return;
-                timer.Stop();
-                answer(dialog);
-            };
-            timer.Start();
-            return timer;
-        }
-
         [Theory]
         [InlineData(".isf")]
         [InlineData(".csv")]
@@ -129,11 +102,15 @@ namespace CDCE949Project.Tests
             calculator.polynomialComboBox.SelectedIndex = 0;
             calculator.msbLsbComboBox.SelectedIndex = 0;
             calculator.seedNumericUpDown.Value = 0;
-            AnswerNextDialog(f => ((SaveReleaseSheetForm)f).cancelButton.PerformClick());
-            Save("SaveReleaseSheet")(Path.Combine(Dir, "cancelled.txt"));
+            string file;
+            using (Dialogs dialogs = new Dialogs())
+            {
+                dialogs.Look = f => ((SaveReleaseSheetForm)f).cancelButton.PerformClick();
+                Save("SaveReleaseSheet")(Path.Combine(Dir, "cancelled.txt"));
 
-            AnswerNextDialog(f => ((SaveReleaseSheetForm)f).saveButton.PerformClick());
-            string file = RoundTrip(".txt", Save("SaveReleaseSheet"), Load("OpenReleaseSheet"));
+                dialogs.Look = f => ((SaveReleaseSheetForm)f).saveButton.PerformClick();
+                file = RoundTrip(".txt", Save("SaveReleaseSheet"), Load("OpenReleaseSheet"));
+            }
             Assert.Equal(Loaded(Setup()), Memory(80));
             // The sheet carries the checksum of the registers saved, with the calculator's settings.
             Assert.Contains("CHECKSUM_DATA:0x" + Crc8(Setup(), 80, 0x07, 0).ToString("X") + " , 07, 0, 0", File.ReadAllLines(file));
@@ -165,11 +142,11 @@ namespace CDCE949Project.Tests
             File.WriteAllLines(file, lines);
             SetMemory(new uint[80]);
 
-            string message = null;
-            AnswerNextDialog(f => { message = ReadMessageText(f); f.Close(); });
-            Assert.True(Load("OpenHexIntel")(file));
-
-            Assert.Equal("The HEX intel file was corrupted. Check Sum failed", message);
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Assert.True(Load("OpenHexIntel")(file));
+                Assert.Equal(new[] { "The HEX intel file was corrupted. Check Sum failed" }, dialogs.Messages);
+            }
             // The records before the bad one are loaded over the chip's defaults, loaded first.
             Assert.Equal(Loaded(Setup()).Take(20).Concat(Defaults(80).Skip(20)), Memory(80));
         }
@@ -190,13 +167,6 @@ namespace CDCE949Project.Tests
             new uint[] { 0x81, 0x00, 0xB4, 0x01, 0x02, 0x50, 0xA0 }.CopyTo(regs, 0);
             for (int i = 16; i < count; i++) regs[i] = pll[i % 16];
             return regs;
-        }
-
-        // Mono's message box keeps its text in a private field.
-        static string ReadMessageText(Form messageBox)
-        {
-            var field = messageBox.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            return field == null ? "" : (string)field.GetValue(messageBox);
         }
 
         [Fact]
