@@ -126,9 +126,9 @@ namespace CDCE949Project
                         yx[0] = fout.Length + 1;
                         foutN = MatLabFunctions.AppendArray(fout, foutC);
                         pdiv[0] = pDiv[0, fvcoMinIndex - 1];
-                        // The column-0 flag is set to 1 here. Under calculateError's rule that
-                        // makes output 1 read fin / pdiv rather than column 1.
-                        muxPLL[0, 0] = 1;
+                        // The column-0 flag is cleared, so that under calculateError's rule
+                        // output 1 reads the new VCO in column 1 over pdiv.
+                        muxPLL[0, 0] = 0;
                         muxPLL[0, 1] = fvcoMin;
                     }
                 }

@@ -472,15 +472,15 @@ namespace CDCE949Project
                     // Register 30 bits 7:3 take R bits 4:0 and bits 2:0 are kept for now. For R =
                     // 0x1A5, (0x05) << 3 = 0x28.
                     scratch = (scratch & 0x07) | ((r1 & 0x1F) << 3);
-                    // Register 30 bits 2:0 take M bits 5:3. For M = 43 (0x2B), (0x2B & 0x38) >> 3
+                    // Register 30 bits 2:0 take Q bits 5:3. For Q = 43 (0x2B), (0x2B & 0x38) >> 3
                     // = 5, so the byte becomes 0x28 | 5 = 0x2D.
-                    scratch = (scratch & 0xF8) | ((m1 & 0x38) >> 3);
+                    scratch = (scratch & 0xF8) | ((q1 & 0x38) >> 3);
                     DevSelectForm.memory.WriteRegisterToMemory(30, scratch);
 
                     DevSelectForm.memory.ReadRegisterFromMemory(31, ref scratch);
-                    // Register 31 bits 7:5 take M bits 2:0 and bits 4:0 are kept. For M = 43, (43
+                    // Register 31 bits 7:5 take Q bits 2:0 and bits 4:0 are kept. For Q = 43, (43
                     // & 7) << 5 = 0x60.
-                    scratch = (scratch & 0x1F) | ((m1 & 0x7) << 5);
+                    scratch = (scratch & 0x1F) | ((q1 & 0x7) << 5);
                     // The mask 0xE3 clears bits 4:2 and keeps bits 7:5 and 1:0, so P lands in bits
                     // 4:2. For P = 2 the field holds 2 << 2 = 0x08.
                     scratch = (scratch & 0xE3) | (p1  << 2);
@@ -586,11 +586,11 @@ namespace CDCE949Project
 
                     DevSelectForm.memory.ReadRegisterFromMemory(30, ref scratch);
                     scratch = (scratch & 0x07) | ((r1 & 0x1F) << 3);
-                    scratch = (scratch & 0xF8) | ((m1 & 0x38) >> 3);
+                    scratch = (scratch & 0xF8) | ((q1 & 0x38) >> 3);
                     DevSelectForm.memory.WriteRegisterToMemory(30, scratch);
 
                     DevSelectForm.memory.ReadRegisterFromMemory(31, ref scratch);
-                    scratch = (scratch & 0x1F) | ((m1 & 0x7) << 5);
+                    scratch = (scratch & 0x1F) | ((q1 & 0x7) << 5);
                     scratch = (scratch & 0xE3) | (p1 << 2);
                     DevSelectForm.memory.WriteRegisterToMemory(31, scratch);
 
@@ -613,11 +613,11 @@ namespace CDCE949Project
 
                     DevSelectForm.memory.ReadRegisterFromMemory(46, ref scratch);
                     scratch = (scratch & 0x07) | ((r2 & 0x1F) << 3);
-                    scratch = (scratch & 0xF8) | ((m2 & 0x38) >> 3);
+                    scratch = (scratch & 0xF8) | ((q2 & 0x38) >> 3);
                     DevSelectForm.memory.WriteRegisterToMemory(46, scratch);
 
                     DevSelectForm.memory.ReadRegisterFromMemory(47, ref scratch);
-                    scratch = (scratch & 0x1F) | ((m2 & 0x7) << 5);
+                    scratch = (scratch & 0x1F) | ((q2 & 0x7) << 5);
                     scratch = (scratch & 0xE3) | (p2 << 2);
                     DevSelectForm.memory.WriteRegisterToMemory(47, scratch);
                     break;
@@ -736,11 +736,11 @@ namespace CDCE949Project
 
                     DevSelectForm.memory.ReadRegisterFromMemory(30, ref scratch);
                     scratch = (scratch & 0x07) | ((r1 & 0x1F) << 3);
-                    scratch = (scratch & 0xF8) | ((m1 & 0x38) >> 3);
+                    scratch = (scratch & 0xF8) | ((q1 & 0x38) >> 3);
                     DevSelectForm.memory.WriteRegisterToMemory(30, scratch);
 
                     DevSelectForm.memory.ReadRegisterFromMemory(31, ref scratch);
-                    scratch = (scratch & 0x1F) | ((m1 & 0x7) << 5);
+                    scratch = (scratch & 0x1F) | ((q1 & 0x7) << 5);
                     scratch = (scratch & 0xE3) | (p1 << 2);
                     DevSelectForm.memory.WriteRegisterToMemory(31, scratch);
 
@@ -762,11 +762,11 @@ namespace CDCE949Project
 
                     DevSelectForm.memory.ReadRegisterFromMemory(46, ref scratch);
                     scratch = (scratch & 0x07) | ((r2 & 0x1F) << 3);
-                    scratch = (scratch & 0xF8) | ((m2 & 0x38) >> 3);
+                    scratch = (scratch & 0xF8) | ((q2 & 0x38) >> 3);
                     DevSelectForm.memory.WriteRegisterToMemory(46, scratch);
 
                     DevSelectForm.memory.ReadRegisterFromMemory(47, ref scratch);
-                    scratch = (scratch & 0x1F) | ((m2 & 0x7) << 5);
+                    scratch = (scratch & 0x1F) | ((q2 & 0x7) << 5);
                     scratch = (scratch & 0xE3) | (p2 << 2);
                     DevSelectForm.memory.WriteRegisterToMemory(47, scratch);
 
@@ -788,11 +788,11 @@ namespace CDCE949Project
 
                     DevSelectForm.memory.ReadRegisterFromMemory(62, ref scratch);
                     scratch = (scratch & 0x07) | ((r3 & 0x1F) << 3);
-                    scratch = (scratch & 0xF8) | ((m3 & 0x38) >> 3);
+                    scratch = (scratch & 0xF8) | ((q3 & 0x38) >> 3);
                     DevSelectForm.memory.WriteRegisterToMemory(62, scratch);
 
                     DevSelectForm.memory.ReadRegisterFromMemory(63, ref scratch);
-                    scratch = (scratch & 0x1F) | ((m3 & 0x7) << 5);
+                    scratch = (scratch & 0x1F) | ((q3 & 0x7) << 5);
                     scratch = (scratch & 0xE3) | (p3 << 2);
                     DevSelectForm.memory.WriteRegisterToMemory(63, scratch);
 
@@ -922,11 +922,11 @@ namespace CDCE949Project
 
                     DevSelectForm.memory.ReadRegisterFromMemory(30, ref scratch);
                     scratch = (scratch & 0x07) | ((r1 & 0x1F) << 3);
-                    scratch = (scratch & 0xF8) | ((m1 & 0x38) >> 3);
+                    scratch = (scratch & 0xF8) | ((q1 & 0x38) >> 3);
                     DevSelectForm.memory.WriteRegisterToMemory(30, scratch);
 
                     DevSelectForm.memory.ReadRegisterFromMemory(31, ref scratch);
-                    scratch = (scratch & 0x1F) | ((m1 & 0x7) << 5);
+                    scratch = (scratch & 0x1F) | ((q1 & 0x7) << 5);
                     scratch = (scratch & 0xE3) | (p1 << 2);
                     DevSelectForm.memory.WriteRegisterToMemory(31, scratch);
 
@@ -948,11 +948,11 @@ namespace CDCE949Project
 
                     DevSelectForm.memory.ReadRegisterFromMemory(46, ref scratch);
                     scratch = (scratch & 0x07) | ((r2 & 0x1F) << 3);
-                    scratch = (scratch & 0xF8) | ((m2 & 0x38) >> 3);
+                    scratch = (scratch & 0xF8) | ((q2 & 0x38) >> 3);
                     DevSelectForm.memory.WriteRegisterToMemory(46, scratch);
 
                     DevSelectForm.memory.ReadRegisterFromMemory(47, ref scratch);
-                    scratch = (scratch & 0x1F) | ((m2 & 0x7) << 5);
+                    scratch = (scratch & 0x1F) | ((q2 & 0x7) << 5);
                     scratch = (scratch & 0xE3) | (p2 << 2);
                     DevSelectForm.memory.WriteRegisterToMemory(47, scratch);
 
@@ -973,11 +973,11 @@ namespace CDCE949Project
 
                     DevSelectForm.memory.ReadRegisterFromMemory(62, ref scratch);
                     scratch = (scratch & 0x07) | ((r3 & 0x1F) << 3);
-                    scratch = (scratch & 0xF8) | ((m3 & 0x38) >> 3);
+                    scratch = (scratch & 0xF8) | ((q3 & 0x38) >> 3);
                     DevSelectForm.memory.WriteRegisterToMemory(62, scratch);
 
                     DevSelectForm.memory.ReadRegisterFromMemory(63, ref scratch);
-                    scratch = (scratch & 0x1F) | ((m3 & 0x7) << 5);
+                    scratch = (scratch & 0x1F) | ((q3 & 0x7) << 5);
                     scratch = (scratch & 0xE3) | (p3 << 2);
                     DevSelectForm.memory.WriteRegisterToMemory(63, scratch);
 
@@ -999,11 +999,11 @@ namespace CDCE949Project
 
                     DevSelectForm.memory.ReadRegisterFromMemory(78, ref scratch);
                     scratch = (scratch & 0x07) | ((r4 & 0x1F) << 3);
-                    scratch = (scratch & 0xF8) | ((m4 & 0x38) >> 3);
+                    scratch = (scratch & 0xF8) | ((q4 & 0x38) >> 3);
                     DevSelectForm.memory.WriteRegisterToMemory(78, scratch);
 
                     DevSelectForm.memory.ReadRegisterFromMemory(79, ref scratch);
-                    scratch = (scratch & 0x1F) | ((m4 & 0x7) << 5);
+                    scratch = (scratch & 0x1F) | ((q4 & 0x7) << 5);
                     scratch = (scratch & 0xE3) | (p4 << 2);
                     DevSelectForm.memory.WriteRegisterToMemory(79, scratch);
 

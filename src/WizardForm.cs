@@ -485,7 +485,7 @@ namespace CDCE949Project
             }
             if ((fOut.Length != 0) && (!stop))
             {
-                // The "calculating" dialog runs modally on its own thread, so it keeps animating
+                // The "calculating" window runs on its own thread, so it keeps animating
                 // while this thread is busy in the calculation. It is aborted once the results are
                 // shown.
                 Program.SplashThread = new System.Threading.Thread(new System.Threading.ThreadStart(ShowWizardGenerating));

@@ -33,53 +33,45 @@ namespace CDCE949Project.Tests
             return generated;
         }
 
-        // Needs the whole program (MainForm with DirectRegistersForm) as Program.Main builds it.
+        // From the main window's Wizard button, twice in one run of the program: Generate lists
+        // the solutions in a usable Solution Selection once its calculating window is gone, and
+        // View Setup shows the wanted frequencies on the main window's outputs.
         [Fact]
-        public void GenerateFindsASolutionForThreeOutputs()
+        public void GenerateAndViewSetupFromTheMainWindow()
         {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             double[] wanted = { 100, 50, 33.333 };
-            string messages = "";
-            bool generated = false;
-            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 100 };
-            user.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+            MainForm main = Dialogs.StartProgram("(Local) CDCE949");
+            using (Dialogs dialogs = new Dialogs())
+                for (int run = 0; run < 2; run++)
                 {
-                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (text != null) { messages += text.GetValue(form); form.Close(); }
-                    else if (form is WizardForm && form.Visible && !generated)
-                    {
-                        generated = true;
-                        Field<TextBox>(form, "finTextBox").Text = "27";
-                        Field<NumericUpDown>(form, "noOutputsNumericUpDown").Value = wanted.Length;
-                        for (int i = 0; i < wanted.Length; i++) Field<TextBox[]>(form, "outputTextBox")[i].Text = wanted[i].ToString();
-                        Field<Button>(form, "generateButton").PerformClick();
-                    }
+                    Field<Button>(main, "wizardButton").PerformClick();
+                    WizardForm wizard = Program.wizardForm;
+                    Field<TextBox>(wizard, "finTextBox").Text = "27";
+                    Field<NumericUpDown>(wizard, "noOutputsNumericUpDown").Value = wanted.Length;
+                    for (int i = 0; i < wanted.Length; i++) Field<TextBox[]>(wizard, "outputTextBox")[i].Text = wanted[i].ToString();
+                    Field<Button>(wizard, "generateButton").PerformClick();
+                    Program.SplashThread.Join(2000);
+                    Application.DoEvents();
+                    Assert.False(WizardForm.calculatingForm != null && WizardForm.calculatingForm.Visible);
+                    Assert.True(WizardForm.setupSelectionForm.Visible && WizardForm.setupSelectionForm.Enabled);
+
+                    Assert.Equal(0, wizard.total_noGenerated.GetLength(1));
+                    Assert.Equal(new object[] { 2 }, WizardForm.deviceList[0]);   // one CDCE925: 100 and 50 on PLL1, 33.333 on PLL2
+                    Assert.Single(WizardForm.setupSelectionForm.setupSelectionComboBox.Items);
+                    Assert.Equal("CDCE925", WizardForm.setupSelectionForm.devicesListBox.Items[0].ToString());
+                    int[] yx = Enumerable.Range(0, 9).Select(i => WizardForm.total_yx[0, 0, i]).ToArray();
+                    double[] placed = Generated(wanted, yx, s => WizardForm.total_pdiv[0, 0, s], (r, c) => WizardForm.total_muxPLL[0, 0, r, c]);
+                    for (int o = 0; o < wanted.Length; o++) Assert.InRange((placed[o] - wanted[o]) / wanted[o] * 1e6, -1, 1);
+
+                    Field<Button>(WizardForm.setupSelectionForm, "viewSetupButton").PerformClick();
+                    Assert.True(main.Visible && main.Enabled);
+                    double[] shown = Enumerable.Range(1, 9).Select(i => Field<TextBox>(main, "y" + i + "TextBox").Text)
+                        .Select(t => double.TryParse(t, NumberStyles.Float, CultureInfo.InvariantCulture, out double v) ? v : 0).ToArray();
+                    foreach (double w in wanted) Assert.Contains(shown, v => Math.Abs(v - w) / w < 1e-6);
+                    // Both N/P/Q/R sets of PLL1 get the same Q.
+                    Assert.Equal(main.directRegisterForm.pLL1Q0TextBox.Text, main.directRegisterForm.pLL1Q1TextBox.Text);
+                    Assert.Empty(dialogs.Messages);
                 }
-            };
-            user.Start();
-            Program.programmingEVM = new ProgrammingEVMForm();
-            Program.mainForm = new MainForm();
-            Program.mainForm.devSelectForm = new DevSelectForm();
-            MemoryComunications.RefreshDevices();
-            Program.wizardForm = new WizardForm();
-
-            Assert.Equal("", messages);
-            Assert.Equal(0, Program.wizardForm.total_noGenerated.GetLength(1));
-            Assert.Equal(new object[] { 2 }, WizardForm.deviceList[0]);   // one CDCE925: 100 and 50 on PLL1, 33.333 on PLL2
-            Assert.Single(WizardForm.setupSelectionForm.setupSelectionComboBox.Items);
-            Assert.Equal("CDCE925", WizardForm.setupSelectionForm.devicesListBox.Items[0].ToString());
-            int[] yx = Enumerable.Range(0, 9).Select(i => WizardForm.total_yx[0, 0, i]).ToArray();
-            double[] placed = Generated(wanted, yx, s => WizardForm.total_pdiv[0, 0, s], (r, c) => WizardForm.total_muxPLL[0, 0, r, c]);
-            for (int o = 0; o < wanted.Length; o++) Assert.InRange((placed[o] - wanted[o]) / wanted[o] * 1e6, -1, 1);
-
-            // View Setup puts the solution into the main window, whose outputs show the wanted frequencies.
-            Field<Button>(WizardForm.setupSelectionForm, "viewSetupButton").PerformClick();
-            user.Dispose();
-            double[] shown = Enumerable.Range(1, 9).Select(i => Field<TextBox>(Program.mainForm, "y" + i + "TextBox").Text)
-                .Select(t => double.TryParse(t, NumberStyles.Float, CultureInfo.InvariantCulture, out double v) ? v : 0).ToArray();
-            foreach (double w in wanted) Assert.Contains(shown, v => Math.Abs(v - w) / w < 1e-6);
         }
 
         [Fact]
@@ -131,6 +123,9 @@ namespace CDCE949Project.Tests
             Assert.Equal(2, ((int[])other[13])[3]);
             Assert.Equal(200.0, muxPLL[0, 1]);
             Assert.InRange((muxPLL[1, 1] / pdiv[3] - 33.333) / 33.333 * 1e6, -1, 1);
+
+            object[] own = change(1, 33.333);   // Y1 = 33.333 MHz gets a VCO of its own, and reads it (not fin)
+            Assert.Equal(0.0, ((double[,])own[15])[0, 0]);
         }
 
         [Fact]
