@@ -41,10 +41,7 @@ namespace CDCE949Project
                 fvcoNewTextBox.Text = Convert.ToString(Math.Round(fvco, 2));
                 MainForm.FVCO_index_Validation(fvcoNewTextBox, fVCOComboBox);
             }
-            catch (FormatException)
-            {
-                MessageBox.Show("Fin and fVCO must be numbers.");
-            }
+            catch { }
         }
 
         /// <summary>

@@ -20,6 +20,11 @@ namespace CDCE949Project
 		int flagValidationPLL4 = 0;
 		int flagValidationPLL5 = 0;
 		
+		/// <summary>
+		/// ppm reference frequencies for Y1..Y9 by index 0..8, in the same units as the outputs.
+		/// They are overwritten from the computed outputs only when resetPPMFlag is set outside the
+		/// wizard.
+		/// </summary>
 		public double[] ppmStrings = new double[9];
 		
 		public string statusText = "";

@@ -46,12 +46,6 @@ namespace CDCE949Project
         //Validation Flags to FVCO
 
         /// <summary>
-        /// ppm reference frequencies for Y1..Y9 by index 0..8, in the same units as the outputs.
-        /// They are overwritten from the computed outputs only when resetPPMFlag is set outside the
-        /// wizard.
-        /// </summary>
-
-        /// <summary>
         /// Recomputes every derived display from the current control values: the four VCO
         /// frequencies, the nine outputs Y1..Y9 with their SSC text, the ppm errors, the PLL group
         /// box states and the EEPROM lock check box.

@@ -176,11 +176,6 @@ EXPORT uint32_t I2C_SetDeviceLatencyTimer(void *handle, uint8_t value)
     return STATUS_OK;
 }
 
-EXPORT uint32_t I2C_SetLoopback(void *handle, int on)
-{
-    return from_handle(handle) ? STATUS_OK : STATUS_INVALID_HANDLE;
-}
-
 EXPORT uint32_t I2C_GetErrorCodeString(const char *language, uint32_t status, char *message, uint32_t size)
 {
     const char *text = status == STATUS_INVALID_HANDLE ? "Invalid handle"
