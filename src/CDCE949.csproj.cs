@@ -164,9 +164,9 @@ DevSelectForm.memory.ReadRegisterFromMemory(18, ref registerValue1);
 // Setting 2 joins bit 0 of register 17, as the top bit, with bits 7:6 of register 18. For example,
 // register 17 bit 0 = 1 and register 18 = 0x80 give 4 | 2 = 6.
 sSC1_1DCComboBox.SelectedIndex = (int)(((registerValue0 & 0x1) << 2) | ((registerValue1 & 0xC0) >> 6));
-DevSelectForm.memory.ReadRegisterFromMemory(35, ref registerValue0);
+DevSelectForm.memory.ReadRegisterFromMemory(19, ref registerValue0);
 pLL1ComboBox.SelectedIndex = (int)((registerValue0 & 0x4) >> 2);
-DevSelectForm.memory.ReadRegisterFromMemory(37, ref registerValue0);
+DevSelectForm.memory.ReadRegisterFromMemory(21, ref registerValue0);
 sTx1ComboBox.SelectedIndex = (int)((registerValue0 & 0x4) >> 2);
 break;
 case 3:
