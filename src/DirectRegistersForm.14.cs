@@ -24,7 +24,7 @@ namespace CDCE949Project
             // Copies the calculator's PLL fields into register memory only; nothing here is sent
             // to the device. Each PLL has two sets: set 0 starts at the base register and set 1 at
             // base+4. The bases are 24, 40, 56 and 72 for PLL1 to PLL4. Every set packs N (12
-            // bits), R (9 bits), Q (6 bits), P (2 bits) and the fVCO index (2 bits) into four
+            // bits), R (9 bits), Q (6 bits), P (3 bits) and the fVCO index (2 bits) into four
             // bytes. Example with N=1000, R=300, Q=20, P=2 and index 1: base=0x3E, base+1=0x89,
             // base+2=0x62, base+3=0x89. A non-numeric or empty text box makes Convert.ToUInt32
             // throw, and a combo box with no selection (-1) throws OverflowException. Nothing here
@@ -60,9 +60,9 @@ namespace CDCE949Project
             this.directRegisterValue0 = (directRegisterValue0 & 31U) | (Convert.ToUInt32(this.pLL1Q0TextBox.Text) & 7U) << 5;
             DevSelectForm.memory.WriteRegisterToMemory(27, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(27, ref directRegisterValue0);
-            // Mask 227 clears bits 4..2, and P's two bits go into bits 3..2, so bit 4 always ends
-            // up zero. For P=2 this adds 0x08.
-            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL1P0TextBox.Text) & 3U) << 2;
+            // Mask 227 clears bits 4..2, and P's three bits go into bits 4..2. For P=2 this adds
+            // 0x08.
+            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL1P0TextBox.Text) & 7U) << 2;
             DevSelectForm.memory.WriteRegisterToMemory(27, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(27, ref directRegisterValue0);
             // Mask 252 clears bits 1..0 for the fVCO combo index. The index is ORed in unmasked,
@@ -89,7 +89,7 @@ namespace CDCE949Project
             this.directRegisterValue0 = (directRegisterValue0 & 31U) | (Convert.ToUInt32(this.pLL1Q1TextBox.Text) & 7U) << 5;
             DevSelectForm.memory.WriteRegisterToMemory(31, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(31, ref directRegisterValue0);
-            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL1P1TextBox.Text) & 3U) << 2;
+            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL1P1TextBox.Text) & 7U) << 2;
             DevSelectForm.memory.WriteRegisterToMemory(31, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(31, ref directRegisterValue0);
             this.directRegisterValue0 = (directRegisterValue0 & 252U) | Convert.ToUInt32(this.fVCO1_1ComboBox.SelectedIndex);
@@ -114,7 +114,7 @@ namespace CDCE949Project
             this.directRegisterValue0 = (directRegisterValue0 & 31U) | (Convert.ToUInt32(this.pLL2Q0TextBox.Text) & 7U) << 5;
             DevSelectForm.memory.WriteRegisterToMemory(43, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(43, ref directRegisterValue0);
-            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL2P0TextBox.Text) & 3U) << 2;
+            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL2P0TextBox.Text) & 7U) << 2;
             DevSelectForm.memory.WriteRegisterToMemory(43, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(43, ref directRegisterValue0);
             this.directRegisterValue0 = (directRegisterValue0 & 252U) | Convert.ToUInt32(this.fVCO2_0ComboBox.SelectedIndex);
@@ -139,7 +139,7 @@ namespace CDCE949Project
             this.directRegisterValue0 = (directRegisterValue0 & 31U) | (Convert.ToUInt32(this.pLL2Q1TextBox.Text) & 7U) << 5;
             DevSelectForm.memory.WriteRegisterToMemory(47, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(47, ref directRegisterValue0);
-            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL2P1TextBox.Text) & 3U) << 2;
+            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL2P1TextBox.Text) & 7U) << 2;
             DevSelectForm.memory.WriteRegisterToMemory(47, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(47, ref directRegisterValue0);
             this.directRegisterValue0 = (directRegisterValue0 & 252U) | Convert.ToUInt32(this.fVCO2_1ComboBox.SelectedIndex);
@@ -164,7 +164,7 @@ namespace CDCE949Project
             this.directRegisterValue0 = (directRegisterValue0 & 31U) | (Convert.ToUInt32(this.pLL3Q0TextBox.Text) & 7U) << 5;
             DevSelectForm.memory.WriteRegisterToMemory(59, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(59, ref directRegisterValue0);
-            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL3P0TextBox.Text) & 3U) << 2;
+            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL3P0TextBox.Text) & 7U) << 2;
             DevSelectForm.memory.WriteRegisterToMemory(59, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(59, ref directRegisterValue0);
             this.directRegisterValue0 = (directRegisterValue0 & 252U) | Convert.ToUInt32(this.fVCO3_0ComboBox.SelectedIndex);
@@ -189,7 +189,7 @@ namespace CDCE949Project
             this.directRegisterValue0 = (directRegisterValue0 & 31U) | (Convert.ToUInt32(this.pLL3Q1TextBox.Text) & 7U) << 5;
             DevSelectForm.memory.WriteRegisterToMemory(63, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(63, ref directRegisterValue0);
-            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL3P1TextBox.Text) & 3U) << 2;
+            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL3P1TextBox.Text) & 7U) << 2;
             DevSelectForm.memory.WriteRegisterToMemory(63, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(63, ref directRegisterValue0);
             this.directRegisterValue0 = (directRegisterValue0 & 252U) | Convert.ToUInt32(this.fVCO3_1ComboBox.SelectedIndex);
@@ -214,7 +214,7 @@ namespace CDCE949Project
             this.directRegisterValue0 = (directRegisterValue0 & 31U) | (Convert.ToUInt32(this.pLL4Q0TextBox.Text) & 7U) << 5;
             DevSelectForm.memory.WriteRegisterToMemory(75, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(75, ref directRegisterValue0);
-            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL4P0TextBox.Text) & 3U) << 2;
+            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL4P0TextBox.Text) & 7U) << 2;
             DevSelectForm.memory.WriteRegisterToMemory(75, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(75, ref directRegisterValue0);
             this.directRegisterValue0 = (directRegisterValue0 & 252U) | Convert.ToUInt32(this.fVCO4_0ComboBox.SelectedIndex);
@@ -239,7 +239,7 @@ namespace CDCE949Project
             this.directRegisterValue0 = (directRegisterValue0 & 31U) | (Convert.ToUInt32(this.pLL4Q1TextBox.Text) & 7U) << 5;
             DevSelectForm.memory.WriteRegisterToMemory(79, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(79, ref directRegisterValue0);
-            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL4P1TextBox.Text) & 3U) << 2;
+            this.directRegisterValue0 = (directRegisterValue0 & 227U) | (Convert.ToUInt32(this.pLL4P1TextBox.Text) & 7U) << 2;
             DevSelectForm.memory.WriteRegisterToMemory(79, this.directRegisterValue0);
             DevSelectForm.memory.ReadRegisterFromMemory(79, ref directRegisterValue0);
             this.directRegisterValue0 = (directRegisterValue0 & 252U) | Convert.ToUInt32(this.fVCO4_1ComboBox.SelectedIndex);
@@ -278,11 +278,11 @@ namespace CDCE949Project
             }
             //***********************************************************
 
-            for (int i = 0; i < DevSelectForm.memory.numOfDevices; i++)
+            for (int i = 1; i <= DevSelectForm.memory.numOfDevices; i++)
             {
-                // Every pass closes the handle at the current deviceIndex. The returned status is
-                // kept in wReadFlag and not checked.
-                wReadFlag = DevSelectForm.memory.Close(ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                // Each pass closes the handle of device i, counted from 1 as RefreshDevices opens
+                // them. The returned status is kept in wReadFlag and not checked.
+                wReadFlag = DevSelectForm.memory.Close(ref DevSelectForm.memory.ftHandle[i]);
             }
 
             // This rebuilds the device list, so the selection is set again afterwards against the
