@@ -442,9 +442,9 @@ namespace CDCE949Project
                                     }
 
                                     DevSelectForm.memory.ReadRegisterFromMemory(27, ref directRegisterValue0);
-                                    // The mask clears bits 4 to 2, and only P's two low bits are
-                                    // placed, in bits 3 to 2.
-                                    directRegisterValue0 = (directRegisterValue0 & 0xe3) | ((Convert.ToUInt32(pLL1P0TextBox.Text) & 0x03) << 2);
+                                    // The mask clears bits 4 to 2, and P's three bits are placed
+                                    // in bits 4 to 2.
+                                    directRegisterValue0 = (directRegisterValue0 & 0xe3) | ((Convert.ToUInt32(pLL1P0TextBox.Text) & 0x07) << 2);
                                     DevSelectForm.memory.WriteRegisterToMemory(27, directRegisterValue0);
                                     Program.mainForm.bitViewerForm.RefreshAllBits(); //update bitviewer registers
 
