@@ -420,7 +420,7 @@ namespace CDCE949Project
                                 //First Modify bank, and register   
                                 DevSelectForm.memory.ReadRegisterFromMemory(31, ref directRegisterValue0);
                                 //second modify bank, an register
-                                directRegisterValue0 = ((directRegisterValue0 & 0xe3) | ((Convert.ToUInt32(pLL1P1TextBox.Text) & 0x3) << 2));
+                                directRegisterValue0 = ((directRegisterValue0 & 0xe3) | ((Convert.ToUInt32(pLL1P1TextBox.Text) & 0x7) << 2));
                                 //write to memory
                                 DevSelectForm.memory.WriteRegisterToMemory(31, directRegisterValue0);
                                 Program.mainForm.bitViewerForm.RefreshAllBits();
@@ -494,7 +494,7 @@ namespace CDCE949Project
                                     //First Modify bank, and register   
                                     DevSelectForm.memory.ReadRegisterFromMemory(31, ref directRegisterValue0);
                                     //second modify bank, an register
-                                    directRegisterValue0 = ((directRegisterValue0 & 0xe3) | ((Convert.ToUInt32(pLL1P1TextBox.Text) & 0x3) << 2));
+                                    directRegisterValue0 = ((directRegisterValue0 & 0xe3) | ((Convert.ToUInt32(pLL1P1TextBox.Text) & 0x7) << 2));
                                     //write to memory
                                     DevSelectForm.memory.WriteRegisterToMemory(31, directRegisterValue0);
                                     Program.mainForm.bitViewerForm.RefreshAllBits();
