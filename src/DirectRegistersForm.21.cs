@@ -9,8 +9,8 @@ namespace CDCE949Project
         /// <summary>
         /// Handles focus leaving the N field of the second PLL. It keeps the current divider M and
         /// derives new P, Q and R for the new N so that N * 2^P = Q * M + R. The shown bit layout
-        /// only covers the low 2 bits of P, so P of 4 or more does not round-trip through the
-        /// registers. The register writes run only when Program.wizardForm is not null.
+        /// covers all 3 bits of P, at bits 4 to 2 of register 43.
+        /// The register writes run only when Program.wizardForm is not null.
         /// </summary>
         private void pLL2N0TextBox_Leave(object sender, EventArgs e)
         {
@@ -151,10 +151,9 @@ namespace CDCE949Project
                                             DevSelectForm.memory.WriteRegisterToEVM(43, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                         }
                                         DevSelectForm.memory.ReadRegisterFromMemory(43, ref directRegisterValue0);
-                                        // Register 43 keeps mask 0xE3 and puts only P's low 2 bits
-                                        // at bits 3 and 2. Bit 4 sits inside the cleared field but
-                                        // is always written as 0 here.
-                                        directRegisterValue0 = (directRegisterValue0 & 0xE3) | ((Convert.ToUInt32(pLL2P0TextBox.Text) & 0x3) << 2);
+                                        // Register 43 keeps mask 0xE3 and puts P's 3 bits at bits
+                                        // 4 to 2.
+                                        directRegisterValue0 = (directRegisterValue0 & 0xE3) | ((Convert.ToUInt32(pLL2P0TextBox.Text) & 0x7) << 2);
                                         DevSelectForm.memory.WriteRegisterToMemory(43, directRegisterValue0);
                                         Program.mainForm.bitViewerForm.RefreshAllBits();
                                         if (liveUpdateCheckBox.Checked)
@@ -351,9 +350,8 @@ namespace CDCE949Project
                                                 DevSelectForm.memory.WriteRegisterToEVM(43, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                             }
                                             DevSelectForm.memory.ReadRegisterFromMemory(43, ref directRegisterValue0);
-                                            // Only P's low 2 bits are stored, at bits 3 and 2. Bit
-                                            // 4 under the mask is cleared.
-                                            directRegisterValue0 = (directRegisterValue0 & 0xE3) | ((Convert.ToUInt32(pLL2P0TextBox.Text) & 0x3) << 2);
+                                            // P's 3 bits are stored at bits 4 to 2.
+                                            directRegisterValue0 = (directRegisterValue0 & 0xE3) | ((Convert.ToUInt32(pLL2P0TextBox.Text) & 0x7) << 2);
                                             DevSelectForm.memory.WriteRegisterToMemory(43, directRegisterValue0);
                                             Program.mainForm.bitViewerForm.RefreshAllBits();
                                             if (liveUpdateCheckBox.Checked)
