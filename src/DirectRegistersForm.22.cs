@@ -283,9 +283,9 @@ namespace CDCE949Project
                                 // P lives in register 43, alongside the lower Q bits (5-7) and the
                                 // VCO band bits (0-1).
                                 DevSelectForm.memory.ReadRegisterFromMemory(43, ref directRegisterValue0);
-                                // Mask 227 clears bits 2-4, and (P & 3) << 2 fills bits 2-3. For
+                                // Mask 227 clears bits 2-4, and (P & 7) << 2 fills bits 2-4. For
                                 // P=3 this gives 12.
-                                directRegisterValue0 = (directRegisterValue0 & 227) | ((Convert.ToUInt32(pLL2P0TextBox.Text) & 3) << 2);
+                                directRegisterValue0 = (directRegisterValue0 & 227) | ((Convert.ToUInt32(pLL2P0TextBox.Text) & 7) << 2);
                                 DevSelectForm.memory.WriteRegisterToMemory(43, directRegisterValue0);
                                 Program.mainForm.bitViewerForm.RefreshAllBits();
                                 if (liveUpdateCheckBox.Checked)
@@ -373,9 +373,9 @@ namespace CDCE949Project
                                 if (fvco2 >= 80 && fvco2 <= 230 && m_Operation >= 1 && m_Operation <= 511 || !Program.mainForm.validationCheckBox.Checked)
                                 {
                                     DevSelectForm.memory.ReadRegisterFromMemory(43, ref directRegisterValue0);
-                                    // Bits 2-3 of register 43 receive P & 3, and mask 227 clears
+                                    // Bits 2-4 of register 43 receive P & 7, and mask 227 clears
                                     // bits 2-4 first.
-                                    directRegisterValue0 = (directRegisterValue0 & 227) | ((Convert.ToUInt32(pLL2P0TextBox.Text) & 3) << 2);
+                                    directRegisterValue0 = (directRegisterValue0 & 227) | ((Convert.ToUInt32(pLL2P0TextBox.Text) & 7) << 2);
                                     DevSelectForm.memory.WriteRegisterToMemory(43, directRegisterValue0);
                                     Program.mainForm.bitViewerForm.RefreshAllBits();
                                     if (liveUpdateCheckBox.Checked)
@@ -598,9 +598,9 @@ namespace CDCE949Project
                                                         }
 
                                                         DevSelectForm.memory.ReadRegisterFromMemory(47, ref directRegisterValue0);
-                                                        // Mask 227 clears bits 2-4 of register 47, and P & 3
-                                                        // goes into bits 2-3.
-                                                        directRegisterValue0 = (directRegisterValue0 & 227) | ((Convert.ToUInt32(pLL2P1TextBox.Text) & 3) << 2);
+                                                        // Mask 227 clears bits 2-4 of register 47, and P & 7
+                                                        // goes into bits 2-4.
+                                                        directRegisterValue0 = (directRegisterValue0 & 227) | ((Convert.ToUInt32(pLL2P1TextBox.Text) & 7) << 2);
                                                         DevSelectForm.memory.WriteRegisterToMemory(47, directRegisterValue0);
                                                         Program.mainForm.bitViewerForm.RefreshAllBits();
                                                         if (liveUpdateCheckBox.Checked)
