@@ -394,10 +394,10 @@ namespace CDCE949Project
 							            DevSelectForm.memory.WriteRegisterToEVM(59, directRegisterValue0, ref DevSelectForm.memory.ftHandle[(int)DevSelectForm.memory.deviceIndex]);
 						            }
 						
-									// Mask 0xE3 clears bits 4..2. Only P bits 1..0 are placed, at
-									// bits 3..2, so bit 4 is left at zero.
+									// Mask 0xE3 clears bits 4..2. P bits 2..0 are placed at
+									// bits 4..2.
 									DevSelectForm.memory.ReadRegisterFromMemory(59, ref directRegisterValue0);
-						            directRegisterValue0 = (directRegisterValue0 & 0xE3) | (((Convert.ToUInt32(pLL3P0TextBox.Text) & 0x03) << 2));
+						            directRegisterValue0 = (directRegisterValue0 & 0xE3) | (((Convert.ToUInt32(pLL3P0TextBox.Text) & 0x07) << 2));
 						            DevSelectForm.memory.WriteRegisterToMemory(59, directRegisterValue0);
 						            Program.mainForm.bitViewerForm.RefreshAllBits();
 						            
@@ -573,7 +573,7 @@ namespace CDCE949Project
 							            }
 							
 										DevSelectForm.memory.ReadRegisterFromMemory(59, ref directRegisterValue0);
-							            directRegisterValue0 = (directRegisterValue0 & 0xE3) | (((Convert.ToUInt32(pLL3P0TextBox.Text) & 0x03) << 2));
+							            directRegisterValue0 = (directRegisterValue0 & 0xE3) | (((Convert.ToUInt32(pLL3P0TextBox.Text) & 0x07) << 2));
 							            DevSelectForm.memory.WriteRegisterToMemory(59, directRegisterValue0);
 							            Program.mainForm.bitViewerForm.RefreshAllBits();
 							            
