@@ -155,11 +155,11 @@ namespace CDCE949Project
                                                 DevSelectForm.memory.WriteRegisterToEVM(63, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                             }
 
-                                            // Only P bits 1..0 are written, into register 63 bits
-                                            // 3..2. The mask 0xE3 also clears bit 4 and keeps bits
-                                            // 7..5 and 1..0.
+                                            // P bits 2..0 are written into register 63 bits 4..2.
+                                            // The mask 0xE3 clears those bits and keeps bits 7..5
+                                            // and 1..0.
                                             DevSelectForm.memory.ReadRegisterFromMemory(63, ref directRegisterValue0);
-                                            directRegisterValue0 = (directRegisterValue0 & 0xE3) | ((Convert.ToUInt32(pLL3P1TextBox.Text) & 0x3) << 2);
+                                            directRegisterValue0 = (directRegisterValue0 & 0xE3) | ((Convert.ToUInt32(pLL3P1TextBox.Text) & 0x7) << 2);
                                             DevSelectForm.memory.WriteRegisterToMemory(63, directRegisterValue0);
                                             Program.mainForm.bitViewerForm.RefreshAllBits();
                                             if (liveUpdateCheckBox.Checked)
@@ -346,9 +346,9 @@ namespace CDCE949Project
                                                 }
 
                                                 DevSelectForm.memory.ReadRegisterFromMemory(63, ref directRegisterValue0);
-                                                // P bits 1..0 go into register 63 bits 3..2, and bit
-                                                // 4 is cleared by the 0xE3 mask.
-                                                directRegisterValue0 = (directRegisterValue0 & 0xE3) | ((Convert.ToUInt32(pLL3P1TextBox.Text) & 0x3) << 2);
+                                                // P bits 2..0 go into register 63 bits 4..2, which
+                                                // are cleared first by the 0xE3 mask.
+                                                directRegisterValue0 = (directRegisterValue0 & 0xE3) | ((Convert.ToUInt32(pLL3P1TextBox.Text) & 0x7) << 2);
                                                 DevSelectForm.memory.WriteRegisterToMemory(63, directRegisterValue0);
                                                 Program.mainForm.bitViewerForm.RefreshAllBits();
                                                 if (liveUpdateCheckBox.Checked)
