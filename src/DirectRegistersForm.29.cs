@@ -421,9 +421,9 @@ namespace CDCE949Project
                                 // Only register 79 is written for P. Its mask 0xE3 keeps bits 7..5
                                 // and 1..0, which are the band bits set by the combo handler.
                                 DevSelectForm.memory.ReadRegisterFromMemory(79, ref directRegisterValue0);
-                                // Only the low two bits of P go into bits 3..2. For example, P=7
-                                // gives 3 << 2 = 0x0C, and P=4 gives 0.
-                                directRegisterValue0 = (directRegisterValue0 & 0xE3) | ((Convert.ToUInt32(pLL4P1TextBox.Text) & 0x03) << 2);
+                                // The three bits of P go into bits 4..2. For example, P=7
+                                // gives 7 << 2 = 0x1C, and P=4 gives 0x10.
+                                directRegisterValue0 = (directRegisterValue0 & 0xE3) | ((Convert.ToUInt32(pLL4P1TextBox.Text) & 0x07) << 2);
                                 DevSelectForm.memory.WriteRegisterToMemory(79, directRegisterValue0);
                                 Program.mainForm.bitViewerForm.RefreshAllBits();
                                 if (liveUpdateCheckBox.Checked) { DevSelectForm.memory.WriteRegisterToEVM(79, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]); }
@@ -497,7 +497,7 @@ namespace CDCE949Project
                                     // Read-modify-write of register 79, so the band bits 1..0 and
                                     // the upper bits are preserved.
                                     DevSelectForm.memory.ReadRegisterFromMemory(79, ref directRegisterValue0);
-                                    directRegisterValue0 = (directRegisterValue0 & 0xE3) | ((Convert.ToUInt32(pLL4P1TextBox.Text) & 0x03) << 2);
+                                    directRegisterValue0 = (directRegisterValue0 & 0xE3) | ((Convert.ToUInt32(pLL4P1TextBox.Text) & 0x07) << 2);
                                     DevSelectForm.memory.WriteRegisterToMemory(79, directRegisterValue0);
                                     Program.mainForm.bitViewerForm.RefreshAllBits();
                                     if (liveUpdateCheckBox.Checked) { DevSelectForm.memory.WriteRegisterToEVM(79, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]); }
