@@ -202,9 +202,9 @@ namespace CDCE949Project
 
             DevSelectForm.memory.ReadRegisterFromMemory(27, ref directRegisterValue0);
             directRegisterValue0 = (directRegisterValue0 & (0x1F)) |((Convert.ToUInt32(pLL1Q0TextBox.Text) & (0x07))<<5);
-            // The low two bits of P land in bits 3:2. The fVCO index then fills bits 1:0 and must
+            // The three bits of P land in bits 4:2. The fVCO index then fills bits 1:0 and must
             // be 0 to 3.
-            directRegisterValue0 = (directRegisterValue0 & (0xE3)) | ((Convert.ToUInt32(pLL1P0TextBox.Text) & (0x03)) << 2);
+            directRegisterValue0 = (directRegisterValue0 & (0xE3)) | ((Convert.ToUInt32(pLL1P0TextBox.Text) & (0x07)) << 2);
             directRegisterValue0 = (directRegisterValue0 & (0xFC)) | (uint)fVCO1_0ComboBox.SelectedIndex;
             DevSelectForm.memory.WriteRegisterToEVM(27, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
 
@@ -226,7 +226,7 @@ namespace CDCE949Project
 
             DevSelectForm.memory.ReadRegisterFromMemory(31, ref directRegisterValue0);
             directRegisterValue0 = (directRegisterValue0 & (0x1F)) | ((Convert.ToUInt32(pLL1Q1TextBox.Text) & (0x07)) << 5);
-            directRegisterValue0 = (directRegisterValue0 & (0xE3)) | ((Convert.ToUInt32(pLL1P1TextBox.Text) & (0x03)) << 2);
+            directRegisterValue0 = (directRegisterValue0 & (0xE3)) | ((Convert.ToUInt32(pLL1P1TextBox.Text) & (0x07)) << 2);
             directRegisterValue0 = (directRegisterValue0 & (0xFC)) | (uint)fVCO1_1ComboBox.SelectedIndex;
             DevSelectForm.memory.WriteRegisterToEVM(31, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
             
@@ -307,7 +307,7 @@ namespace CDCE949Project
 
             DevSelectForm.memory.ReadRegisterFromMemory(43, ref directRegisterValue0);
             directRegisterValue0 = (directRegisterValue0 & (0x1F)) | ((Convert.ToUInt32(pLL2Q0TextBox.Text) & (0x07)) <<5);
-            directRegisterValue0 = (directRegisterValue0 & (0xE3)) | ((Convert.ToUInt32(pLL2P0TextBox.Text) & (0x03)) << 2);
+            directRegisterValue0 = (directRegisterValue0 & (0xE3)) | ((Convert.ToUInt32(pLL2P0TextBox.Text) & (0x07)) << 2);
             directRegisterValue0 = (directRegisterValue0 & (0xFC)) | (uint)fVCO2_0ComboBox.SelectedIndex;
             DevSelectForm.memory.WriteRegisterToEVM(43, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
 
@@ -327,7 +327,7 @@ namespace CDCE949Project
 
             DevSelectForm.memory.ReadRegisterFromMemory(47, ref directRegisterValue0);
             directRegisterValue0 = (directRegisterValue0 & (0x1F))|((Convert.ToUInt32(pLL2Q1TextBox.Text) & (0x07))<<5);
-            directRegisterValue0 = (directRegisterValue0 & (0xE3))|((Convert.ToUInt32(pLL2P1TextBox.Text) & (0x03))<<2);
+            directRegisterValue0 = (directRegisterValue0 & (0xE3))|((Convert.ToUInt32(pLL2P1TextBox.Text) & (0x07))<<2);
             directRegisterValue0 = (directRegisterValue0 & (0xFC))| (uint)fVCO2_1ComboBox.SelectedIndex;
             DevSelectForm.memory.WriteRegisterToEVM(47, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
             
@@ -363,7 +363,7 @@ namespace CDCE949Project
             DevSelectForm.memory.WriteRegisterToEVM(51, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
             
             DevSelectForm.memory.ReadRegisterFromMemory(52, ref directRegisterValue0);
-            directRegisterValue0 = (directRegisterValue0 & (0x7F)) | (uint)((mUX4ComboBox.SelectedIndex) <<7);
+            directRegisterValue0 = (directRegisterValue0 & (0x7F)) | (uint)((mUX3ComboBox.SelectedIndex) <<7);
             directRegisterValue0 = (directRegisterValue0 & (0xBF))|((uint)(m6ComboBox.SelectedIndex)<<6);
             directRegisterValue0 = (directRegisterValue0 & (0xCF))|((uint)(m7ComboBox.SelectedIndex)<<4);
             directRegisterValue0 = (directRegisterValue0 & (0xF3))|((uint)(y6Y7_ST1ComboBox.SelectedIndex)<<2);
@@ -406,8 +406,8 @@ namespace CDCE949Project
 
             DevSelectForm.memory.ReadRegisterFromMemory(59, ref directRegisterValue0);
             directRegisterValue0 = (directRegisterValue0 & (0x1F))|((Convert.ToUInt32(pLL3Q0TextBox.Text) & (0x07))<<5);
-            directRegisterValue0 = (directRegisterValue0 & (0xE3))|((Convert.ToUInt32(pLL3P0TextBox.Text) & (0x03))<<2);
-            directRegisterValue0 = (directRegisterValue0 & (0xFC))| (uint)fVCO2_0ComboBox.SelectedIndex;
+            directRegisterValue0 = (directRegisterValue0 & (0xE3))|((Convert.ToUInt32(pLL3P0TextBox.Text) & (0x07))<<2);
+            directRegisterValue0 = (directRegisterValue0 & (0xFC))| (uint)fVCO3_0ComboBox.SelectedIndex;
             DevSelectForm.memory.WriteRegisterToEVM(59, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
          
             DevSelectForm.memory.ReadRegisterFromMemory(60, ref directRegisterValue0);
@@ -426,7 +426,7 @@ namespace CDCE949Project
 
             DevSelectForm.memory.ReadRegisterFromMemory(63, ref directRegisterValue0);
             directRegisterValue0 = (directRegisterValue0 & (0x1F))|((Convert.ToUInt32(pLL3Q1TextBox.Text) & (0x07))<<5);
-            directRegisterValue0 = (directRegisterValue0 & (0xE3))|((Convert.ToUInt32(pLL3P1TextBox.Text) & (0x03))<<2);
+            directRegisterValue0 = (directRegisterValue0 & (0xE3))|((Convert.ToUInt32(pLL3P1TextBox.Text) & (0x07))<<2);
             directRegisterValue0 = (directRegisterValue0 & (0xFC))| (uint)fVCO3_1ComboBox.SelectedIndex;
             DevSelectForm.memory.WriteRegisterToEVM(63, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
             
@@ -505,7 +505,7 @@ namespace CDCE949Project
 
             DevSelectForm.memory.ReadRegisterFromMemory(75, ref directRegisterValue0);
             directRegisterValue0 = (directRegisterValue0 & (0x1F))|((Convert.ToUInt32(pLL4Q0TextBox.Text) & (0x07))<<5);
-            directRegisterValue0 = (directRegisterValue0 & (0xE3))|((Convert.ToUInt32(pLL4P0TextBox.Text) & (0x03))<<2);
+            directRegisterValue0 = (directRegisterValue0 & (0xE3))|((Convert.ToUInt32(pLL4P0TextBox.Text) & (0x07))<<2);
             directRegisterValue0 = (directRegisterValue0 & (0xFC))| (uint)fVCO4_0ComboBox.SelectedIndex;
             DevSelectForm.memory.WriteRegisterToEVM(75, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                    
@@ -525,7 +525,7 @@ namespace CDCE949Project
 
             DevSelectForm.memory.ReadRegisterFromMemory(79, ref directRegisterValue0);
             directRegisterValue0 = (directRegisterValue0 & (0x1F))|((Convert.ToUInt32(pLL4Q1TextBox.Text) & (0x07))<<5);
-            directRegisterValue0 = (directRegisterValue0 & (0xE3))|((Convert.ToUInt32(pLL4P1TextBox.Text) & (0x03))<<2);
+            directRegisterValue0 = (directRegisterValue0 & (0xE3))|((Convert.ToUInt32(pLL4P1TextBox.Text) & (0x07))<<2);
             directRegisterValue0 = (directRegisterValue0 & (0xFC))| (uint)fVCO4_1ComboBox.SelectedIndex;
             DevSelectForm.memory.WriteRegisterToEVM(79, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
         }
