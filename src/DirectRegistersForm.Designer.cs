@@ -100,7 +100,7 @@ namespace CDCE949Project
                                                 DevSelectForm.memory.WriteRegisterToEVM(47, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                             }
                                             DevSelectForm.memory.ReadRegisterFromMemory(47, ref directRegisterValue0);
-                                            directRegisterValue0 = (directRegisterValue0 & 0xE3) | ((Convert.ToUInt32(pLL2P1TextBox.Text) & 0x03) << 2);
+                                            directRegisterValue0 = (directRegisterValue0 & 0xE3) | ((Convert.ToUInt32(pLL2P1TextBox.Text) & 0x07) << 2);
                                             DevSelectForm.memory.WriteRegisterToMemory(47, directRegisterValue0);
                                             Program.mainForm.bitViewerForm.RefreshAllBits();
                                             if (liveUpdateCheckBox.Checked)
