@@ -303,6 +303,9 @@ namespace CDCE949Project
             }
             catch
             {
+                fVCO2TextBox.Text = lastFVCO2;
+                flagfVco = 0;
+                humanFvcoClick = false;
             }
         }
 
@@ -581,6 +584,9 @@ namespace CDCE949Project
         }
         catch
         {
+            fVCO2TextBox.Text = lastFVCO2;
+            flagfVco = 0;
+            humanFvcoClick = false;
         }
         }
 
