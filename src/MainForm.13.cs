@@ -161,10 +161,10 @@ namespace CDCE949Project
                                             }
 
                                             // The 0xE3 mask clears only bits 4..2. P is written
-                                            // into bits 3..2, and bits 7..5, which hold Q, plus
+                                            // into bits 4..2, and bits 7..5, which hold Q, plus
                                             // bits 1..0 are left intact.
                                             DevSelectForm.memory.ReadRegisterFromMemory(59, ref registerValue0);
-                                            registerValue0 = ((registerValue0) & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL3P0TextBox.Text) & 0x03) << 2);
+                                            registerValue0 = ((registerValue0) & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL3P0TextBox.Text) & 0x07) << 2);
                                             DevSelectForm.memory.WriteRegisterToMemory(59, registerValue0);
                                             Program.mainForm.bitViewerForm.RefreshAllBits();
                                             if (lifeUpdateCheckBox.Checked == true)
@@ -255,10 +255,10 @@ namespace CDCE949Project
                                                 DevSelectForm.memory.WriteRegisterToEVM(63, registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                             }
 
-                                            // P goes into bits 3..2 of register 63, and the Q
+                                            // P goes into bits 4..2 of register 63, and the Q
                                             // field and bits 1..0 are kept.
                                             DevSelectForm.memory.ReadRegisterFromMemory(63, ref registerValue0);
-                                            registerValue0 = ((registerValue0) & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL3P1TextBox.Text) & 0x03) << 2);
+                                            registerValue0 = ((registerValue0) & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL3P1TextBox.Text) & 0x07) << 2);
                                             DevSelectForm.memory.WriteRegisterToMemory(63, registerValue0);
                                             Program.mainForm.bitViewerForm.RefreshAllBits();
                                             if (lifeUpdateCheckBox.Checked == true)
@@ -441,9 +441,9 @@ namespace CDCE949Project
                                                 }
 
                                                 DevSelectForm.memory.ReadRegisterFromMemory(59, ref registerValue0);
-                                                // P goes into bits 3..2 of register 59, leaving Q
+                                                // P goes into bits 4..2 of register 59, leaving Q
                                                 // and bits 1..0 unchanged.
-                                                registerValue0 = ((registerValue0) & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL3P0TextBox.Text) & 0x03) << 2);
+                                                registerValue0 = ((registerValue0) & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL3P0TextBox.Text) & 0x07) << 2);
                                                 DevSelectForm.memory.WriteRegisterToMemory(59, registerValue0);
                                                 Program.mainForm.bitViewerForm.RefreshAllBits();
                                                 if (lifeUpdateCheckBox.Checked == true)
@@ -532,8 +532,8 @@ namespace CDCE949Project
                                                 }
 
                                                 DevSelectForm.memory.ReadRegisterFromMemory(63, ref registerValue0);
-                                                // P goes into bits 3..2 of register 63.
-                                                registerValue0 = ((registerValue0) & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL3P1TextBox.Text) & 0x03) << 2);
+                                                // P goes into bits 4..2 of register 63.
+                                                registerValue0 = ((registerValue0) & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL3P1TextBox.Text) & 0x07) << 2);
                                                 DevSelectForm.memory.WriteRegisterToMemory(63, registerValue0);
                                                 Program.mainForm.bitViewerForm.RefreshAllBits();
                                                 if (lifeUpdateCheckBox.Checked == true)
