@@ -536,8 +536,7 @@ namespace CDCE949Project
 
         private void output9Button_Click(object sender, EventArgs e)
         {
-            // This mirrors output8Button_Click but copies output 9's status onto output 8 and
-            // keeps both buttons disabled in every power-down case.
+            // This mirrors output8Button_Click but copies output 9's status onto output 8.
             output8Button.ChangeStatus(output9Button.status);
 
             if (output9Button.status == 0)
@@ -557,8 +556,8 @@ namespace CDCE949Project
                 }
                 else
                 {
-                    output8Button.Enabled = false;
-                    output9Button.Enabled = false;
+                    output8Button.Enabled = true;
+                    output9Button.Enabled = true;
                 }
                 
 
