@@ -82,6 +82,7 @@ namespace CDCE949Project
                             else
                             {
                                 pLL4MuxButton.status = MuxButton.DOWN;
+                                directRegisterForm.mUX4ComboBox.SelectedIndex = (int)pLL4MuxButton.status;
                             }
                         }
                         // The status is checked again because the Fin prompt above may have
