@@ -7,6 +7,7 @@ namespace CDCE949Project
 {
     public partial class MainForm : System.Windows.Forms.Form
     {
+        private bool pLLSelectionSwitchFlag = false;
         /// <summary>
         /// Atualiza os campos que mostram as frequencias de saida
         /// </summary>
@@ -76,7 +77,7 @@ namespace CDCE949Project
                     // Se estiver fora dos limites e o flag estiver aberto
                     if ((Convert.ToDouble(this.FinTextBox.Text) * n / p < 80 || Convert.ToDouble(this.FinTextBox.Text) * n / p > 230)
                         && (Program.wizardForm != null) && !Program.wizardForm.generateButtonFlag
-                        && (Program.mainForm.validationCheckBox.Checked && !fileOpenFlag))
+                        && (Program.mainForm.validationCheckBox.Checked && !fileOpenFlag) && !pLLSelectionSwitchFlag)
                     {
                         // Lanca mensagem
                         if (MessageBox.Show("The following values generates an Fvco out of range (80MHz - 230MHz). \n \n" +
@@ -252,14 +253,17 @@ namespace CDCE949Project
                         {
                             // When the user declines the correction, the selection switches to the
                             // other divider set. Changing SelectedIndex raises this handler again,
-                            // so that set is decoded and checked in turn.
+                            // so that set is decoded and shown without a further prompt.
+                            pLLSelectionSwitchFlag = true;
                             this.pLL4ComboBox.SelectedIndex = 1;
+                            pLLSelectionSwitchFlag = false;
                         }
                     }
                     else
                     {
                         // When the dividers are in range, or validation is off, or the wizard is
-                        // absent or generating, or a file is being opened, the values are only
+                        // absent or generating, or a file is being opened, or the selection is
+                        // being switched after a decline, the values are only
                         // displayed and nothing is written.
                         this.m4TextBox.Text = Convert.ToString((int)p);
                         this.n4TextBox.Text = Convert.ToString(n);
@@ -299,7 +303,7 @@ namespace CDCE949Project
                     // Se estiver fora dos limites e o flag estiver aberto
                     if ((Convert.ToDouble(this.FinTextBox.Text) * n / p < 80 || Convert.ToDouble(this.FinTextBox.Text) * n / p > 230)
                         && (Program.wizardForm != null) && !Program.wizardForm.generateButtonFlag
-                        && (Program.mainForm.validationCheckBox.Checked && !fileOpenFlag))
+                        && (Program.mainForm.validationCheckBox.Checked && !fileOpenFlag) && !pLLSelectionSwitchFlag)
                     {
                         // Lanca mensagem
                         if (MessageBox.Show("The following values generates an Fvco out of range (80MHz - 230MHz). \n \n" +
@@ -454,8 +458,10 @@ namespace CDCE949Project
                         else
                         {
                             // When the user declines, the selection switches back to set 0, which
-                            // raises the handler again and re-checks that set.
+                            // raises the handler again and shows that set without a further prompt.
+                            pLLSelectionSwitchFlag = true;
                             this.pLL4ComboBox.SelectedIndex = 0;
+                            pLLSelectionSwitchFlag = false;
                         }
                     }
                     else
