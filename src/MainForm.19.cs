@@ -499,7 +499,14 @@ namespace CDCE949Project
                     RefreshOutputs();
                 }
             }
-            catch { }
+            catch
+            {
+                lastFin = backupFin;
+                FinTextBox.Text = lastFin;
+                directRegisterForm.FinTextBox.Text = lastFin;
+                RefreshOutputs();
+                MessageBox.Show("A value could not be read as a number. The previous input frequency has been restored.", "Fin Error");
+            }
         }
     }
 }
