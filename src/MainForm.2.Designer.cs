@@ -516,6 +516,7 @@ namespace CDCE949Project
 					SaveLastValues();
 				}
 			}
+			fileOpenFlag = false;
         }
         
         
@@ -553,6 +554,7 @@ namespace CDCE949Project
 					SaveLastValues();
 				}
 			}
+			fileOpenFlag = false;
         }
         //////////////////////////////////////////////////////////////////////////
         
