@@ -221,8 +221,10 @@ namespace CDCE949Project
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                lastFin = backupFin;
+                MessageBox.Show("Fvco could not be calculated: " + ex.Message, "Fvco Error", MessageBoxButtons.OK);
             }
         }
         /// <summary>
