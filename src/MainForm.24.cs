@@ -35,7 +35,8 @@ namespace CDCE949Project
 												Program.mainForm.pLL4GroupBox.Enabled && Program.mainForm.pLL4GroupBox.Visible};
 				
 				// 1st. It is needed to keep valid Fin value
-				if (!Validations.InputFrequency(Convert.ToDouble(Program.mainForm.FinTextBox.Text), Program.mainForm.SignalSourceComboBox.SelectedIndex, PLLVisible, Program.mainForm.validationCheckBox.Checked, ref tempFin))
+				double finValue;
+				if (double.TryParse(Program.mainForm.FinTextBox.Text, out finValue) && !Validations.InputFrequency(finValue, Program.mainForm.SignalSourceComboBox.SelectedIndex, PLLVisible, Program.mainForm.validationCheckBox.Checked, ref tempFin))
 				{                    
 					// When Fin is rejected, the value InputFrequency returned becomes the accepted
 					// Fin and is shown in both forms.
@@ -231,7 +232,7 @@ namespace CDCE949Project
 												CalculatorForm.calculateNAndM(Convert.ToDouble(FinTextBox.Text), fVCOs[i], ref MainN_M[i, 1], ref MainN_M[i, 0]);
 												CalculatorForm.calculateP_Q_RAndFvco(MainN_M[i, 1], MainN_M[i, 0], ref MainN_M[i, 2], ref MainN_M[i, 3], ref MainN_M[i, 4]);
 												// Checking new values
-                                                if (((Convert.ToDouble(FinTextBox.Text) * MainN_M[i, 1]) / MainN_M[i, 0]) < 80)
+                                                if (((Convert.ToDouble(FinTextBox.Text) * MainN_M[i, 1]) / MainN_M[i, 0]) < 80 || ((Convert.ToDouble(FinTextBox.Text) * MainN_M[i, 1]) / MainN_M[i, 0]) > 230)
 												{
 													if (((Convert.ToDouble(FinTextBox.Text) * MainN_M[i, 1]) / MainN_M[i, 0]) < 80)
 													{
