@@ -99,7 +99,7 @@ namespace CDCE949Project
                                      }
 
                                      DevSelectForm.memory.ReadRegisterFromMemory(75, ref registerValue0);
-                                     registerValue0 = (registerValue0 & 227) | ((Convert.ToUInt32(directRegisterForm.pLL4P0TextBox.Text) & 3) << 2);
+                                     registerValue0 = (registerValue0 & 227) | ((Convert.ToUInt32(directRegisterForm.pLL4P0TextBox.Text) & 7) << 2);
                                      DevSelectForm.memory.WriteRegisterToMemory(75, registerValue0);
                                      Program.mainForm.bitViewerForm.RefreshAllBits();
                                      if (lifeUpdateCheckBox.Checked == true)
@@ -178,7 +178,7 @@ namespace CDCE949Project
                                      }
 
                                      DevSelectForm.memory.ReadRegisterFromMemory(79, ref registerValue0);
-                                     registerValue0 = (registerValue0 & 227) | ((Convert.ToUInt32(directRegisterForm.pLL4P1TextBox.Text) & 3) << 2);
+                                     registerValue0 = (registerValue0 & 227) | ((Convert.ToUInt32(directRegisterForm.pLL4P1TextBox.Text) & 7) << 2);
                                      DevSelectForm.memory.WriteRegisterToMemory(79, registerValue0);
                                      Program.mainForm.bitViewerForm.RefreshAllBits();
                                      if (lifeUpdateCheckBox.Checked == true)
@@ -320,7 +320,7 @@ namespace CDCE949Project
                                         }
 
                                         DevSelectForm.memory.ReadRegisterFromMemory(75, ref registerValue0);
-                                        registerValue0 = (registerValue0 & 227) | ((Convert.ToUInt32(directRegisterForm.pLL4P0TextBox.Text) & 3) << 2);
+                                        registerValue0 = (registerValue0 & 227) | ((Convert.ToUInt32(directRegisterForm.pLL4P0TextBox.Text) & 7) << 2);
                                         DevSelectForm.memory.WriteRegisterToMemory(75, registerValue0);
                                         Program.mainForm.bitViewerForm.RefreshAllBits();
                                         if (lifeUpdateCheckBox.Checked == true)
@@ -399,7 +399,7 @@ namespace CDCE949Project
                                         }
 
                                         DevSelectForm.memory.ReadRegisterFromMemory(79, ref registerValue0);
-                                        registerValue0 = (registerValue0 & 227) | ((Convert.ToUInt32(directRegisterForm.pLL4P1TextBox.Text) & 3) << 2);
+                                        registerValue0 = (registerValue0 & 227) | ((Convert.ToUInt32(directRegisterForm.pLL4P1TextBox.Text) & 7) << 2);
                                         DevSelectForm.memory.WriteRegisterToMemory(79, registerValue0);
                                         Program.mainForm.bitViewerForm.RefreshAllBits();
                                         if (lifeUpdateCheckBox.Checked == true)
