@@ -177,6 +177,7 @@ namespace CDCE949Project
                                 /* If user chose Abort restore to previous values. */
                                 if (outResult == DialogResult.Abort)
                                 {
+                                    lastFin = backupFin;
                                     FinTextBox.Text = lastFin;
                                     directRegisterForm.FinTextBox.Text = lastFin;
                                 }
@@ -556,8 +557,14 @@ namespace CDCE949Project
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                Program.mainForm.ActiveFvcoListeners = false;
+                humanFvcoClick = false;
+                lastFin = backupFin;
+                FinTextBox.Text = lastFin;
+                directRegisterForm.FinTextBox.Text = lastFin;
+                MessageBox.Show(ex.Message, "Fin Error");
                 return;
             }
         }
