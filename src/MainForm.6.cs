@@ -197,10 +197,9 @@ namespace CDCE949Project
                                             }
 
                                             DevSelectForm.memory.ReadRegisterFromMemory(27, ref registerValue0);
-                                            // Clearing with 0xE3 empties bits 4..2, but only P
-                                            // bits 1..0 are placed, in bits 3..2. Bit 4 therefore
-                                            // always ends up 0, and bits 1..0 are kept.
-                                            registerValue0 = (registerValue0 & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL1P0TextBox.Text) & 0x03) << 2);
+                                            // Clearing with 0xE3 empties bits 4..2, and P bits
+                                            // 2..0 are placed there. Bits 1..0 are kept.
+                                            registerValue0 = (registerValue0 & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL1P0TextBox.Text) & 0x07) << 2);
                                             DevSelectForm.memory.WriteRegisterToMemory(27, registerValue0);
 
                                             Program.mainForm.bitViewerForm.RefreshAllBits();
@@ -331,9 +330,9 @@ namespace CDCE949Project
                                             }
 
                                             DevSelectForm.memory.ReadRegisterFromMemory(31, ref registerValue0);
-                                            // Only P bits 1..0 are stored, in bits 3..2. Bit 4 is
-                                            // cleared, and bits 1..0 are kept.
-                                            registerValue0 = (registerValue0 & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL1P1TextBox.Text) & 0x03) << 2);
+                                            // P bits 2..0 are stored, in bits 4..2, and bits 1..0
+                                            // are kept.
+                                            registerValue0 = (registerValue0 & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL1P1TextBox.Text) & 0x07) << 2);
                                             DevSelectForm.memory.WriteRegisterToMemory(31, registerValue0);
 
                                             Program.mainForm.bitViewerForm.RefreshAllBits();
@@ -552,9 +551,9 @@ namespace CDCE949Project
                                                 }
 
                                                 DevSelectForm.memory.ReadRegisterFromMemory(27, ref registerValue0);
-                                                // Only P bits 1..0 are stored, in bits 3..2 of
-                                                // register 27. Bit 4 is cleared.
-                                                registerValue0 = (registerValue0 & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL1P0TextBox.Text) & 0x03) << 2);
+                                                // P bits 2..0 are stored, in bits 4..2 of
+                                                // register 27.
+                                                registerValue0 = (registerValue0 & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL1P0TextBox.Text) & 0x07) << 2);
                                                 DevSelectForm.memory.WriteRegisterToMemory(27, registerValue0);
 
                                                 Program.mainForm.bitViewerForm.RefreshAllBits();
@@ -672,9 +671,9 @@ namespace CDCE949Project
                                                 }
 
                                                 DevSelectForm.memory.ReadRegisterFromMemory(31, ref registerValue0);
-                                                // Only P bits 1..0 are stored, in bits 3..2 of
+                                                // P bits 2..0 are stored, in bits 4..2 of
                                                 // register 31.
-                                                registerValue0 = (registerValue0 & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL1P1TextBox.Text) & 0x03) << 2);
+                                                registerValue0 = (registerValue0 & 0xE3) | ((Convert.ToUInt32(directRegisterForm.pLL1P1TextBox.Text) & 0x07) << 2);
                                                 DevSelectForm.memory.WriteRegisterToMemory(31, registerValue0);
 
                                                 Program.mainForm.bitViewerForm.RefreshAllBits();
