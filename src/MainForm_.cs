@@ -128,10 +128,10 @@ namespace CDCE949Project
                                             Program.mainForm.bitViewerForm.RefreshAllBits();
                                             if(lifeUpdateCheckBox.Checked) DevSelectForm.memory.WriteRegisterToEVM(43, registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                             DevSelectForm.memory.ReadRegisterFromMemory(43, ref registerValue0);
-                                            // Only the two low bits of P are written, into bits
-                                            // 3..2 of register 43. The mask 0xE3 keeps Q in bits
+                                            // The three bits of P are written into bits 4..2 of
+                                            // register 43. The mask 0xE3 keeps Q in bits
                                             // 7..5 and bits 1..0 untouched.
-                                            registerValue0 = (UInt32)((registerValue0 & 0x000000E3) | ((Convert.ToUInt32(directRegisterForm.pLL2P0TextBox.Text) & (0x00000003)) << 2));
+                                            registerValue0 = (UInt32)((registerValue0 & 0x000000E3) | ((Convert.ToUInt32(directRegisterForm.pLL2P0TextBox.Text) & (0x00000007)) << 2));
                                             DevSelectForm.memory.WriteRegisterToMemory(43, registerValue0);
                                             Program.mainForm.bitViewerForm.RefreshAllBits();
                                             if(lifeUpdateCheckBox.Checked) DevSelectForm.memory.WriteRegisterToEVM(43, registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
@@ -186,7 +186,7 @@ namespace CDCE949Project
                                             Program.mainForm.bitViewerForm.RefreshAllBits();
                                             if(lifeUpdateCheckBox.Checked) DevSelectForm.memory.WriteRegisterToEVM(47, registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                             DevSelectForm.memory.ReadRegisterFromMemory(47, ref registerValue0);
-                                            registerValue0 = (UInt32)((registerValue0 & 0x000000E3) | ((Convert.ToUInt32(directRegisterForm.pLL2P1TextBox.Text) & (0x00000003)) << 2));
+                                            registerValue0 = (UInt32)((registerValue0 & 0x000000E3) | ((Convert.ToUInt32(directRegisterForm.pLL2P1TextBox.Text) & (0x00000007)) << 2));
                                             DevSelectForm.memory.WriteRegisterToMemory(47, registerValue0);
                                             Program.mainForm.bitViewerForm.RefreshAllBits();
                                             if(lifeUpdateCheckBox.Checked) DevSelectForm.memory.WriteRegisterToEVM(47, registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
@@ -311,7 +311,7 @@ namespace CDCE949Project
                                                 Program.mainForm.bitViewerForm.RefreshAllBits();
                                                 if(lifeUpdateCheckBox.Checked) DevSelectForm.memory.WriteRegisterToEVM(43, registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                                 DevSelectForm.memory.ReadRegisterFromMemory(43, ref registerValue0);
-                                                registerValue0 = (UInt32)((registerValue0 & 0x000000E3) | ((Convert.ToUInt32(directRegisterForm.pLL2P0TextBox.Text) & (0x00000003)) << 2));
+                                                registerValue0 = (UInt32)((registerValue0 & 0x000000E3) | ((Convert.ToUInt32(directRegisterForm.pLL2P0TextBox.Text) & (0x00000007)) << 2));
                                                 DevSelectForm.memory.WriteRegisterToMemory(43, registerValue0);
                                                 Program.mainForm.bitViewerForm.RefreshAllBits();
                                                 if(lifeUpdateCheckBox.Checked) DevSelectForm.memory.WriteRegisterToEVM(43, registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
@@ -366,7 +366,7 @@ namespace CDCE949Project
                                                 Program.mainForm.bitViewerForm.RefreshAllBits();
                                                 if(lifeUpdateCheckBox.Checked) DevSelectForm.memory.WriteRegisterToEVM(47, registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                                 DevSelectForm.memory.ReadRegisterFromMemory(47, ref registerValue0);
-                                                registerValue0 = (UInt32)((registerValue0 & 0x000000E3) | ((Convert.ToUInt32(directRegisterForm.pLL2P1TextBox.Text) & (0x00000003)) << 2));
+                                                registerValue0 = (UInt32)((registerValue0 & 0x000000E3) | ((Convert.ToUInt32(directRegisterForm.pLL2P1TextBox.Text) & (0x00000007)) << 2));
                                                 DevSelectForm.memory.WriteRegisterToMemory(47, registerValue0);
                                                 Program.mainForm.bitViewerForm.RefreshAllBits();
                                                 if(lifeUpdateCheckBox.Checked) DevSelectForm.memory.WriteRegisterToEVM(47, registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
