@@ -348,6 +348,15 @@ namespace CDCE949Project
                 //else, this is executed to return powerdown outputs to their prior status(pd to pd var only)
                 if (output1Button.status == 1)
                 {
+                    // The statuses backed up at power-down are restored before the backup is
+                    // re-armed.
+                    if (justOnceFlag == false)
+                    {
+                        output2Button.ChangeStatus(backupstatus2);
+                        output4Button.ChangeStatus(backupstatus4);
+                        output6Button.ChangeStatus(backupstatus6);
+                        output8Button.ChangeStatus(backupstatus8);
+                    }
                     // justOnceFlag is re-armed so the next power-down takes a new backup.
                     justOnceFlag = true;
                     // The outputs' handlers are run again to reapply their statuses to the
