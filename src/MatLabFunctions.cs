@@ -545,8 +545,8 @@ namespace CDCE949Project
                 return FilteredArray.ToArray();
             }
             /// <summary>
-            /// MaximumIndex is written only when an element beats the running maximum, so it is the
-            /// first index holding that maximum.
+            /// MaximumIndex is written at the first element and then only when an element beats the
+            /// running maximum, so it is the first index holding that maximum.
             /// </summary>
             public static void Maximum(int[] ArrayToLookIn,ref int MaximumValue,ref int  MaximumIndex)
             {
@@ -555,7 +555,7 @@ namespace CDCE949Project
 
                 for (i = 0; i < ArrayToLookIn.Length; i++)
                 {
-                    if (ArrayToLookIn[i] > MaximumLocal)
+                    if (i == 0 || ArrayToLookIn[i] > MaximumLocal)
                     {
                         MaximumLocal = ArrayToLookIn[i];
                         MaximumIndex = i;
