@@ -216,8 +216,10 @@ namespace CDCE949Project
 							{
 								tb.Text = tb.Text.Remove(i, 1);
 								// Puts the caret back where the character was removed, so typing
-								// continues in place.
+								// continues in place. Setting Text ran this check again from
+								// TextChanged on the rest of the text, so this pass stops here.
 								tb.SelectionStart = i;
+								break;
 							}
 						}
 						else
@@ -226,6 +228,7 @@ namespace CDCE949Project
 							{
 								tb.Text = tb.Text.Remove(i, 1);
 								tb.SelectionStart = i;
+								break;
 							}
 						}
 						if (c == '.')
@@ -250,6 +253,7 @@ namespace CDCE949Project
 						{
 							tb.Text = tb.Text.Remove(i, 1);
 							tb.SelectionStart = i;
+							break;
 						}
 					}
 				}
@@ -272,6 +276,7 @@ namespace CDCE949Project
 						{
 							tb.Text = tb.Text.Remove(i, 1);
 							tb.SelectionStart = i;
+							break;
 						}
 					}
 				}
@@ -299,6 +304,7 @@ namespace CDCE949Project
 								tb.Text = tb.Text.Remove(i, 1);
 								tb.SelectionStart = i;
 								MessageBox.Show("A Setup Name cannot contain any of the following characters: \n" + '\\'.ToString() + " / : * . ? < > | " + '"'.ToString());
+								break;
 							}
 						}
 					}
