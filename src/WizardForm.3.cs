@@ -321,9 +321,9 @@ namespace CDCE949Project
                             {
                                 //mux PLL1 select
                                 if(i==2) l=1; else l=2;
-                                // This test can never be true inside the even branch, so these
-                                // outputs keep their earlier value.
-                                if((i+1)%2==0) 
+                                // Even outputs choose among the fvco one back, the fvco l back, or
+                                // their own fvco.
+                                if((i+1)%2!=0) 
                                 {
                                     if(muxYx[0,i]==1) c0=1;
                                     if(muxYx[0,i]==0) c1=1;
