@@ -653,7 +653,7 @@ public partial class WizardForm
                                     bool pinConditionCDSscMultiMiddle4_MUX = pdiv[0, (indForSscCombPDiv + 1) * 2 - 1] == outputClkDiv[outputClkDiv_index_copy + returnLoc];
 
                                     bool pinConditionCDSscMultiMiddle4_MUX2 = false;
-                                    for (int i = (indForSscCombPDiv + 1) * 2 - 1 + 2; i < Math.Min((indForSscCombPDiv + 1) * 2 - 1 + 3, 8); i++)
+                                    for (int i = (indForSscCombPDiv + 1) * 2 - 1 + 2; i <= Math.Min((indForSscCombPDiv + 1) * 2 - 1 + 3, 8); i++)
                                         if (muxYx[0, i] != 0)
                                         {
                                             break;
