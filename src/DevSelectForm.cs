@@ -706,9 +706,9 @@ namespace CDCE949Project
                                 Program.mainForm.selectDeviceComboBox.SelectedIndex = 0;
                         }
 
-                        for (int l = 0; l < memory.numOfDevices; l++)  //Reset Communications
+                        for (int l = 1; l <= memory.numOfDevices; l++)  //Reset Communications
                         {
-                            ftStatus = memory.Close(ref memory.ftHandle[memory.deviceIndex]);
+                            ftStatus = memory.Close(ref memory.ftHandle[l]);
                         }
 
                         // After a lost link, the input frequency is reset to 27 in all three forms

@@ -144,10 +144,10 @@ namespace CDCE949Project
                     if (Program.mainForm.deviceBeforeRefresh < 4) Program.mainForm.selectDeviceComboBox.SelectedIndex = Program.mainForm.deviceBeforeRefresh;
                     else Program.mainForm.selectDeviceComboBox.SelectedIndex = 0;
                 }
-                for (int i = 0; i < DevSelectForm.memory.numOfDevices; i++)
+                for (int i = 1; i <= DevSelectForm.memory.numOfDevices; i++)
                 {
-                    // Each pass closes the handle at the current device index, not at i.
-                    error = DevSelectForm.memory.Close(ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                    // Each pass closes the handle of device i, counted from 1.
+                    error = DevSelectForm.memory.Close(ref DevSelectForm.memory.ftHandle[i]);
                 }
                 // Reset the frequency to its default (which is 27 MHz)
                 Program.mainForm.FinTextBox.Text = "27";

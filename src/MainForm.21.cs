@@ -42,11 +42,10 @@ namespace CDCE949Project
                 if (deviceBeforeRefresh < 4) selectDeviceComboBox.SelectedIndex = deviceBeforeRefresh;
                 else selectDeviceComboBox.SelectedIndex = 0;
             }
-            for (int i = 0; i < DevSelectForm.memory.numOfDevices; i++)
+            for (int i = 1; i <= DevSelectForm.memory.numOfDevices; i++)
             {
-                // This closes the handle at deviceIndex on every pass, numOfDevices times; the
-                // loop index i is not used to pick a handle.
-                statusBit = DevSelectForm.memory.Close(ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
+                // Each pass closes the handle of device i, counted from 1.
+                statusBit = DevSelectForm.memory.Close(ref DevSelectForm.memory.ftHandle[i]);
             }
             // Fin is reset to 27 in all three places that show it before the device list is
             // rebuilt, so the main form, the direct-register form and the calculator keep the same
