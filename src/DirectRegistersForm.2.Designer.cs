@@ -536,7 +536,7 @@ namespace CDCE949Project
                                     this.directRegisterValue0 =
                                         (uint)
                                         ((this.directRegisterValue0 & 0xE3) |
-                                         (Convert.ToUInt32(this.pLL4P0TextBox.Text) & 0x3) << 2);
+                                         (Convert.ToUInt32(this.pLL4P0TextBox.Text) & 0x7) << 2);
                                     DevSelectForm.memory.WriteRegisterToMemory(75, this.directRegisterValue0);
                                     Program.mainForm.bitViewerForm.RefreshAllBits();
                                     if (liveUpdateCheckBox.Checked)
