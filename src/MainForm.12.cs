@@ -88,6 +88,7 @@ namespace CDCE949Project
                                 else
                                 {
                                     pLL3MuxButton.status = MuxButton.DOWN;
+                                    directRegisterForm.mUX3ComboBox.SelectedIndex = (int)pLL3MuxButton.status;
                                 }      
                             }
 

@@ -112,6 +112,7 @@ namespace CDCE949Project
                                 else
                                 {
                                     this.pLL1MuxButton.status = MuxButton.DOWN;
+                                    this.directRegisterForm.mUX1ComboBox.SelectedIndex = (int)this.pLL1MuxButton.status;
                                 }
                             }
 

@@ -101,6 +101,7 @@ namespace CDCE949Project
                                 // Reverting the status here makes the check below skip enabling
                                 // the group box.
                                 pLL2MuxButton.status = MuxButton.DOWN;
+                                directRegisterForm.mUX2ComboBox.SelectedIndex = (int)pLL2MuxButton.status;
                             }
                         }
 
