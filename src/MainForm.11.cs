@@ -75,7 +75,7 @@ namespace CDCE949Project
                     // The range check runs only when the wizard form exists, is not generating,
                     // the validation box is checked and no file is being opened, so loads and
                     // wizard-driven updates are never interrupted by the prompt.
-                    if (((Convert.ToDouble(this.FinTextBox.Text) * N2 / M2) < 80 || (Convert.ToDouble(this.FinTextBox.Text) * N2 / M2) > 230) && (Program.wizardForm != null && !Program.wizardForm.generateButtonFlag && Program.mainForm.validationCheckBox.Checked && !fileOpenFlag))
+                    if (((Convert.ToDouble(this.FinTextBox.Text) * N2 / M2) < 80 || (Convert.ToDouble(this.FinTextBox.Text) * N2 / M2) > 230) && (Program.wizardForm != null && !Program.wizardForm.generateButtonFlag && Program.mainForm.validationCheckBox.Checked && !fileOpenFlag && !pLLSelectionSwitchFlag))
                     {
                         if (MessageBox.Show("The following values generates an Fvco out of range (80MHz - 230MHz). \n \nN = " + N2 + ". \nR = " + R2 + ". \nP = " + P2 + ". \nQ = " + Q2 + ". \nFvco = " + (Convert.ToDouble(this.FinTextBox.Text) * N2 / M2) + ". \n \nWould you like to modify N, M, P, and Q to generate the nearest valid Fvco?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
@@ -204,7 +204,12 @@ namespace CDCE949Project
                                 this.directRegisterForm.lastR2_1 = this.directRegisterForm.pLL2R1TextBox.Text;
                             }
                         }
-                        else pLL2ComboBox.SelectedIndex = 1;
+                        else
+                        {
+                            pLLSelectionSwitchFlag = true;
+                            pLL2ComboBox.SelectedIndex = 1;
+                            pLLSelectionSwitchFlag = false;
+                        }
                     }
                     else
                     {
@@ -244,7 +249,7 @@ namespace CDCE949Project
                     // Same derivation as set 0: M2 = trunc((N2 * 2^P2 - R2) / Q2).
                     M2 = (uint)Math.Truncate((N2 * Math.Pow(2, P2) - R2) / (double)Q2);
 
-                    if (((Convert.ToDouble(this.FinTextBox.Text) * N2 / M2) < 80 || (Convert.ToDouble(this.FinTextBox.Text) * N2 / M2) > 230) && (Program.wizardForm != null && !Program.wizardForm.generateButtonFlag && Program.mainForm.validationCheckBox.Checked && !fileOpenFlag))
+                    if (((Convert.ToDouble(this.FinTextBox.Text) * N2 / M2) < 80 || (Convert.ToDouble(this.FinTextBox.Text) * N2 / M2) > 230) && (Program.wizardForm != null && !Program.wizardForm.generateButtonFlag && Program.mainForm.validationCheckBox.Checked && !fileOpenFlag && !pLLSelectionSwitchFlag))
                     {
                         if (MessageBox.Show("The following values generates an Fvco out of range (80MHz - 230MHz). \n \nN = " + N2 + ". \nR = " + R2 + ". \nP = " + P2 + ". \nQ = " + Q2 + ". \nFvco = " + (Convert.ToDouble(this.FinTextBox.Text) * N2 / M2) + ". \n \nWould you like to modify N, M, P, and Q to generate the nearest valid Fvco?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
@@ -351,7 +356,12 @@ namespace CDCE949Project
                                 this.directRegisterForm.lastR2_1 = this.directRegisterForm.pLL2R1TextBox.Text;
                             }
                         }
-                        else pLL2ComboBox.SelectedIndex = 0;
+                        else
+                        {
+                            pLLSelectionSwitchFlag = true;
+                            pLL2ComboBox.SelectedIndex = 0;
+                            pLLSelectionSwitchFlag = false;
+                        }
                     }
                     else
                     {

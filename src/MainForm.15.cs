@@ -75,7 +75,7 @@ namespace CDCE949Project
                     M = (UInt32)Math.Truncate((double)numerator / (double)denominator);
 
                     //PLL3 => fvco(3) = FIN*n(3)/m(3)
-                    if ((Convert.ToDouble(FinTextBox.Text) * Convert.ToDouble(N) / Convert.ToDouble(M) < 80 || Convert.ToDouble(FinTextBox.Text) * Convert.ToDouble(N) / Convert.ToDouble(M) > 230) && Program.wizardForm != null && !Program.wizardForm.generateButtonFlag && Program.mainForm.validationCheckBox.Checked && !fileOpenFlag)
+                    if ((Convert.ToDouble(FinTextBox.Text) * Convert.ToDouble(N) / Convert.ToDouble(M) < 80 || Convert.ToDouble(FinTextBox.Text) * Convert.ToDouble(N) / Convert.ToDouble(M) > 230) && Program.wizardForm != null && !Program.wizardForm.generateButtonFlag && Program.mainForm.validationCheckBox.Checked && !fileOpenFlag && !pLLSelectionSwitchFlag)
                     {
                         //Validation
                         if (MessageBox.Show("The following values generates an Fvco out of range (80MHz - 230MHz). \n \nN = " + N + ". \nR = " + R + ". \nP = " + P + ". \nQ = " + Q + ". \nFvco = " + Convert.ToDouble(FinTextBox.Text) * Convert.ToDouble(N) / Convert.ToDouble(M) + ". \n \nWould you like to modify N, M, P, and Q to generate the nearest valid Fvco?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -212,9 +212,11 @@ namespace CDCE949Project
                         else
                         {
                             // When the user declines the correction, selection switches to the
-                            // other configuration. That re-enters this handler and may prompt
-                            // again for that configuration.
+                            // other configuration. That re-enters this handler and shows that
+                            // configuration without a further prompt.
+                            pLLSelectionSwitchFlag = true;
                             pLL3ComboBox.SelectedIndex = 1;
+                            pLLSelectionSwitchFlag = false;
 
                         }
                     }
@@ -258,7 +260,7 @@ namespace CDCE949Project
 
 
                     //PLL3 => fvco(3) = FIN*n(3)/m(3)
-                    if ((Convert.ToDouble(FinTextBox.Text) * Convert.ToDouble(N) / Convert.ToDouble(M) < 80 || Convert.ToDouble(FinTextBox.Text) * Convert.ToDouble(N) / Convert.ToDouble(M) > 230) && Program.wizardForm != null && !Program.wizardForm.generateButtonFlag && Program.mainForm.validationCheckBox.Checked && !fileOpenFlag)
+                    if ((Convert.ToDouble(FinTextBox.Text) * Convert.ToDouble(N) / Convert.ToDouble(M) < 80 || Convert.ToDouble(FinTextBox.Text) * Convert.ToDouble(N) / Convert.ToDouble(M) > 230) && Program.wizardForm != null && !Program.wizardForm.generateButtonFlag && Program.mainForm.validationCheckBox.Checked && !fileOpenFlag && !pLLSelectionSwitchFlag)
                     {
                         //Validation
                         if (MessageBox.Show("The following values generates an Fvco out of range (80MHz - 230MHz). \n \nN = " + N + ". \nR = " + R + ". \nP = " + P + ". \nQ = " + Q + ". \nFvco = " + Convert.ToDouble(FinTextBox.Text) * Convert.ToDouble(N) / Convert.ToDouble(M) + ". \n \nWould you like to modify N, M, P, and Q to generate the nearest valid Fvco?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -376,8 +378,10 @@ namespace CDCE949Project
                         else
                         {
                             // Declining switches to configuration 0, which runs this handler again
-                            // with that configuration's check.
+                            // and shows it without a further prompt.
+                            pLLSelectionSwitchFlag = true;
                             pLL3ComboBox.SelectedIndex = 0;
+                            pLLSelectionSwitchFlag = false;
                         }
                     }
 

@@ -71,7 +71,7 @@ namespace CDCE949Project
                     // wizard exists and is not generating, validation is checked, and no file is
                     // being loaded. During a file load the stored values are shown unchanged.
                     // Example: Fin=25, N=300, M=100 gives 75 MHz, which is too low.
-                    if ((Convert.ToDouble(FinTextBox.Text) * n0 / m0 < 80.0 || Convert.ToDouble(FinTextBox.Text) * n0 / m0 > 230.0) && (Program.wizardForm != null && !Program.wizardForm.generateButtonFlag && Program.mainForm.validationCheckBox.Checked) && !this.fileOpenFlag)
+                    if ((Convert.ToDouble(FinTextBox.Text) * n0 / m0 < 80.0 || Convert.ToDouble(FinTextBox.Text) * n0 / m0 > 230.0) && (Program.wizardForm != null && !Program.wizardForm.generateButtonFlag && Program.mainForm.validationCheckBox.Checked) && !this.fileOpenFlag && !pLLSelectionSwitchFlag)
                     {
                         if (MessageBox.Show("The following values generates an Fvco out of range (80MHz - 230MHz). \n \nN = " + n0 + ". \nR = " + r0 + ". \nP = " + p0 + ". \nQ = " + q0 + ". \nFvco = " + (Convert.ToDouble(FinTextBox.Text) * n0 / m0) + ". \n \nWould you like to modify N, M, P, and Q to generate the nearest valid Fvco?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
@@ -182,8 +182,10 @@ namespace CDCE949Project
                         else
                         {
                             // Declining the correction switches to the other frequency set. This
-                            // raises this handler again for set 1, which may prompt in turn.
+                            // raises this handler again for set 1, shown without a further prompt.
+                            pLLSelectionSwitchFlag = true;
                             pLL1ComboBox.SelectedIndex = 1;
+                            pLLSelectionSwitchFlag = false;
                         }
                     }
                     else
@@ -212,7 +214,7 @@ namespace CDCE949Project
                     m0 = (uint)Math.Truncate((n0 * Math.Pow(2.0, p0) - r0) / q0);
                     // The inner fileOpenFlag test repeats this condition, so it is always true
                     // when reached.
-                    if ((Convert.ToDouble(FinTextBox.Text) * n0 / m0 < 80.0 || Convert.ToDouble(FinTextBox.Text) * n0 / m0 > 230.0) && (Program.wizardForm != null && !Program.wizardForm.generateButtonFlag && Program.mainForm.validationCheckBox.Checked) && !this.fileOpenFlag)
+                    if ((Convert.ToDouble(FinTextBox.Text) * n0 / m0 < 80.0 || Convert.ToDouble(FinTextBox.Text) * n0 / m0 > 230.0) && (Program.wizardForm != null && !Program.wizardForm.generateButtonFlag && Program.mainForm.validationCheckBox.Checked) && !this.fileOpenFlag && !pLLSelectionSwitchFlag)
                     {
                         if (!this.fileOpenFlag)
                         {
@@ -306,9 +308,11 @@ namespace CDCE949Project
                             }
                             else
                             {
-                                // Declining switches back to set 0, which can prompt for that
-                                // set's values in turn.
+                                // Declining switches back to set 0, shown without a further
+                                // prompt.
+                                pLLSelectionSwitchFlag = true;
                                 pLL1ComboBox.SelectedIndex = 0;
+                                pLLSelectionSwitchFlag = false;
                             }
                         }
                     }
