@@ -26,9 +26,9 @@ namespace CDCE949Project
 
             try
             {
-                // Any parse failure further down (non-numeric text, an empty Fin, N or M box) is
-                // swallowed by the empty catch, so the fields keep whatever partial edits were
-                // already made.
+                // Any parse failure further down (non-numeric text, an empty Fin, N or M box) ends
+                // in the catch, which puts the last accepted VCO back; the other fields keep
+                // whatever partial edits were already made.
                 if (pLL3GroupBox.Enabled && Program.mainForm.pLL3Panel.Visible)
                 {
                     if (humanFvcoClick)
@@ -367,7 +367,12 @@ namespace CDCE949Project
                     humanFvcoClick = false;
                 }
             }
-            catch { }
+            catch
+            {
+                fVCO3TextBox.Text = lastFVCO3;
+                flagfVco = 0;
+                humanFvcoClick = false;
+            }
         }
 
         /// <summary>
@@ -643,7 +648,12 @@ namespace CDCE949Project
                 // a key press that does not throw.
                 humanFvcoClick = false;
             }
-            catch { }
+            catch
+            {
+                fVCO3TextBox.Text = lastFVCO3;
+                flagfVco = 0;
+                humanFvcoClick = false;
+            }
         }
 
 

@@ -18,8 +18,8 @@ namespace CDCE949Project
         /// <summary>
         /// Handles leaving the PLL4 VCO box. It checks the entered frequency, derives N and M from
         /// Fin, packs N, P, Q and R into the PLL4 register bytes, and saves the accepted values so
-        /// a later bad entry can be rolled back. Any conversion or other exception is swallowed by
-        /// the empty catch, so a non-numeric entry ends the handler with the fields as they stood.
+        /// a later bad entry can be rolled back. Any conversion or other exception ends in the
+        /// catch, which puts the last accepted VCO back and leaves the other fields as they stood.
         /// </summary>
         private void fVCO4TextBox_Leave(object sender, EventArgs e)
         {
@@ -345,7 +345,12 @@ namespace CDCE949Project
                     humanFvcoClick = false;
                 }
             }
-            catch { }
+            catch
+            {
+                fVCO4TextBox.Text = lastFVCO4;
+                flagfVco = 0;
+                humanFvcoClick = false;
+            }
         }
 
         /// <summary>
@@ -616,7 +621,12 @@ namespace CDCE949Project
                 humanFvcoClick = false;
 
             }
-            catch { }
+            catch
+            {
+                fVCO4TextBox.Text = lastFVCO4;
+                flagfVco = 0;
+                humanFvcoClick = false;
+            }
         }
 
         /// <summary>

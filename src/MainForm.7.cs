@@ -343,13 +343,16 @@ namespace CDCE949Project
                         }
                     }
                 }
-                // If any conversion throws, for example on non-numeric text, the empty catch skips
-                // this line and the flag stays true. Any register writes made before the exception
-                // remain in place.
+                // If any conversion throws, for example on non-numeric text, the catch clears the
+                // flags and puts the last accepted value back. Any register writes made before the
+                // exception remain in place.
                 humanFvcoClick = false;
             }
             catch
             {
+                fVCO1TextBox.Text = lastFVCO1;
+                flagfVco = 0;
+                humanFvcoClick = false;
             }
         }
 
@@ -627,6 +630,9 @@ namespace CDCE949Project
             }
             catch
             {
+                fVCO1TextBox.Text = lastFVCO1;
+                flagfVco = 0;
+                humanFvcoClick = false;
             }
         }
         #endregion
