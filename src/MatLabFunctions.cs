@@ -565,13 +565,13 @@ namespace CDCE949Project
             }
 
             /// <summary>
-            /// The running maximum starts at 0, so MaximumIndex is set only by an element greater
-            /// than 0.
+            /// The running maximum starts at negative infinity, so the first element that is a
+            /// number sets MaximumIndex.
             /// </summary>
             public static void Maximum(double[] ArrayToLookIn, ref double MaximumValue, ref int MaximumIndex)
             {
                 int i;
-                double MaximumLocal = 0;
+                double MaximumLocal = Double.NegativeInfinity;
 
                 for (i = 0; i < ArrayToLookIn.Length; i++)
                 {
