@@ -176,6 +176,7 @@ namespace CDCE949Project
                             // outputs are left unchanged.
                             if (result == System.Windows.Forms.DialogResult.Abort)
                             {
+                                lastFin = backupFin;
                                 FinTextBox.Text = lastFin;
                                 directRegisterForm.FinTextBox.Text = lastFin;
                             }
