@@ -74,6 +74,17 @@ namespace CDCE949Project.Tests
             Assert.Equal(new[] { "1", "16", "0" }, new[] { view.pLL4P1TextBox.Text, view.pLL4Q1TextBox.Text, view.pLL4R1TextBox.Text });
             // 76: N 11..4; 77: N 3..0, R 8..5; 78: R 4..0, Q 5..3; 79: Q 2..0, P, range 3 (175 MHz up).
             Assert.Equal(new uint[] { 0x00, 0x80, 0x02, 0x07 }, new[] { register[76], register[77], register[78], register[79] });
+
+            // N / M from 1 to 2 gives P = 4, all three bits of it in bits 4..2 of the set's last
+            // register: PLL2's first set, M = (4 * 2^2 - 0) / 16 = 1, N 1 at Fin 100 is 100 MHz.
+            view.pLL2N0TextBox.Text = view.lastN2_0 = "4";
+            view.pLL2P0TextBox.Text = view.lastP2_0 = "2";
+            view.pLL2Q0TextBox.Text = view.lastQ2_0 = "16";
+            view.pLL2R0TextBox.Text = view.lastR2_0 = "0";
+            view.FinTextBox.Text = "100";
+            Enter(view.pLL2N0TextBox, "1");
+            Assert.Equal("4", view.pLL2P0TextBox.Text);
+            Assert.Equal(4u << 2, register[43] & 0x1C);
         }
 
         [Fact]

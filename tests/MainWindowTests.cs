@@ -89,6 +89,10 @@ namespace CDCE949Project.Tests
                 User.Type(main.FinTextBox, "40");
                 Assert.Contains("FIn value out of range (8 MHz - 32 MHz)", dialogs.Messages);
                 Assert.Equal("27", main.FinTextBox.Text);
+
+                // A paste with two characters that are not digits keeps the digits, in order.
+                main.n1TextBox.Text = "1a2b3";
+                Assert.Equal("123", main.n1TextBox.Text);
             }
         }
 

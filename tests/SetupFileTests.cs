@@ -117,6 +117,19 @@ namespace CDCE949Project.Tests
         }
 
         [Fact]
+        public void CancelledLoadsLeaveThePllButtonsWorking()
+        {
+            MainForm main = Program.mainForm;
+            using (new Dialogs())   // the open dialogs are closed: Cancel
+            {
+                main.openHexIntelFileToolStripMenuItem.PerformClick();
+                main.saveConfigurationToolStripMenuItem.PerformClick();
+                User.Click(main.pLL1MuxButton);
+            }
+            Assert.Equal((int)main.pLL1MuxButton.status, main.directRegisterForm.mUX1ComboBox.SelectedIndex);
+        }
+
+        [Fact]
         public void ReleaseSheetOfAFileTakesTheEepromLockFromBit5()
         {
             SaveReleaseSheetForm sheet = (SaveReleaseSheetForm)SaveLoadType.GetField("saveReleaseSheetForm").GetValue(null);
