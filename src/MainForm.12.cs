@@ -146,7 +146,7 @@ namespace CDCE949Project
         {
             //validates m3 value on the file
             if (Program.wizardForm != null)
-                Program.wizardForm.ValidateIntegerTextBox((TextBox)m3TextBox);
+                Program.wizardForm.ValidateIntegerTextBox(m3TextBox);
         }
 
         /// <summary>
@@ -572,7 +572,7 @@ namespace CDCE949Project
         {
             //validates n3 value on the file
             if (Program.wizardForm != null)
-                Program.wizardForm.ValidateIntegerTextBox((TextBox)n3TextBox);
+                Program.wizardForm.ValidateIntegerTextBox(n3TextBox);
         }
         #endregion
     }

@@ -251,8 +251,8 @@ namespace CDCE949Project
                         // lastSlaveAddress is set before the entry is parsed, so a non-numeric
                         // entry still becomes the fallback. Convert then throws and the empty
                         // catch drops the error, so neither memory nor the board is written.
-                        directRegisterForm.lastSlaveAddress = (string)slaveAddressTextBox.Text;
-                        Program.mainForm.slaveAddressTextBox.Text = (string)slaveAddressTextBox.Text;
+                        directRegisterForm.lastSlaveAddress = slaveAddressTextBox.Text;
+                        Program.mainForm.slaveAddressTextBox.Text = slaveAddressTextBox.Text;
                         
                         DevSelectForm.memory.ReadRegisterFromMemory(1, ref (registerValue0));
                         // Only the two low bits of register 1 are replaced, and bits 7 to 2 are
@@ -295,8 +295,8 @@ namespace CDCE949Project
                 {
                     // As with Enter, a non-numeric entry is stored as the fallback before the
                     // parse fails and the catch drops the error.
-                    directRegisterForm.lastSlaveAddress = (string)slaveAddressTextBox.Text;
-                    Program.mainForm.slaveAddressTextBox.Text = (string)slaveAddressTextBox.Text;
+                    directRegisterForm.lastSlaveAddress = slaveAddressTextBox.Text;
+                    Program.mainForm.slaveAddressTextBox.Text = slaveAddressTextBox.Text;
 
                     DevSelectForm.memory.ReadRegisterFromMemory(1, ref (registerValue0));
                     registerValue0 = (registerValue0 & 0xFC) | Convert.ToUInt32(slaveAddressTextBox.Text);
