@@ -502,7 +502,7 @@ namespace CDCE949Project
                 }
                 // This call fills total_noGenerated, which the code below reads to list the
                 // outputs that cannot be generated.
-                genetareMultipleOutputs(fOut, fin, sscPer, sscOff);
+                generateMultipleOutputs(fOut, fin, sscPer, sscOff);
                 if (total_noGenerated.GetLength(1) != 0)
                 {
                     setupSelectionForm.notGenerableLabel.Visible = true;
