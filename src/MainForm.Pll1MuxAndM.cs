@@ -361,8 +361,9 @@ namespace CDCE949Project
                                                 // The range index is picked from Fvco: below 125
                                                 // gives 0, 125 up to 150 gives 1, 150 up to 175
                                                 // gives 2, and 175 or more gives 3. With Fvco = 200
-                                                // the index is 3. The register bits written above
-                                                // keep the previous index until the next edit.
+                                                // the index is 3. The change, passed on to the direct
+                                                // register view's range combo, rewrites the register
+                                                // bits written above with this index.
                                                 if (System.Convert.ToDouble(this.FinTextBox.Text) * (tempN / tempM) < 125) this.fvco11ComboBox.SelectedIndex = 0;
                                                 else if ((System.Convert.ToDouble(this.FinTextBox.Text) * (tempN / tempM) >= 125) & (System.Convert.ToDouble(this.FinTextBox.Text) * (tempN / tempM) < 150)) this.fvco11ComboBox.SelectedIndex = 1;
                                                 else if ((System.Convert.ToDouble(this.FinTextBox.Text) * (tempN / tempM) >= 150) & (System.Convert.ToDouble(this.FinTextBox.Text) * (tempN / tempM) < 175)) this.fvco11ComboBox.SelectedIndex = 2;

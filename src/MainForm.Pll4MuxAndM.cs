@@ -243,9 +243,9 @@ namespace CDCE949Project
                                                 registerValue0 = registerValue0 & 0xE3 | k << 2;
                                                 // The range index written here is the combo
                                                 // selection from before this edit. The combo is
-                                                // recomputed further down from the new Fvco, after
-                                                // the register has been written, so the range bits
-                                                // in the image can lag one step behind.
+                                                // recomputed further down from the new Fvco, and its
+                                                // change, passed on to the direct register view's
+                                                // range combo, writes the new range into these bits.
                                                 registerValue0 = registerValue0 & 0xFC | (uint)this.fvco14ComboBox.SelectedIndex;
                                                 DevSelectForm.memory.WriteRegisterToMemory(75, this.registerValue0);
                                                 this.bitViewerForm.RefreshAllBits();
