@@ -183,9 +183,7 @@ namespace CDCE949Project
                         {
                             // Declining the correction switches to the other frequency set. This
                             // raises this handler again for set 1, shown without a further prompt.
-                            pLLSelectionSwitchFlag = true;
-                            pLL1ComboBox.SelectedIndex = 1;
-                            pLLSelectionSwitchFlag = false;
+                            SelectSetWithoutPrompt(pLL1ComboBox, 1);
                         }
                     }
                     else
@@ -310,9 +308,7 @@ namespace CDCE949Project
                             {
                                 // Declining switches back to set 0, shown without a further
                                 // prompt.
-                                pLLSelectionSwitchFlag = true;
-                                pLL1ComboBox.SelectedIndex = 0;
-                                pLLSelectionSwitchFlag = false;
+                                SelectSetWithoutPrompt(pLL1ComboBox, 0);
                             }
                         }
                     }

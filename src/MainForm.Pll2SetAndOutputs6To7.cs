@@ -204,12 +204,7 @@ namespace CDCE949Project
                                 this.directRegisterForm.lastR2_1 = this.directRegisterForm.pLL2R1TextBox.Text;
                             }
                         }
-                        else
-                        {
-                            pLLSelectionSwitchFlag = true;
-                            pLL2ComboBox.SelectedIndex = 1;
-                            pLLSelectionSwitchFlag = false;
-                        }
+                        else SelectSetWithoutPrompt(pLL2ComboBox, 1);
                     }
                     else
                     {
@@ -356,12 +351,7 @@ namespace CDCE949Project
                                 this.directRegisterForm.lastR2_1 = this.directRegisterForm.pLL2R1TextBox.Text;
                             }
                         }
-                        else
-                        {
-                            pLLSelectionSwitchFlag = true;
-                            pLL2ComboBox.SelectedIndex = 0;
-                            pLLSelectionSwitchFlag = false;
-                        }
+                        else SelectSetWithoutPrompt(pLL2ComboBox, 0);
                     }
                     else
                     {

@@ -214,9 +214,7 @@ namespace CDCE949Project
                             // When the user declines the correction, selection switches to the
                             // other configuration. That re-enters this handler and shows that
                             // configuration without a further prompt.
-                            pLLSelectionSwitchFlag = true;
-                            pLL3ComboBox.SelectedIndex = 1;
-                            pLLSelectionSwitchFlag = false;
+                            SelectSetWithoutPrompt(pLL3ComboBox, 1);
 
                         }
                     }
@@ -379,9 +377,7 @@ namespace CDCE949Project
                         {
                             // Declining switches to configuration 0, which runs this handler again
                             // and shows it without a further prompt.
-                            pLLSelectionSwitchFlag = true;
-                            pLL3ComboBox.SelectedIndex = 0;
-                            pLLSelectionSwitchFlag = false;
+                            SelectSetWithoutPrompt(pLL3ComboBox, 0);
                         }
                     }
 

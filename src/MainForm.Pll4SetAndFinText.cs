@@ -8,6 +8,17 @@ namespace CDCE949Project
     public partial class MainForm : System.Windows.Forms.Form
     {
         private bool pLLSelectionSwitchFlag = false;
+
+        /// <summary>
+        /// Selects the other N/P/Q/R set of a PLL after its correction was declined. The set's
+        /// handler then shows it without asking again.
+        /// </summary>
+        private void SelectSetWithoutPrompt(ComboBox setComboBox, int set)
+        {
+            pLLSelectionSwitchFlag = true;
+            setComboBox.SelectedIndex = set;
+            pLLSelectionSwitchFlag = false;
+        }
         /// <summary>
         /// Atualiza os campos que mostram as frequencias de saida
         /// </summary>
@@ -254,9 +265,7 @@ namespace CDCE949Project
                             // When the user declines the correction, the selection switches to the
                             // other divider set. Changing SelectedIndex raises this handler again,
                             // so that set is decoded and shown without a further prompt.
-                            pLLSelectionSwitchFlag = true;
-                            this.pLL4ComboBox.SelectedIndex = 1;
-                            pLLSelectionSwitchFlag = false;
+                            SelectSetWithoutPrompt(this.pLL4ComboBox, 1);
                         }
                     }
                     else
@@ -459,9 +468,7 @@ namespace CDCE949Project
                         {
                             // When the user declines, the selection switches back to set 0, which
                             // raises the handler again and shows that set without a further prompt.
-                            pLLSelectionSwitchFlag = true;
-                            this.pLL4ComboBox.SelectedIndex = 0;
-                            pLLSelectionSwitchFlag = false;
+                            SelectSetWithoutPrompt(this.pLL4ComboBox, 0);
                         }
                     }
                     else
