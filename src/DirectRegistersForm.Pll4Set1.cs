@@ -210,9 +210,8 @@ namespace CDCE949Project
             if (Program.wizardForm != null) Program.wizardForm.ValidateIntegerTextBox(pLL4Q1TextBox);
         }
         /// <summary>
-        /// Leave handler for the loop 4 Q box. The reads, the range check and the writes all use
-        /// the pLL1 Q box and the pLL1 N, P and R boxes, along with registers 30 and 31 and the
-        /// loop 1 displays.
+        /// Leave handler for the loop 4 Q box: checks Q with the loop 4 N, P and R boxes and writes
+        /// it into registers 78 and 79 and the loop 4 displays.
         /// </summary>
         private void pLL4Q1TextBox_Leave(object sender, System.EventArgs e)
         {
@@ -222,20 +221,20 @@ namespace CDCE949Project
             {
                 if (this.Visible)
                 {
-                    if (pLL1Q1TextBox.Text == "" || pLL1Q1TextBox.Text == "NaN") { pLL1Q1TextBox.Text = lastQ1_1; }
+                    if (pLL4Q1TextBox.Text == "" || pLL4Q1TextBox.Text == "NaN") { pLL4Q1TextBox.Text = lastQ4_1; }
                     else
                     {
                         // Q is accepted from 16 to 63, which fits in six bits split across
-                        // registers 30 and 31.
+                        // registers 78 and 79.
                         if (
-                                (Convert.ToDouble(pLL1Q1TextBox.Text) >= 16) &&
-                                (Convert.ToDouble(pLL1Q1TextBox.Text) <= 63)
+                                (Convert.ToDouble(pLL4Q1TextBox.Text) >= 16) &&
+                                (Convert.ToDouble(pLL4Q1TextBox.Text) <= 63)
                             )
                         {
-                            // M = round((N * 2^P - R) / Q) using the pLL1 fields. For example,
+                            // M = round((N * 2^P - R) / Q) using the pLL4 fields. For example,
                             // N=200, P=1, R=0 and Q=20 give M=20.
-                            m_Operation = Math.Round((Convert.ToDouble(pLL1N1TextBox.Text) * Math.Pow(2, (Convert.ToDouble(pLL1P1TextBox.Text))) - Convert.ToDouble(pLL1R1TextBox.Text)) / Convert.ToDouble(pLL1Q1TextBox.Text));
-                            temp1 = Convert.ToDouble(FinTextBox.Text) * (Convert.ToDouble(pLL1N1TextBox.Text) / m_Operation);
+                            m_Operation = Math.Round((Convert.ToDouble(pLL4N1TextBox.Text) * Math.Pow(2, (Convert.ToDouble(pLL4P1TextBox.Text))) - Convert.ToDouble(pLL4R1TextBox.Text)) / Convert.ToDouble(pLL4Q1TextBox.Text));
+                            temp1 = Convert.ToDouble(FinTextBox.Text) * (Convert.ToDouble(pLL4N1TextBox.Text) / m_Operation);
 
                             if ((temp1 >= 80) &&
                                 (temp1 <= 230) &&
@@ -245,43 +244,43 @@ namespace CDCE949Project
                                 )
                             {
                                 // Read-modify-write, so register bits outside the Q field survive.
-                                DevSelectForm.memory.ReadRegisterFromMemory(30, ref directRegisterValue0);
-                                // Register 30 keeps bits 7..3 and takes Q bits 5..3 in bits 2..0.
+                                DevSelectForm.memory.ReadRegisterFromMemory(78, ref directRegisterValue0);
+                                // Register 78 keeps bits 7..3 and takes Q bits 5..3 in bits 2..0.
                                 // For example, Q=45 (101101b) gives 5.
-                                directRegisterValue0 = ((directRegisterValue0 & 0xF8) | (((Convert.ToUInt32(pLL1Q1TextBox.Text)) & 0x38) >> 3));
-                                DevSelectForm.memory.WriteRegisterToMemory(30, directRegisterValue0);
+                                directRegisterValue0 = ((directRegisterValue0 & 0xF8) | (((Convert.ToUInt32(pLL4Q1TextBox.Text)) & 0x38) >> 3));
+                                DevSelectForm.memory.WriteRegisterToMemory(78, directRegisterValue0);
                                 Program.mainForm.bitViewerForm.RefreshAllBits();
-                                if (liveUpdateCheckBox.Checked) { DevSelectForm.memory.WriteRegisterToEVM(30, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]); }
+                                if (liveUpdateCheckBox.Checked) { DevSelectForm.memory.WriteRegisterToEVM(78, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]); }
 
-                                DevSelectForm.memory.ReadRegisterFromMemory(31, ref directRegisterValue0);
-                                // Register 31 keeps bits 4..0 and takes Q bits 2..0 in bits 7..5.
+                                DevSelectForm.memory.ReadRegisterFromMemory(79, ref directRegisterValue0);
+                                // Register 79 keeps bits 4..0 and takes Q bits 2..0 in bits 7..5.
                                 // For example, Q=45 gives 5 << 5 = 0xA0.
-                                directRegisterValue0 = ((directRegisterValue0 & 0x1F) | (((Convert.ToUInt32(pLL1Q1TextBox.Text)) & 0x07) << 5));
-                                DevSelectForm.memory.WriteRegisterToMemory(31, directRegisterValue0);
+                                directRegisterValue0 = ((directRegisterValue0 & 0x1F) | (((Convert.ToUInt32(pLL4Q1TextBox.Text)) & 0x07) << 5));
+                                DevSelectForm.memory.WriteRegisterToMemory(79, directRegisterValue0);
                                 Program.mainForm.bitViewerForm.RefreshAllBits();
-                                if (liveUpdateCheckBox.Checked) { DevSelectForm.memory.WriteRegisterToEVM(31, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]); }
+                                if (liveUpdateCheckBox.Checked) { DevSelectForm.memory.WriteRegisterToEVM(79, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]); }
 
-                                // Setting this index fires the loop 1 combo handler, which is not
-                                // shown here, so any register write for the band happens there.
-                                if (temp1 < 125) fVCO1_1ComboBox.SelectedIndex = 0;
-                                else if ((temp1 >= 125) && (temp1 < 150)) fVCO1_1ComboBox.SelectedIndex = 1;
-                                else if ((temp1 >= 150) && (temp1 < 175)) fVCO1_1ComboBox.SelectedIndex = 2;
-                                else if (temp1 >= 175) fVCO1_1ComboBox.SelectedIndex = 3;
+                                // Setting this index fires fVCO4_1ComboBox_SelectedIndexChanged,
+                                // which writes the band into register 79.
+                                if (temp1 < 125) fVCO4_1ComboBox.SelectedIndex = 0;
+                                else if ((temp1 >= 125) && (temp1 < 150)) fVCO4_1ComboBox.SelectedIndex = 1;
+                                else if ((temp1 >= 150) && (temp1 < 175)) fVCO4_1ComboBox.SelectedIndex = 2;
+                                else if (temp1 >= 175) fVCO4_1ComboBox.SelectedIndex = 3;
 
-                                lastQ1_1 = pLL1Q1TextBox.Text;
+                                lastQ4_1 = pLL4Q1TextBox.Text;
 
-                                // Mirrors to the main screen's loop 1 fields only when the loop 1
+                                // Mirrors to the main screen's loop 4 fields only when the loop 4
                                 // group is marked RoyalBlue.
-                                if (pLL1_1GroupBox.ForeColor == System.Drawing.Color.RoyalBlue)
+                                if (pLL4_1GroupBox.ForeColor == System.Drawing.Color.RoyalBlue)
                                 {
-                                    Program.mainForm.fVCO1TextBox.Text = System.Convert.ToString(temp1);
-                                    if (temp1 < 125) Program.mainForm.fvco11ComboBox.SelectedIndex = 0;
-                                    else if ((temp1 >= 125) && (temp1 < 150)) Program.mainForm.fvco11ComboBox.SelectedIndex = 1;
-                                    else if ((temp1 >= 150) && (temp1 < 175)) Program.mainForm.fvco11ComboBox.SelectedIndex = 2;
-                                    else if (temp1 >= 175) Program.mainForm.fvco11ComboBox.SelectedIndex = 3;
-                                    Program.mainForm.m1TextBox.Text = System.Convert.ToString(m_Operation);
-                                    Program.mainForm.lastM1 = Program.mainForm.m1TextBox.Text;
-                                    Program.mainForm.lastFVCO1 = System.Convert.ToString(temp1);
+                                    Program.mainForm.fVCO4TextBox.Text = System.Convert.ToString(temp1);
+                                    if (temp1 < 125) Program.mainForm.fvco14ComboBox.SelectedIndex = 0;
+                                    else if ((temp1 >= 125) && (temp1 < 150)) Program.mainForm.fvco14ComboBox.SelectedIndex = 1;
+                                    else if ((temp1 >= 150) && (temp1 < 175)) Program.mainForm.fvco14ComboBox.SelectedIndex = 2;
+                                    else if (temp1 >= 175) Program.mainForm.fvco14ComboBox.SelectedIndex = 3;
+                                    Program.mainForm.m4TextBox.Text = System.Convert.ToString(m_Operation);
+                                    Program.mainForm.lastM4 = Program.mainForm.m4TextBox.Text;
+                                    Program.mainForm.lastFVCO4 = System.Convert.ToString(temp1);
                                     Program.mainForm.RefreshOutputs();
                                 }
                             }
@@ -289,18 +288,18 @@ namespace CDCE949Project
                             {
                                 if ((temp1 < 80) || (temp1 > 230)) System.Windows.Forms.MessageBox.Show("Fvco  = " + temp1 + ", value is out of range (80 - 230).");
                                 if ((m_Operation < 1) || (m_Operation > 511)) System.Windows.Forms.MessageBox.Show("M  = " + m_Operation + ", value is out of range (1 - 511).");
-                                pLL1Q1TextBox.Text = lastQ1_1;
+                                pLL4Q1TextBox.Text = lastQ4_1;
                             }
                         }
-                        else { System.Windows.Forms.MessageBox.Show("Q  = " + pLL1Q1TextBox.Text + ", value is out of range (16 - 63)."); pLL1Q1TextBox.Text = lastQ1_1; }
+                        else { System.Windows.Forms.MessageBox.Show("Q  = " + pLL4Q1TextBox.Text + ", value is out of range (16 - 63)."); pLL4Q1TextBox.Text = lastQ4_1; }
                     }
                 }
             }
             catch { }
         }
         /// <summary>
-        /// Enter-key counterpart of the Leave handler above, using the same pLL1 fields and
-        /// registers 30 and 31.
+        /// Enter-key counterpart of the Leave handler above, using the same pLL4 fields and
+        /// registers 78 and 79.
         /// </summary>
         private void pLL4Q1TextBox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
@@ -312,16 +311,16 @@ namespace CDCE949Project
                 {
                     if (e.KeyChar == (char)Keys.Return)
                     {
-                        if (pLL1Q1TextBox.Text == "" || pLL1Q1TextBox.Text == "NaN") { pLL1Q1TextBox.Text = lastQ1_1; }
+                        if (pLL4Q1TextBox.Text == "" || pLL4Q1TextBox.Text == "NaN") { pLL4Q1TextBox.Text = lastQ4_1; }
                         else
                         {
                             if (
-                                    (Convert.ToDouble(pLL1Q1TextBox.Text) >= 16) &&
-                                    (Convert.ToDouble(pLL1Q1TextBox.Text) <= 63)
+                                    (Convert.ToDouble(pLL4Q1TextBox.Text) >= 16) &&
+                                    (Convert.ToDouble(pLL4Q1TextBox.Text) <= 63)
                                 )
                             {
-                                m_Operation = Math.Round((Convert.ToDouble(pLL1N1TextBox.Text) * Math.Pow(2, (Convert.ToDouble(pLL1P1TextBox.Text))) - Convert.ToDouble(pLL1R1TextBox.Text)) / Convert.ToDouble(pLL1Q1TextBox.Text));
-                                temp1 = Convert.ToDouble(FinTextBox.Text) * (Convert.ToDouble(pLL1N1TextBox.Text) / m_Operation);
+                                m_Operation = Math.Round((Convert.ToDouble(pLL4N1TextBox.Text) * Math.Pow(2, (Convert.ToDouble(pLL4P1TextBox.Text))) - Convert.ToDouble(pLL4R1TextBox.Text)) / Convert.ToDouble(pLL4Q1TextBox.Text));
+                                temp1 = Convert.ToDouble(FinTextBox.Text) * (Convert.ToDouble(pLL4N1TextBox.Text) / m_Operation);
 
                                 if ((temp1 >= 80) &&
                                     (temp1 <= 230) &&
@@ -330,30 +329,30 @@ namespace CDCE949Project
                                     (!Program.mainForm.validationCheckBox.Checked)
                                     )
                                 {
-                                    DevSelectForm.memory.ReadRegisterFromMemory(30, ref directRegisterValue0);
-                                    // Q bits 5..3 go into register 30, bits 2..0.
-                                    directRegisterValue0 = ((directRegisterValue0 & 0xF8) | (((Convert.ToUInt32(pLL1Q1TextBox.Text)) & 0x38) >> 3));
-                                    DevSelectForm.memory.WriteRegisterToMemory(30, directRegisterValue0);
+                                    DevSelectForm.memory.ReadRegisterFromMemory(78, ref directRegisterValue0);
+                                    // Q bits 5..3 go into register 78, bits 2..0.
+                                    directRegisterValue0 = ((directRegisterValue0 & 0xF8) | (((Convert.ToUInt32(pLL4Q1TextBox.Text)) & 0x38) >> 3));
+                                    DevSelectForm.memory.WriteRegisterToMemory(78, directRegisterValue0);
                                     Program.mainForm.bitViewerForm.RefreshAllBits();
-                                    if (liveUpdateCheckBox.Checked) { DevSelectForm.memory.WriteRegisterToEVM(30, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]); }
+                                    if (liveUpdateCheckBox.Checked) { DevSelectForm.memory.WriteRegisterToEVM(78, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]); }
 
-                                    DevSelectForm.memory.ReadRegisterFromMemory(31, ref directRegisterValue0);
-                                    // Q bits 2..0 go into register 31, bits 7..5.
-                                    directRegisterValue0 = ((directRegisterValue0 & 0x1F) | (((Convert.ToUInt32(pLL1Q1TextBox.Text)) & 0x07) << 5));
-                                    DevSelectForm.memory.WriteRegisterToMemory(31, directRegisterValue0);
+                                    DevSelectForm.memory.ReadRegisterFromMemory(79, ref directRegisterValue0);
+                                    // Q bits 2..0 go into register 79, bits 7..5.
+                                    directRegisterValue0 = ((directRegisterValue0 & 0x1F) | (((Convert.ToUInt32(pLL4Q1TextBox.Text)) & 0x07) << 5));
+                                    DevSelectForm.memory.WriteRegisterToMemory(79, directRegisterValue0);
                                     Program.mainForm.bitViewerForm.RefreshAllBits();
-                                    if (liveUpdateCheckBox.Checked) { DevSelectForm.memory.WriteRegisterToEVM(31, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]); }
+                                    if (liveUpdateCheckBox.Checked) { DevSelectForm.memory.WriteRegisterToEVM(79, directRegisterValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]); }
 
-                                    if (temp1 < 125) fVCO1_1ComboBox.SelectedIndex = 0;
-                                    else if ((temp1 >= 125) && (temp1 < 150)) fVCO1_1ComboBox.SelectedIndex = 1;
-                                    else if ((temp1 >= 150) && (temp1 < 175)) fVCO1_1ComboBox.SelectedIndex = 2;
-                                    else if (temp1 >= 175) fVCO1_1ComboBox.SelectedIndex = 3;
+                                    if (temp1 < 125) fVCO4_1ComboBox.SelectedIndex = 0;
+                                    else if ((temp1 >= 125) && (temp1 < 150)) fVCO4_1ComboBox.SelectedIndex = 1;
+                                    else if ((temp1 >= 150) && (temp1 < 175)) fVCO4_1ComboBox.SelectedIndex = 2;
+                                    else if (temp1 >= 175) fVCO4_1ComboBox.SelectedIndex = 3;
 
-                                    lastQ1_1 = pLL1Q1TextBox.Text;
+                                    lastQ4_1 = pLL4Q1TextBox.Text;
 
-                                    if (pLL1_1GroupBox.ForeColor == System.Drawing.Color.RoyalBlue)
+                                    if (pLL4_1GroupBox.ForeColor == System.Drawing.Color.RoyalBlue)
                                     {
-                                        Program.mainForm.fVCO1TextBox.Text = System.Convert.ToString(temp1);
+                                        Program.mainForm.fVCO4TextBox.Text = System.Convert.ToString(temp1);
                                         if (temp1 < 125) Program.mainForm.fvco11ComboBox.SelectedIndex = 0;
                                         else if ((temp1 >= 125) && (temp1 < 150)) Program.mainForm.fvco11ComboBox.SelectedIndex = 1;
                                         else if ((temp1 >= 150) && (temp1 < 175)) Program.mainForm.fvco11ComboBox.SelectedIndex = 2;

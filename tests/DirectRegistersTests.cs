@@ -74,6 +74,10 @@ namespace CDCE949Project.Tests
             Assert.Equal(new[] { "1", "16", "0" }, new[] { view.pLL4P1TextBox.Text, view.pLL4Q1TextBox.Text, view.pLL4R1TextBox.Text });
             // 76: N 11..4; 77: N 3..0, R 8..5; 78: R 4..0, Q 5..3; 79: Q 2..0, P, range 3 (175 MHz up).
             Assert.Equal(new uint[] { 0x00, 0x80, 0x02, 0x07 }, new[] { register[76], register[77], register[78], register[79] });
+            // A new Q goes into the same set's registers: Q 20 = 010 100b, in 78 bits 2..0 and 79
+            // bits 7..5 (M stays round(8 * 2 / 20) = 1).
+            Enter(view.pLL4Q1TextBox, "20");
+            Assert.Equal(new uint[] { 2, 4 }, new[] { register[78] & 7, register[79] >> 5 });
 
             // N / M from 1 to 2 gives P = 4, all three bits of it in bits 4..2 of the set's last
             // register: PLL2's first set, M = (4 * 2^2 - 0) / 16 = 1, N 1 at Fin 100 is 100 MHz.
