@@ -39,8 +39,7 @@ namespace CDCE949Project
                 if (File.Exists(fileName)) File.Delete(fileName);
 
                 // The file was just deleted, so CreateNew can only fail if another writer creates
-                // the same name in between. Any exception is swallowed, and the caller gets no
-                // result.
+                // the same name in between. Any exception is shown in a message box.
                 FileStream file = new FileStream(fileName, FileMode.CreateNew, FileAccess.Write);
                 BinaryWriter binaryWriter = new BinaryWriter(file);
                 // Save all the registers in the file.
@@ -53,7 +52,7 @@ namespace CDCE949Project
                 binaryWriter.Close();
                 file.Close();
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
         /// <summary>Exports the actual configuration to a .csv file.</summary>
@@ -98,7 +97,7 @@ namespace CDCE949Project
                 file.Close();
                 streamWriter = null;
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
         /// <summary>Exports the actual configuration to a .txt file.</summary>
@@ -148,7 +147,7 @@ namespace CDCE949Project
                 file.Close();
                 streamWriter = null;
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
         /// <summary>Exports the actual configuration to a .hex file in Intel format.</summary>
@@ -207,7 +206,7 @@ namespace CDCE949Project
                 file.Close();
                 streamWriter = null;
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
         /// <summary>Exports the actual configuration to a .htm release sheet.</summary>
@@ -1692,7 +1691,7 @@ namespace CDCE949Project
                 binaryWriter = null;
                 file = null;
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
         /// <summary>Save the given register array to an .csv file.</summary>
@@ -1737,7 +1736,7 @@ namespace CDCE949Project
                 streamWriter = null;
                 file = null;
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
         /// <summary>Save the given register array to an .txt file.</summary>
@@ -1786,7 +1785,7 @@ namespace CDCE949Project
                 streamWriter = null;
                 file = null;
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
         /// <summary>Save the given register array to a .hex file (INTEL hex decoding).</summary>
@@ -1844,7 +1843,7 @@ namespace CDCE949Project
                 streamWriter = null;
                 file = null;
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
         /// <summary>Save the given register array to a Configuration Code Release Sheet Page (.htm file).</summary>

@@ -53,9 +53,9 @@ namespace CDCE949Project
         }
 
         /// <summary>
-        /// Saves the release sheet to fileName. The register records are copied from dataListBox,
-        /// so one of the refresh methods must have run first. The form hides after the attempt,
-        /// whether the write succeeded or not.
+        /// Saves the release sheet to fileName. The checksum lines and the register records are
+        /// copied from dataListBox, so one of the refresh methods must have run first. The form
+        /// hides after the attempt; a failed write is shown in a message box first.
         /// </summary>
         private void saveButton_Click(object sender, EventArgs e)
         {
@@ -96,23 +96,18 @@ namespace CDCE949Project
                 myStreamWriter.WriteLine("Time:" + timeTextBox.Text);
                 myStreamWriter.WriteLine("Data Format: Intel Hex Object File Format");
 
-                myStreamWriter.WriteLine("CHECKSUM_FORMAT: CHKSUM , "
-                                                             + Program.mainForm.checkSumCalculatorForm.polynomialComboBox.SelectedItem + ", "
-                                                             + Program.mainForm.checkSumCalculatorForm.msbLsbComboBox.SelectedItem + ", Seed");
+                myStreamWriter.WriteLine("CHECKSUM_FORMAT: " + dataListBox.Items[1].ToString());
 
 
 
-                myStreamWriter.WriteLine("CHECKSUM_DATA:"+ Program.mainForm.checkSumCalculatorForm.checkSumTextBox.Text
-                                                         +" , "+ Program.mainForm.checkSumCalculatorForm.noTextBox.Text
-                                                         + ", " +Program.mainForm.checkSumCalculatorForm.msbLsbComboBox.SelectedIndex
-                                                         + ", " + Program.mainForm.checkSumCalculatorForm.seedNumericUpDown.Value);
+                myStreamWriter.WriteLine("CHECKSUM_DATA:" + dataListBox.Items[3].ToString());
 
                 myStreamWriter.WriteLine("DATA_BEGIN");
                 // The list box's first five items are the header lines added by refresh (format
-                // label, format line, data label, checksum data line, DATA BEGIN), so register i
-                // is at Items[i+5]. Adding or removing a header line in refresh shifts every
-                // record written here.
-                for (int i = 0; i < MemoryComunications.NUMBER_OF_REGISTERS[DevSelectForm.memory.typeOfDevice]; i++)
+                // label, format line, data label, checksum data line, DATA BEGIN) and its last two
+                // the end record and DATA_END, so register i is at Items[i+5]. Adding or removing
+                // a header line in refresh shifts every record written here.
+                for (int i = 0; i < dataListBox.Items.Count - 7; i++)
                 {
                     myStreamWriter.WriteLine(dataListBox.Items[i+5].ToString());
                 }
@@ -124,8 +119,10 @@ namespace CDCE949Project
                 myStreamWriter = null;
                 
             }
-            catch 
+            catch (Exception ex)
             {
+                if (myStreamWriter != null) myStreamWriter.Close();
+                MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             // DialogResult ends ShowDialog: under Mono, only hiding a modal form leaves the windows
             // behind it disabled.

@@ -146,6 +146,40 @@ namespace CDCE949Project.Tests
         }
 
         [Fact]
+        public void ReleaseSheetOfABoardSavesTheChecksumAndRecordsItShows()
+        {
+            SaveReleaseSheetForm sheet = (SaveReleaseSheetForm)SaveLoadType.GetField("saveReleaseSheetForm").GetValue(null);
+            byte[] regs = Enumerable.Range(0, 32).Select(i => (byte)(i * 7)).ToArray();
+            Program.programmingEVM.registersFromFile = regs;
+            SetMemory(Setup()); // the main window's chip: 80 registers, another checksum
+            Directory.CreateDirectory(Dir);
+            string file = Path.Combine(Dir, "board.txt");
+            using (Dialogs dialogs = new Dialogs())
+            {
+                dialogs.Look = f => ((SaveReleaseSheetForm)f).saveButton.PerformClick();
+                SaveLoadType.GetMethod("PE_SaveCRS").Invoke(null, new object[] { file, regs });
+            }
+            string[] lines = File.ReadAllLines(file);
+            Assert.Contains("CHECKSUM_DATA:" + sheet.dataListBox.Items[3], lines);
+            Assert.Equal(sheet.dataListBox.Items.Cast<object>().Skip(5).Select(o => o.ToString()), lines.SkipWhile(l => l != "DATA_BEGIN").Skip(1));
+        }
+
+        [Fact]
+        public void ASaveThatFailsSaysWhy()
+        {
+            string file = Path.Combine(Dir, "missing", "setup");
+            SaveReleaseSheetForm sheet = (SaveReleaseSheetForm)SaveLoadType.GetField("saveReleaseSheetForm").GetValue(null);
+            using (Dialogs dialogs = new Dialogs())
+            {
+                foreach (string method in new[] { "SaveSetup", "ExportCsv", "ExportTxt", "SaveHexIntel" })
+                    Save(method)(file);
+                sheet.fileName = file;
+                User.Click(sheet.saveButton);
+                Assert.Equal(5, dialogs.Messages.Count(m => m.Contains(file)));
+            }
+        }
+
+        [Fact]
         public void HexWithAWrongRecordChecksumIsReportedCorruptedAndLoadingStopsThere()
         {
             string file = RoundTrip(".hex", Save("SaveHexIntel"), Load("OpenHexIntel"));
