@@ -641,10 +641,17 @@ namespace CDCE949Project
 							this.RefreshOutputs();
 						}
 					}
-					catch { }
+					catch (Exception ex)
+					{
+						// A value that cannot be read (an empty divider box, say) leaves the PLLs
+						// unchecked, so the error is shown and the mode is turned off again.
+						Program.mainForm.ActiveFvcoListeners = false;
+						MessageBox.Show(ex.Message, "Fvco Error");
+						validationCheckBox.Checked = false;
+						blackListAllPLL = true;
+					}
 				
-				// Normal colours are applied only while the mode actually stayed on. This includes
-				// the case where an exception was swallowed above.
+				// Normal colours are applied only while the mode actually stayed on.
 				if (!blackListAllPLL)
 				{
                     BackColor = SystemColors.Control;

@@ -108,11 +108,11 @@ namespace CDCE949Project
 
                                             UInt32 i, k, m;
 
-                                            // P is 4 minus the whole part of log2(N/M), so that
+                                            // P is 4 minus the whole part of log2(N/M), not below 0, so that
                                             // N·2^P/M falls near 16..31. For example, N 100 and M
                                             // 10 give log2(10) ≈ 3.32, so P = 1. N 150 and M 7
                                             // give log2(21.4) ≈ 4.42, so P = 0.
-                                            i = 4 - (UInt32)(Math.Log(((Convert.ToDouble(n1TextBox.Text) / Convert.ToDouble(m1TextBox.Text)))) / Math.Log(2));
+                                            i = (UInt32)Math.Max(0, 4 - (int)(Math.Log(((Convert.ToDouble(n1TextBox.Text) / Convert.ToDouble(m1TextBox.Text)))) / Math.Log(2)));
                                             // Q is the truncated quotient N·2^P/M. With N 100, M
                                             // 10 and P 1, that is 200/10, so Q = 20. With N 150, M
                                             // 7 and P 0, it is 21.
@@ -262,7 +262,7 @@ namespace CDCE949Project
 
                                             // P, Q and R are derived exactly as in the first
                                             // branch, so N·2^P = M·Q + R.
-                                            i = 4 - (UInt32)(Math.Log(((Convert.ToDouble(n1TextBox.Text) / Convert.ToDouble(m1TextBox.Text)))) / Math.Log(2));
+                                            i = (UInt32)Math.Max(0, 4 - (int)(Math.Log(((Convert.ToDouble(n1TextBox.Text) / Convert.ToDouble(m1TextBox.Text)))) / Math.Log(2)));
                                             k = (UInt32)(Convert.ToDouble(n1TextBox.Text) * Math.Pow(2, i) / Convert.ToDouble(m1TextBox.Text));
                                             m = (UInt32)(Convert.ToDouble(n1TextBox.Text) * Math.Pow(2, i) - Convert.ToDouble(m1TextBox.Text) * k);
 
@@ -489,7 +489,7 @@ namespace CDCE949Project
 
                                                 // P, Q and R are derived as in the Leave handler, so
                                                 // N·2^P = M·Q + R.
-                                                i = 4 - (UInt32)(Math.Log(((Convert.ToDouble(n1TextBox.Text) / Convert.ToDouble(m1TextBox.Text)))) / Math.Log(2));
+                                                i = (UInt32)Math.Max(0, 4 - (int)(Math.Log(((Convert.ToDouble(n1TextBox.Text) / Convert.ToDouble(m1TextBox.Text)))) / Math.Log(2)));
                                                 k = (UInt32)(Convert.ToDouble(n1TextBox.Text) * Math.Pow(2, i) / Convert.ToDouble(m1TextBox.Text));
                                                 m = (UInt32)(Convert.ToDouble(n1TextBox.Text) * Math.Pow(2, i) - Convert.ToDouble(m1TextBox.Text) * k);
 
@@ -610,7 +610,7 @@ namespace CDCE949Project
 
                                                 // This uses the same P, Q and R derivation, for the
                                                 // second configuration.
-                                                i = 4 - (UInt32)(Math.Log(((Convert.ToDouble(n1TextBox.Text) / Convert.ToDouble(m1TextBox.Text)))) / Math.Log(2));
+                                                i = (UInt32)Math.Max(0, 4 - (int)(Math.Log(((Convert.ToDouble(n1TextBox.Text) / Convert.ToDouble(m1TextBox.Text)))) / Math.Log(2)));
                                                 k = (UInt32)(Convert.ToDouble(n1TextBox.Text) * Math.Pow(2, i) / Convert.ToDouble(m1TextBox.Text));
                                                 m = (UInt32)(Convert.ToDouble(n1TextBox.Text) * Math.Pow(2, i) - Convert.ToDouble(m1TextBox.Text) * k);
 

@@ -76,11 +76,11 @@ namespace CDCE949Project
                                             Program.mainForm.bitViewerForm.RefreshAllBits();
                                             if(lifeUpdateCheckBox.Checked) DevSelectForm.memory.WriteRegisterToEVM(41, registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
 
-											// P is 4 minus the truncated base-2 log of N2/M2, and
+											// P is 4 minus the truncated base-2 log of N2/M2, not below 0, and
 											// the shift 2^P scales N2 before dividing by M2. For
 											// N2=23 and M2=3 the ratio is 7.67 and log2 is 2.94,
 											// so the cast gives 2 and P=2.
-											pLL2P0 = 4 - (UInt32)Math.Log((Convert.ToDouble(n2TextBox.Text) / Convert.ToDouble(m2TextBox.Text)), 2);
+											pLL2P0 = (UInt32)Math.Max(0, 4 - (int)Math.Log((Convert.ToDouble(n2TextBox.Text) / Convert.ToDouble(m2TextBox.Text)), 2));
 											// Q is the whole quotient of N2·2^P by M2, and the
 											// cast truncates. For N2=23, M2=3 and P=2, 92/3 =
 											// 30.67, so Q=30.
@@ -154,7 +154,7 @@ namespace CDCE949Project
 
 											UInt32 pLL2P1, pLL2Q1, pLL2R1;
 
-											pLL2P1 = 4 - (UInt32)Math.Log((Convert.ToDouble(n2TextBox.Text) / Convert.ToDouble(m2TextBox.Text)), 2);
+											pLL2P1 = (UInt32)Math.Max(0, 4 - (int)Math.Log((Convert.ToDouble(n2TextBox.Text) / Convert.ToDouble(m2TextBox.Text)), 2));
 											pLL2Q1 = (UInt32)((Convert.ToDouble(n2TextBox.Text) * Math.Pow(2, pLL2P1)) / Convert.ToDouble(m2TextBox.Text));
 											pLL2R1 = (UInt32)((Convert.ToDouble(n2TextBox.Text) * Math.Pow(2, pLL2P1)) - (Convert.ToDouble(m2TextBox.Text) * pLL2Q1));
 
@@ -279,7 +279,7 @@ namespace CDCE949Project
                                                 Program.mainForm.bitViewerForm.RefreshAllBits();
                                                 if(lifeUpdateCheckBox.Checked) DevSelectForm.memory.WriteRegisterToEVM(41, registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
 
-												pLL2P0 = 4 - (UInt32)Math.Log((Convert.ToDouble(n2TextBox.Text) / Convert.ToDouble(m2TextBox.Text)), 2);
+												pLL2P0 = (UInt32)Math.Max(0, 4 - (int)Math.Log((Convert.ToDouble(n2TextBox.Text) / Convert.ToDouble(m2TextBox.Text)), 2));
 												pLL2Q0 = (UInt32)((Convert.ToDouble(n2TextBox.Text) * Math.Pow(2, pLL2P0)) / Convert.ToDouble(m2TextBox.Text));
 												pLL2R0 = (UInt32)((Convert.ToDouble(n2TextBox.Text) * Math.Pow(2, pLL2P0)) - (Convert.ToDouble(m2TextBox.Text) * pLL2Q0));
 
@@ -334,7 +334,7 @@ namespace CDCE949Project
 
 												UInt32 pLL2P1, pLL2Q1, pLL2R1;
 
-												pLL2P1 = 4 - (UInt32)Math.Log((Convert.ToDouble(n2TextBox.Text) / Convert.ToDouble(m2TextBox.Text)), 2);
+												pLL2P1 = (UInt32)Math.Max(0, 4 - (int)Math.Log((Convert.ToDouble(n2TextBox.Text) / Convert.ToDouble(m2TextBox.Text)), 2));
 												pLL2Q1 = (UInt32)((Convert.ToDouble(n2TextBox.Text) * Math.Pow(2, pLL2P1)) / Convert.ToDouble(m2TextBox.Text));
 												pLL2R1 = (UInt32)((Convert.ToDouble(n2TextBox.Text) * Math.Pow(2, pLL2P1)) - (Convert.ToDouble(m2TextBox.Text) * pLL2Q1));
 

@@ -91,7 +91,7 @@ namespace CDCE949Project
                                             }
 
                                             //Calculate M, P, and V.
-                                            outputP = 4 - (UInt32)Math.Log((Convert.ToDouble(n3TextBox.Text) / Convert.ToDouble(m3TextBox.Text)), 2);
+                                            outputP = (UInt32)Math.Max(0, 4 - (int)Math.Log((Convert.ToDouble(n3TextBox.Text) / Convert.ToDouble(m3TextBox.Text)), 2));
                                             // V = floor(N * 2^P / M). With N 100 and M 9,
                                             // log2(11.1) truncates to 3, so P = 1 and V =
                                             // floor(200 / 9) = 22.
@@ -199,7 +199,7 @@ namespace CDCE949Project
                                             }
 
                                             //Calculate M, P, and V.
-                                            outputP = 4 - (UInt32)Math.Log((Convert.ToDouble(n3TextBox.Text) / Convert.ToDouble(m3TextBox.Text)), 2);
+                                            outputP = (UInt32)Math.Max(0, 4 - (int)Math.Log((Convert.ToDouble(n3TextBox.Text) / Convert.ToDouble(m3TextBox.Text)), 2));
                                             // V and R are derived from P exactly as in set 0, for
                                             // example N 100 and M 9 give P 1, V 22, R 2.
                                             outputV = (UInt32)(Convert.ToDouble(n3TextBox.Text) * Math.Pow(2, outputP) / Convert.ToDouble(m3TextBox.Text));
@@ -382,9 +382,9 @@ namespace CDCE949Project
                                                 }
 
                                                 //Calculate M, P, and V.
-                                                outputP = 4 - (UInt32)Math.Log((Convert.ToDouble(n3TextBox.Text) / Convert.ToDouble(m3TextBox.Text)), 2);
+                                                outputP = (UInt32)Math.Max(0, 4 - (int)Math.Log((Convert.ToDouble(n3TextBox.Text) / Convert.ToDouble(m3TextBox.Text)), 2));
                                                 // V = floor(N * 2^P / M), where P = 4 - floor(log2(N
-                                                // / M)).
+                                                // / M)), not below 0.
                                                 outputV = (UInt32)(Convert.ToDouble(n3TextBox.Text) * Math.Pow(2, outputP) / Convert.ToDouble(m3TextBox.Text));
                                                 // R = N * 2^P - M * V, the remainder of that
                                                 // division.
@@ -478,7 +478,7 @@ namespace CDCE949Project
                                                 }
 
                                                 //Calculate M, P, and V.
-                                                outputP = 4 - (UInt32)Math.Log((Convert.ToDouble(n3TextBox.Text) / Convert.ToDouble(m3TextBox.Text)), 2);
+                                                outputP = (UInt32)Math.Max(0, 4 - (int)Math.Log((Convert.ToDouble(n3TextBox.Text) / Convert.ToDouble(m3TextBox.Text)), 2));
                                                 outputV = (UInt32)(Convert.ToDouble(n3TextBox.Text) * Math.Pow(2, outputP) / Convert.ToDouble(m3TextBox.Text));
                                                 outputM = (UInt32)(Convert.ToDouble(n3TextBox.Text) * Math.Pow(2, outputP) - Convert.ToDouble(m3TextBox.Text) * outputV);
 

@@ -52,7 +52,7 @@ namespace CDCE949Project
                                          DevSelectForm.memory.WriteRegisterToEVM(73, registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                      }
 
-                                     i = 4 - (uint)(Math.Log((Convert.ToDouble(n4TextBox.Text) / Convert.ToDouble(m4TextBox.Text)), 2));
+                                     i = (uint)Math.Max(0, 4 - (int)(Math.Log((Convert.ToDouble(n4TextBox.Text) / Convert.ToDouble(m4TextBox.Text)), 2)));
                                      k = (uint)((Convert.ToDouble(n4TextBox.Text) * Math.Pow(2, i)) / Convert.ToDouble(m4TextBox.Text));
                                      m = (uint)((Convert.ToDouble(n4TextBox.Text) * Math.Pow(2, i)) - (Convert.ToDouble(m4TextBox.Text) * k));
                                      directRegisterForm.pLL4R0TextBox.Text = Convert.ToString(m);
@@ -131,7 +131,7 @@ namespace CDCE949Project
                                          DevSelectForm.memory.WriteRegisterToEVM(77, registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                      }
 
-                                     i = 4 - (uint)(Math.Log((Convert.ToDouble(n4TextBox.Text) / Convert.ToDouble(m4TextBox.Text)), 2));
+                                     i = (uint)Math.Max(0, 4 - (int)(Math.Log((Convert.ToDouble(n4TextBox.Text) / Convert.ToDouble(m4TextBox.Text)), 2)));
                                      k = (uint)((Convert.ToDouble(n4TextBox.Text) * Math.Pow(2, i)) / Convert.ToDouble(m4TextBox.Text));
                                      m = (uint)((Convert.ToDouble(n4TextBox.Text) * Math.Pow(2, i)) - (Convert.ToDouble(m4TextBox.Text) * k));
                                      directRegisterForm.pLL4R1TextBox.Text = Convert.ToString(m);
@@ -272,7 +272,7 @@ namespace CDCE949Project
                                         }
 
 
-                                        i = 4 - (uint)(Math.Log((Convert.ToDouble(n4TextBox.Text) / Convert.ToDouble(m4TextBox.Text)), 2));
+                                        i = (uint)Math.Max(0, 4 - (int)(Math.Log((Convert.ToDouble(n4TextBox.Text) / Convert.ToDouble(m4TextBox.Text)), 2)));
                                         k = (uint)((Convert.ToDouble(n4TextBox.Text) * Math.Pow(2, i)) / Convert.ToDouble(m4TextBox.Text));
                                         m = (uint)((Convert.ToDouble(n4TextBox.Text) * Math.Pow(2, i)) - (Convert.ToDouble(m4TextBox.Text) * k));
                                         directRegisterForm.pLL4R0TextBox.Text = Convert.ToString(m);
@@ -352,7 +352,7 @@ namespace CDCE949Project
                                             DevSelectForm.memory.WriteRegisterToEVM(77, registerValue0, ref DevSelectForm.memory.ftHandle[DevSelectForm.memory.deviceIndex]);
                                         }
 
-                                        i = 4 - (uint)(Math.Log((Convert.ToDouble(n4TextBox.Text) / Convert.ToDouble(m4TextBox.Text)), 2));
+                                        i = (uint)Math.Max(0, 4 - (int)(Math.Log((Convert.ToDouble(n4TextBox.Text) / Convert.ToDouble(m4TextBox.Text)), 2)));
                                         k = (uint)((Convert.ToDouble(n4TextBox.Text) * Math.Pow(2, i)) / Convert.ToDouble(m4TextBox.Text));
                                         m = (uint)((Convert.ToDouble(n4TextBox.Text) * Math.Pow(2, i)) - (Convert.ToDouble(m4TextBox.Text) * k));
                                         directRegisterForm.pLL4R1TextBox.Text = Convert.ToString(m);

@@ -98,6 +98,31 @@ namespace CDCE949Project.Tests
 
         // Needs the whole program, as above.
         [Fact]
+        public void WithLimitedRangesModeOffAnyNIsSplitAndTurningItOnNeedsReadableBoxes()
+        {
+            MainForm main = Dialogs.StartProgram("(Local) CDCE949");
+            using (Dialogs dialogs = new Dialogs())
+            {
+                DirectRegistersForm direct = main.directRegisterForm;
+                main.validationCheckBox.Checked = false;
+                while (main.pLL3MuxButton.status != MuxButton.UP) User.Click(main.pLL3MuxButton);
+                // N / M = 40 / 1: 4 - int(log2(40)) is below 0, so P = 0, Q = 40, R = 0.
+                User.Type(main.m3TextBox, "1");
+                User.Type(main.n3TextBox, "40");
+                Assert.Equal(new[] { "0", "40", "0" }, direct.pLL3_0GroupBox.ForeColor == Color.RoyalBlue
+                    ? new[] { direct.pLL3P0TextBox.Text, direct.pLL3Q0TextBox.Text, direct.pLL3R0TextBox.Text }
+                    : new[] { direct.pLL3P1TextBox.Text, direct.pLL3Q1TextBox.Text, direct.pLL3R1TextBox.Text });
+
+                // A divider box that cannot be read: the error is shown and the mode stays off.
+                direct.pLL4N1TextBox.Text = "";
+                main.validationCheckBox.Checked = true;
+                Assert.Equal("Fvco Error", dialogs.Captions.Last());
+                Assert.False(main.validationCheckBox.Checked);
+            }
+        }
+
+        // Needs the whole program, as above.
+        [Fact]
         public void PullingRangePlotDrawsThePpmTheMainWindowComputed()
         {
             MainForm main = Dialogs.StartProgram("(Local) CDCE949");
