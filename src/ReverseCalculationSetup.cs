@@ -336,7 +336,8 @@ namespace CDCE949Project
                                         // integer divider of at most 127 gives foutC exactly.
                                         if (tempvar <= 127 && tempvarMin == 0)
                                         {
-                                            yx[refYxPLLn3 * 2 - 1] = fout.Length + 1;
+                                            yx[yxC - 1] = fout.Length + 1;
+                                            muxYx[yxC - 1] = 0;
                                             pdiv[refYxPLLn3 * 2 - 1] = tempvar;
                                             foutN = MatLabFunctions.AppendArray(fout, foutC);
                                         }
@@ -501,7 +502,7 @@ namespace CDCE949Project
         /// Collects the live outputs that PLL PLLnIndex drives under the given mux and divider
         /// settings. Each entry has its yx entry and its 1-based output number. The routing per PLL
         /// is fixed: PLL1 can reach outputs 1 to 5, PLLs 2 and 3 reach 2n to 2n+3, and PLL4 reaches
-        /// outputs 8 and 10. yxC is removed from the result. For any other PLLnIndex both lists
+        /// outputs 8 and 9. yxC is removed from the result. For any other PLLnIndex both lists
         /// come back empty.
         /// </summary>
         public static void outputsUsingPLL(double[] pdiv0, int[] yx0, int[] muxYx0, double[,] muxPLL0, int PLLnIndex, int yxC, ref int[] yxUsingPLLn, ref int[] yxUsingPLLIndex)
@@ -587,10 +588,10 @@ namespace CDCE949Project
                             yxUsingPLLn = MatLabFunctions.AppendArray(yxUsingPLLn, yx0[PLLnIndex * 2 - 1]);
                             yxUsingPLLIndex = MatLabFunctions.AppendArray(yxUsingPLLIndex, PLLnIndex * 2);
                         }
-                        else if (index[i] == ((PLLnIndex + 1) * 2) && ((muxYx0[((PLLnIndex + 1) * 2)] == 0 && pdiv0[((PLLnIndex + 1) * 2)] != 0) || (muxYx0[((PLLnIndex + 1) * 2)] == 1 && pdiv0[((PLLnIndex + 1) * 2)] != 0)))
+                        else if (index[i] == PLLnIndex * 2 + 1 && ((muxYx0[PLLnIndex * 2] == 1 && pdiv0[PLLnIndex * 2 - 1] != 0) || (muxYx0[PLLnIndex * 2] == 2 && pdiv0[PLLnIndex * 2] != 0)))
                         {
-                            yxUsingPLLn = MatLabFunctions.AppendArray(yxUsingPLLn, yx0[((PLLnIndex + 1) * 2)]);
-                            yxUsingPLLIndex = MatLabFunctions.AppendArray(yxUsingPLLIndex, ((PLLnIndex + 1) * 2));
+                            yxUsingPLLn = MatLabFunctions.AppendArray(yxUsingPLLn, yx0[PLLnIndex * 2]);
+                            yxUsingPLLIndex = MatLabFunctions.AppendArray(yxUsingPLLIndex, PLLnIndex * 2 + 1);
 
                         }
                     }
@@ -1097,7 +1098,7 @@ namespace CDCE949Project
                                 yxAuxNneq0 = MatLabFunctions.AppendArray(tmpVar, yxAuxNneq0);
 
                                 foutNewYx1 = MatLabFunctions.ExtractValues(fout, MatLabFunctions.RestEscalar(MatLabFunctions.ExtractValues(yxUsingPLLn_2_, MatLabFunctions.RestEscalar(yxAuxNneq0, 1)), 1));
-                                findpDivArr(foutNewYx1, yxAuxNneq0, fin, fout, i * 2, fout[yxUsingPLLn_2_[i * 2 - 1]], yxUsingPLLn_2_, pdiv2_, muxYx2_, muxPLL2_, ref pdivArrayMin, ref fvcoMinIndex, ref fvco0_, ref pDiv0_, ref errorppm0_);
+                                findpDivArr(foutNewYx1, yxAuxNneq0, fin, fout, i * 2, fout[yxUsingPLLn_2_[i * 2 - 1] - 1], yxUsingPLLn_2_, pdiv2_, muxYx2_, muxPLL2_, ref pdivArrayMin, ref fvcoMinIndex, ref fvco0_, ref pDiv0_, ref errorppm0_);
 
                                 // Nothing else hangs on divider 2i. Every output gets its own
                                 // divider: mux 1 when even, mux 2 when odd.
@@ -1167,58 +1168,58 @@ namespace CDCE949Project
                                 if (indexOfyxn.Length > 0)
                                 {
                                     tmpVar = yxAuxNneq0[indexOfyxn[0]];
-                                    auxNneq0_1 = new int[indexOfyxn[0] - 1];
-                                    yxAuxNneq0.CopyTo(auxNneq0_1, 0);
+                                    auxNneq0_1 = new int[indexOfyxn[0]];
+                                    Array.Copy(yxAuxNneq0, auxNneq0_1, auxNneq0_1.Length);
                                     auxNneq0_2 = new int[yxAuxNneq0.Length - (indexOfyxn[0] + 1)];
-                                    yxAuxNneq0.CopyTo(auxNneq0_2, indexOfyxn[0] + 1);
+                                    Array.Copy(yxAuxNneq0, indexOfyxn[0] + 1, auxNneq0_2, 0, auxNneq0_2.Length);
                                     yxAuxNneq0 = MatLabFunctions.AppendArray(auxNneq0_1, auxNneq0_2);
                                     yxAuxNneq0 = MatLabFunctions.Unique(MatLabFunctions.AppendArray(yxAuxNneq0, indexOfyxUsingPLLIndex_yxC));
                                     yxAuxNneq0 = MatLabFunctions.AppendArray(tmpVar, yxAuxNneq0);
 
 
-                                    foutNewYx2 = MatLabFunctions.ExtractValues(fout, MatLabFunctions.ExtractValues(yxUsingPLLn_2_, yxAuxNneq0));
-                                    findpDivArr(foutNewYx2, yxAuxNneq0, fin, fout, (i + 1) * 2 - 1, fout[yxUsingPLLn_2_[(i + 1) * 2 - 1]], yxUsingPLLn_2_, pdiv2_, muxYx2_, muxPLL2_, ref pdivArrayMin, ref fvcoMinIndex, ref fvco0_, ref pDiv0_, ref errorppm0_);
+                                    foutNewYx2 = MatLabFunctions.ExtractValues(fout, MatLabFunctions.RestEscalar(MatLabFunctions.ExtractValues(yxUsingPLLn_2_, MatLabFunctions.RestEscalar(yxAuxNneq0, 1)), 1));
+                                    findpDivArr(foutNewYx2, yxAuxNneq0, fin, fout, (i + 1) * 2, fout[yxUsingPLLn_2_[(i + 1) * 2 - 1] - 1], yxUsingPLLn_2_, pdiv2_, muxYx2_, muxPLL2_, ref pdivArrayMin, ref fvcoMinIndex, ref fvco0_, ref pDiv0_, ref errorppm0_);
                                     if (indexOfyxUsingPLLIndex_yxC.Length == 0)
                                     {
                                         for (int j = 0; j < yxAuxNneq0.Length; j++)
                                         {
-                                            if ((yxAuxNneq0[j] + 1) % 2 == 0)
+                                            if (yxAuxNneq0[j] % 2 == 0)
                                             {
-                                                muxYx2_[yxAuxNneq0[j]] = 1;
-                                                pdiv2_[yxAuxNneq0[j]] = pdivArrayMin[j];
+                                                muxYx2_[yxAuxNneq0[j] - 1] = 1;
+                                                pdiv2_[yxAuxNneq0[j] - 1] = pdivArrayMin[j];
                                             }
                                             else
                                             {
-                                                muxYx2_[yxAuxNneq0[j]] = 2;
-                                                pdiv2_[yxAuxNneq0[j]] = pdivArrayMin[j];
+                                                muxYx2_[yxAuxNneq0[j] - 1] = 2;
+                                                pdiv2_[yxAuxNneq0[j] - 1] = pdivArrayMin[j];
                                             }
                                         }
                                         muxPLL2_[i, 0] = 0;
-                                        muxPLL2_[i, 1] = fvco0_[fvcoMinIndex];
+                                        muxPLL2_[i, 1] = fvco0_[fvcoMinIndex - 1];
                                         encapsulated = 3;
                                     }
                                     else
                                     {
                                         muxPLL2_[i, 0] = 0;
-                                        muxPLL2_[i, 1] = fvco0_[fvcoMinIndex];
-                                        pdiv2_[tmpVar] = pdivArrayMin[0];
+                                        muxPLL2_[i, 1] = fvco0_[fvcoMinIndex - 1];
+                                        pdiv2_[tmpVar - 1] = pdivArrayMin[0];
                                         auxNeq0 = MatLabFunctions.FindIndex(pdivArrayMin, pdivArrayMin[0], "==");
                                         yxAuxEq0 = MatLabFunctions.ExtractValues(yxAuxNneq0, auxNeq0);
                                         auxNneq0 = MatLabFunctions.FindIndex(pdivArrayMin, pdivArrayMin[0], "!=");
                                         yxAuxNneq0 = MatLabFunctions.ExtractValues(yxAuxNneq0, auxNneq0);
-                                        if ((yxAuxEq0[0] + 1) % 2 == 0)
-                                            muxYx2_[yxAuxEq0[0]] = 1;
+                                        if (yxAuxEq0[0] % 2 == 0)
+                                            muxYx2_[yxAuxEq0[0] - 1] = 1;
                                         else
-                                            muxYx2_[yxAuxEq0[0]] = 2;
+                                            muxYx2_[yxAuxEq0[0] - 1] = 2;
 
                                         if (yxAuxEq0.Length > 1)
                                         {
                                             for (int j = 1; j < yxAuxEq0.Length; j++)
                                             {
-                                                if (yxAuxEq0[j] == yxAuxEq0[1] + 1)
-                                                    muxYx2_[yxAuxEq0[j]] = 1;
+                                                if (yxAuxEq0[j] == yxAuxEq0[0] + 1)
+                                                    muxYx2_[yxAuxEq0[j] - 1] = 1;
                                                 else
-                                                    muxYx2_[yxAuxEq0[j]] = 0;
+                                                    muxYx2_[yxAuxEq0[j] - 1] = 0;
                                             }
                                         }
                                         if (auxNneq0.Length > 0)
@@ -1361,7 +1362,7 @@ namespace CDCE949Project
                 errorppmYx[0] = (Math.Pow(10, 6) * (foutTemp[0] - foutNew[0])) / foutTemp[0];
             else
                 errorppmYx[0] = 0;
-            for (int j = 2; j < pdiv.Length; j++)
+            for (int j = 2; j <= pdiv.Length; j++)
             {
                 if (pdiv[j - 1] != 0)
                 {
@@ -1424,7 +1425,7 @@ namespace CDCE949Project
                                 tridx1 = 1;
                             if (muxYx[j - 1] == 2)
                                 tridx2 = 1;
-                            foutNew[j - 1] = tridx * foutNew2[j - 4] + tridx1 * foutNew2[j - 3] + tridx2 * foutNew2[j - 1];
+                            foutNew[j - 1] = tridx * foutNew2[j - 4] + tridx1 * foutNew2[j - 2] + tridx2 * foutNew2[j - 1];
                         }
                         // The weights are reset so that one output's mux does not carry into the
                         // next.
@@ -1434,9 +1435,9 @@ namespace CDCE949Project
 
                     if (yx[j - 1] != 0)
                     {
-                        // The check is against the length of fout, not the number of outputs, so
-                        // outputs numbered at or above fout.Length get 0 ppm.
-                        if (j < fout.Length)
+                        // Every output is checked against the fout entry yx points at, the
+                        // appended foutC included.
+                        if (yx[j - 1] <= fout.Length)
                         {
                             foutTemp[j - 1] = fout[yx[j - 1] - 1];
                             errorppmYx[j - 1] = (Math.Pow(10, 6) * ((foutTemp[j - 1] - foutNew[j - 1]) / foutTemp[j - 1]));

@@ -126,6 +126,33 @@ namespace CDCE949Project.Tests
 
             object[] own = change(1, 33.333);   // Y1 = 33.333 MHz gets a VCO of its own, and reads it (not fin)
             Assert.Equal(0.0, ((double[,])own[15])[0, 0]);
+
+            // Setups with one PLL running (the others on fin); at = that PLL's VCO over an output's divider.
+            Func<double[], double[], int[], int[], int, double, int, double, object[]> run = (fout, pdiv0, yx0, mux0, pll, vco, yxC, foutC) =>
+            {
+                double[,] pll0 = { { 1, 0, 0, 0 }, { 1, 0, 0, 0 }, { 1, 0, 0, 0 }, { 1, 0, 0, 0 } };
+                pll0[pll - 1, 0] = 0;
+                pll0[pll - 1, 1] = vco;
+                object[] args = { fout, 27.0, new int[fout.Length], new int[fout.Length], pdiv0, yx0, mux0, pll0, yxC, foutC, new int[1], new int[1],
+                                  null, null, null, null, null };
+                reverse.Invoke(null, args);
+                return args;
+            };
+            Func<object[], int, int, double> at = (r, pll, y) => ((double[,])r[15])[pll - 1, 1] / ((double[])r[12])[y - 1];
+            double[] one = { 25 }, seven = Enumerable.Repeat(25.0, 7).ToArray();
+
+            // Y4 = 85 MHz: Y6 (25 MHz, the last fout entry, by mux 0 from Y4's divider) moves to PLL3.
+            object[] moved = run(one, new double[] { 0, 0, 0, 9, 0, 0, 0, 0, 0 }, new[] { 0, 0, 0, 0, 0, 1, 0, 0, 0 }, new[] { 1, 1, 2, 1, 2, 0, 2, 1, 2 }, 2, 225, 4, 85);
+            Assert.Equal(new[] { 85.0, 25 }, new[] { at(moved, 2, 4), at(moved, 3, 6) });
+            // Y8 = 50 MHz retunes PLL4 together with Y9 (25 MHz on its own divider).
+            object[] pll4 = run(one, new double[] { 0, 0, 0, 0, 0, 0, 0, 0, 9 }, new[] { 0, 0, 0, 0, 0, 0, 0, 0, 1 }, new[] { 1, 1, 2, 1, 2, 1, 2, 1, 2 }, 4, 225, 8, 50);
+            Assert.Equal(25.0, at(pll4, 4, 9), 6);
+            // Y6 = 50 MHz on PLL2 would leave Y9 (mux 0 from Y6's divider) without a divider: PLL3 takes it, Y9 goes to PLL4.
+            object[] y9 = run(one, new double[] { 0, 0, 0, 0, 0, 8, 0, 0, 0 }, new[] { 0, 0, 0, 0, 0, 0, 0, 0, 1 }, new[] { 1, 0, 2, 1, 2, 1, 2, 1, 0 }, 3, 200, 6, 50);
+            Assert.Equal(25.0, at(y9, 4, 9), 6);
+            // The same for Y7 (mux 1 from Y6's divider), however long fout is, and though unused Y5's divider gives 25 MHz there.
+            foreach (double[] fout in new[] { one, seven })
+                Assert.Equal(25.0, at(run(fout, new double[] { 0, 0, 0, 0, 8, 8, 9, 0, 0 }, new[] { 0, 0, 0, 0, 0, 0, 1, 0, 0 }, new[] { 1, 0, 2, 1, 2, 1, 1, 1, 2 }, 3, 200, 6, 50), 3, 7), 6);
         }
 
         [Fact]
