@@ -254,11 +254,11 @@ namespace CDCE949Project
                     rowPDIV.Add(rowArr.ToArray());
                 }
 
-                //
-                pDiv = new int[rowPDIV.ToArray().GetLength(0), rowPDIV.ToArray()[0].Length];
+                // Rows only shrink, so the last row's count (maxTermos) is the width every row fills.
+                pDiv = new int[rowPDIV.ToArray().GetLength(0), maxTermos];
                 for (int i = 0; i < rowPDIV.ToArray().GetLength(0); i++)
                 {
-                    for (int j = 0; j < rowPDIV.ToArray()[0].Length; j++) pDiv[i, j] = rowPDIV.ToArray()[i][j];
+                    for (int j = 0; j < maxTermos; j++) pDiv[i, j] = rowPDIV.ToArray()[i][j];
                 }
 
                 //
@@ -361,11 +361,11 @@ namespace CDCE949Project
                     //
                     rowPDIV.Add(rowArr.ToArray());
                 }
-                //
-                pDiv = new int[rowPDIV.ToArray().GetLength(0), rowPDIV.ToArray()[0].Length];
+                // As in the first pass, the last row's count is the width every row fills.
+                pDiv = new int[rowPDIV.ToArray().GetLength(0), maxTermos];
                 for (int i = 0; i < rowPDIV.ToArray().GetLength(0); i++)
                 {
-                    for (int j = 0; j < rowPDIV.ToArray()[0].Length; j++) pDiv[i, j] = rowPDIV.ToArray()[i][j];
+                    for (int j = 0; j < maxTermos; j++) pDiv[i, j] = rowPDIV.ToArray()[i][j];
                 }
                 //
                 allTerms2 = rowPDIVVal.ToArray();
@@ -492,10 +492,10 @@ namespace CDCE949Project
                 outUsingPdiv1Index = new int[uFvcoP_Idx.Length];
                 for (int i = 0; i < uFvcoP_Idx.Length; i++) outUsingPdiv1Index[i] = uFvcoP_Idx[i];
             }
-            else
+            else if (TSdim == 0)
             {
-                // When nothing is reachable from fin, every output is reset to empty, including
-                // any result of the earlier pass.
+                // When nothing is reachable from fin and no output needed the PLL pass, every
+                // output is reset to empty.
                 outUsingPdiv1Index = new int[0];
                 fvco = new double[0];
                 pDiv = new int[0, 0];
@@ -539,8 +539,8 @@ namespace CDCE949Project
             for (int i = 0; i < fOut.Length; i++) divv[i] = Math.Ceiling(fmax / fOut[i]);
 
             //
-            int[] listOfOutofRangeIndex = findIndexWhereSmaller(divv, mmax);
-            // Only outputs whose minimum divider is below 127 are handled here.
+            int[] listOfOutofRangeIndex = findIndexWhereSmaller(divv, mmax + 1);
+            // Only outputs whose minimum divider is at most 127 are handled here.
             double[] rangeInt = new double[listOfOutofRangeIndex.Length];
 
             //
@@ -699,10 +699,10 @@ namespace CDCE949Project
                 errorPPM = new double[TSDim, actualN];
                 for (int i = 0; i < TSDim; i++)
                 {
-                    for (int j = 0; j < fvco.Length; j++) pDiv[i, j] = (uint)MatLabRound(fvco[j] / fOut[i]);
+                    for (int j = 0; j < fvco.Length; j++) pDiv[i, j] = (uint)MatLabRound(fvco[j] / fOut[listOfOutofRangeIndex[i]]);
                     // Signed ppm error for each output and VCO pair, using the integer divider
                     // computed just above.
-                    for (int j = 0; j < actualN; j++) errorPPM[i, j] = Math.Pow(10, 6) * ((fOut[i] - fvco[j] / pDiv[i, j]) / fOut[i]);
+                    for (int j = 0; j < actualN; j++) errorPPM[i, j] = Math.Pow(10, 6) * ((fOut[listOfOutofRangeIndex[i]] - fvco[j] / pDiv[i, j]) / fOut[listOfOutofRangeIndex[i]]);
                 }
             }
             else

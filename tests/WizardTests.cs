@@ -77,9 +77,13 @@ namespace CDCE949Project.Tests
         [Fact]
         public void WizardMainPlacesEveryOutputWithItsSsc()
         {
-            double[] fOut = { 100, 50, 33.333, 25 };
-            int[] sscPer = { 0, 0, 2, 0 };
-            int[] sscOff = { 0, 0, 1, 0 };
+            Place(new double[] { 100, 50, 33.333, 25 }, new[] { 0, 0, 2, 0 }, new[] { 0, 0, 1, 0 });
+            Place(new double[] { 0.5, 100, 50 }, new int[3], new int[3]);    // 0.5 MHz: Y1's divider on a PLL, fin gives none
+            Place(new double[] { 0.63, 100, 50 }, new int[3], new int[3]);   // 0.63 MHz: a divider of exactly 127
+        }
+
+        static void Place(double[] fOut, int[] sscPer, int[] sscOff)
+        {
             double[,] pdiv = new double[0, 0];
             int[] yx = new int[0];
             int[,] muxYx = new int[0, 0];
@@ -95,6 +99,22 @@ namespace CDCE949Project.Tests
                 Assert.Equal(new double[] { sscPer[o], sscOff[o] }, new[] { muxPLL[row, 2], muxPLL[row, 3] });
             }
             Assert.Equal(9 - fOut.Length, yx.Count(v => v == -1));
+        }
+
+        // A later output keeping fewer dividers than the first, in the first (0.2, 0.1) and the
+        // second filtering pass (0.20188, 0.1465 from 16.384 MHz); an output FvcoGenerator leaves out
+        // (0.02 MHz) ahead of one it handles.
+        [Fact]
+        public void VcoSearchesKeepEachRowOnItsOwnOutput()
+        {
+            double[] fvco = null; int[,] pDiv = null; double[,] ppm = null; int[] used = null, notGen = null;
+            WizardForm.fvcoGeneratorPdiv1(new[] { 0.2, 0.1 }, 27, ref fvco, ref pDiv, ref ppm, ref used, ref notGen);
+            Assert.Equal(fvco.Length, pDiv.GetLength(1));
+            WizardForm.fvcoGeneratorPdiv1(new[] { 0.20188, 0.1465 }, 16.384, ref fvco, ref pDiv, ref ppm, ref used, ref notGen);
+            Assert.Equal(fvco.Length, pDiv.GetLength(1));
+            uint[,] div = null;
+            WizardForm.FvcoGenerator(new[] { 0.02, 100 }, 27, ref fvco, ref div, ref ppm);
+            Assert.Equal(fvco.Select(v => (uint)Math.Round(v / 100)), Enumerable.Range(0, fvco.Length).Select(j => div[0, j]));
         }
 
         [Fact]
