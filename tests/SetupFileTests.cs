@@ -25,6 +25,7 @@ namespace CDCE949Project.Tests
 
         // SaveLoad is internal to the program: its methods are called by name.
         static readonly Type SaveLoadType = typeof(Program).Assembly.GetType("CDCE949Project.SaveLoad");
+        static SaveReleaseSheetForm Sheet => (SaveReleaseSheetForm)SaveLoadType.GetField("saveReleaseSheetForm").GetValue(null);
         static Action<string> Save(string method)
         {
             return file => SaveLoadType.GetMethod(method).Invoke(null, new object[] { file });
@@ -132,7 +133,7 @@ namespace CDCE949Project.Tests
         [Fact]
         public void ReleaseSheetOfAFileTakesTheEepromLockFromBit5()
         {
-            SaveReleaseSheetForm sheet = (SaveReleaseSheetForm)SaveLoadType.GetField("saveReleaseSheetForm").GetValue(null);
+            SaveReleaseSheetForm sheet = Sheet;
             uint[] regs = new uint[32];
             Program.programmingEVM.registersFromFile = new byte[32];
 
@@ -148,7 +149,7 @@ namespace CDCE949Project.Tests
         [Fact]
         public void ReleaseSheetOfABoardSavesTheChecksumAndRecordsItShows()
         {
-            SaveReleaseSheetForm sheet = (SaveReleaseSheetForm)SaveLoadType.GetField("saveReleaseSheetForm").GetValue(null);
+            SaveReleaseSheetForm sheet = Sheet;
             byte[] regs = Enumerable.Range(0, 32).Select(i => (byte)(i * 7)).ToArray();
             Program.programmingEVM.registersFromFile = regs;
             SetMemory(Setup()); // the main window's chip: 80 registers, another checksum
@@ -168,7 +169,7 @@ namespace CDCE949Project.Tests
         public void ASaveThatFailsSaysWhy()
         {
             string file = Path.Combine(Dir, "missing", "setup");
-            SaveReleaseSheetForm sheet = (SaveReleaseSheetForm)SaveLoadType.GetField("saveReleaseSheetForm").GetValue(null);
+            SaveReleaseSheetForm sheet = Sheet;
             using (Dialogs dialogs = new Dialogs())
             {
                 foreach (string method in new[] { "SaveSetup", "ExportCsv", "ExportTxt", "SaveHexIntel" })

@@ -121,16 +121,20 @@ namespace CDCE949Project.Tests
         public void ReverseCalculationMovesANewFrequencyOntoAnOutput()
         {
             MethodInfo reverse = typeof(WizardForm).Assembly.GetType("CDCE949Project.ReverseCalculationSetup").GetMethod("ReverseCalculationMain");
-            double[,] muxPLL0 = { { 0, 200, 0, 0 }, { 1, 0, 0, 0 }, { 1, 0, 0, 0 }, { 1, 0, 0, 0 } };
-            Func<int, double, object[]> change = (yxC, foutC) =>
+            // Setups with one PLL running, the others on fin.
+            Func<double[], double[], int[], int[], int, double, int, double, object[]> run = (fout, pdiv0, yx0, mux0, pll, vco, yxC, foutC) =>
             {
-                // Y1 gives 100 MHz: PLL1 at 200 MHz over a divider of 2.
-                object[] args = { new double[] { 100 }, 27.0, new int[1], new int[1], new double[] { 2, 0, 0, 0, 0, 0, 0, 0, 0 },
-                                  new[] { 1, 0, 0, 0, 0, 0, 0, 0, 0 }, new int[9], muxPLL0.Clone(), yxC, foutC, new int[1], new int[1],
+                double[,] pll0 = { { 1, 0, 0, 0 }, { 1, 0, 0, 0 }, { 1, 0, 0, 0 }, { 1, 0, 0, 0 } };
+                pll0[pll - 1, 0] = 0;
+                pll0[pll - 1, 1] = vco;
+                object[] args = { fout, 27.0, new int[fout.Length], new int[fout.Length], pdiv0, yx0, mux0, pll0, yxC, foutC, new int[1], new int[1],
                                   null, null, null, null, null };
                 reverse.Invoke(null, args);
                 return args;
             };
+            // Y1 gives 100 MHz: PLL1 at 200 MHz over a divider of 2.
+            Func<int, double, object[]> change = (yxC, foutC) => run(new double[] { 100 }, new double[] { 2, 0, 0, 0, 0, 0, 0, 0, 0 },
+                new[] { 1, 0, 0, 0, 0, 0, 0, 0, 0 }, new int[9], 1, 200, yxC, foutC);
 
             object[] same = change(2, 50);      // Y2 = 50 MHz fits PLL1's 200 MHz
             Assert.Equal(new[] { 1, 2, 0, 0, 0, 0, 0, 0, 0 }, (int[])same[13]);
@@ -147,17 +151,7 @@ namespace CDCE949Project.Tests
             object[] own = change(1, 33.333);   // Y1 = 33.333 MHz gets a VCO of its own, and reads it (not fin)
             Assert.Equal(0.0, ((double[,])own[15])[0, 0]);
 
-            // Setups with one PLL running (the others on fin); at = that PLL's VCO over an output's divider.
-            Func<double[], double[], int[], int[], int, double, int, double, object[]> run = (fout, pdiv0, yx0, mux0, pll, vco, yxC, foutC) =>
-            {
-                double[,] pll0 = { { 1, 0, 0, 0 }, { 1, 0, 0, 0 }, { 1, 0, 0, 0 }, { 1, 0, 0, 0 } };
-                pll0[pll - 1, 0] = 0;
-                pll0[pll - 1, 1] = vco;
-                object[] args = { fout, 27.0, new int[fout.Length], new int[fout.Length], pdiv0, yx0, mux0, pll0, yxC, foutC, new int[1], new int[1],
-                                  null, null, null, null, null };
-                reverse.Invoke(null, args);
-                return args;
-            };
+            // That PLL's VCO over an output's divider.
             Func<object[], int, int, double> at = (r, pll, y) => ((double[,])r[15])[pll - 1, 1] / ((double[])r[12])[y - 1];
             double[] one = { 25 }, seven = Enumerable.Repeat(25.0, 7).ToArray();
 
